@@ -1,0 +1,1205 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO.Ports;
+using System.DirectoryServices;
+using NPOI.HPSF;
+using NPOI.HSSF.UserModel;
+using NPOI.POIFS.FileSystem;
+using NPOI.SS.Formula.Functions;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using NPOI.XSSF;
+using NPOI.XSSF.Util;
+using System.Windows.Forms.DataVisualization.Charting;
+
+
+namespace cyvenia
+{
+    public partial class 超声波明渠流量计数据采集 : Form
+    {
+        /// <summary>
+        /// Lays out the fourth alarm group box and shows only the inputs that the given alarm kind
+        /// uses. Type takes an alarm kind name as listed in the combo, "ALL", or anything else. Any
+        /// other value hides every value row.
+        /// </summary>
+        private void Alarm4PositionDisplayFun(string Type)
+        {
+            // The box is placed 25 px to the right of groupBox6 and takes the size of groupBox4,
+            // so the alarm boxes line up.
+            groupBox7.Left = groupBox6.Left + groupBox6.Width + 25;
+            groupBox7.Top = groupBox6.Top;
+            groupBox7.Width = groupBox4.Width;
+            groupBox7.Height = groupBox4.Height;
+
+            int index;
+            // Labels are right-aligned to this x position, and their inputs start 5 px after the
+            // label. Labels of different text lengths therefore share one input column.
+            int MiddlePosition = 200;
+            label4401.Text = "类型:";
+            label4401.Left = MiddlePosition - label4401.Width;
+            label4401.Top = 40;
+            comboBox4401.Left = label4401.Left + label4401.Width + 5;
+            comboBox4401.Top = label4401.Top - 3;
+            comboBox4401.Width = 150;
+            // The current selection is read before the items are rebuilt, because Items.Clear
+            // resets it. It is restored by index only when it falls in the six entries added
+            // below.
+            index = comboBox4401.SelectedIndex;
+            comboBox4401.Items.Clear();
+            comboBox4401.Items.Add("无报警");
+            comboBox4401.Items.Add("水位低报警");
+            comboBox4401.Items.Add("水位高报警");
+            comboBox4401.Items.Add("流量低报警");
+            comboBox4401.Items.Add("流量高报警");
+            comboBox4401.Items.Add("累积输出报警");
+            if (index >= 0 && index < 6)
+            {
+                comboBox4401.Text = comboBox4401.Items[index].ToString();
+            }
+            switch (Type)
+            {
+                // Water-level alarms show only the first unit label beside each value box. The
+                // extra unit labels are for flow alarms and stay hidden.
+                case "水位低报警":
+                case "水位高报警":
+                    label4404.Visible = false;
+                    textBox4404.Visible = false;
+                    label4809.Visible = false;
+                    label4810.Visible = false;
+
+                    label4402.Visible = true;
+                    textBox4402.Visible = true;
+                    label4801.Visible = true;
+                    label4802.Visible = false;
+                    label4803.Visible = false;
+                    label4804.Visible = false;
+
+                    label4403.Visible = true;
+                    textBox4403.Visible = true;
+                    label4805.Visible = true;
+                    label4806.Visible = false;
+                    label4807.Visible = false;
+                    label4808.Visible = false;
+                    label4402.Text = "闭合值:";
+                    label4402.Left = MiddlePosition - label4402.Width;
+                    label4402.Top = label4401.Top + label4401.Height + 20;
+                    textBox4402.Left = label4402.Left + label4402.Width + 5;
+                    textBox4402.Top = label4402.Top-3;
+                    textBox4402.Width = comboBox4401.Width;
+                    label4801.Left = textBox4402.Left +textBox4402.Width;
+                    label4801.Top = textBox4402.Top - 3;
+
+                    label4403.Text = "断开值:";
+                    label4403.Left = MiddlePosition - label4403.Width;
+                    label4403.Top = label4402.Top + label4402.Height + 20;
+                    textBox4403.Left = label4403.Left + label4403.Width + 5;
+                    textBox4403.Top = label4403.Top - 3;
+                    textBox4403.Width = comboBox4401.Width;
+                    label4805.Left = textBox4403.Left + textBox4403.Width;
+                    label4805.Top = textBox4403.Top - 3;
+
+                    break;
+                case "流量低报警":
+                case "流量高报警":
+                    label4404.Visible = false;
+                    textBox4404.Visible = false;
+                    label4809.Visible = false;
+                    label4810.Visible = false;
+
+                    label4402.Visible = true;
+                    textBox4402.Visible = true;
+                    label4801.Visible = true;
+                    label4802.Visible = true;
+                    label4803.Visible = true;
+                    label4804.Visible = true;
+
+                    label4403.Visible = true;
+                    textBox4403.Visible = true;
+                    label4805.Visible = true;
+                    label4806.Visible = true;
+                    label4807.Visible = true;
+                    label4808.Visible = true;
+
+                    label4402.Text = "闭合值:";
+                    label4402.Left = MiddlePosition - label4402.Width;
+                    label4402.Top = label4401.Top + label4401.Height + 20;
+                    textBox4402.Left = label4402.Left + label4402.Width + 5;
+                    textBox4402.Top = label4402.Top - 3;
+                    textBox4402.Width = comboBox4401.Width;
+                    label4801.Left = textBox4402.Left + textBox4402.Width;
+                    label4801.Top = textBox4402.Top - 3;
+
+                    // The unit labels end up anchored to the right edge of label1101. This
+                    // replaces the position just set from the text box, so the flow unit rows line
+                    // up with that label.
+                    label4801.Left = label1101.Left + label1101.Width;
+                    label4801.Top = label4402.Top - 3;
+                    // The offsets 27, 9 and 17 place the parts of the flow unit one after another,
+                    // and each part is 2 px lower than the first.
+                    label4802.Left = label4801.Left + 27;
+                    label4802.Top = label4801.Top + 2;
+                    label4803.Left = label4802.Left + 9;
+                    label4803.Top = label4801.Top;
+                    label4804.Left = label4803.Left + 17;
+                    label4804.Top = label4801.Top;
+
+                    label4403.Text = "断开值:";
+                    label4403.Left = MiddlePosition - label4403.Width;
+                    label4403.Top = label4402.Top + label4402.Height + 20;
+                    textBox4403.Left = label4403.Left + label4403.Width + 5;
+                    textBox4403.Top = label4403.Top - 3;
+                    textBox4403.Width = comboBox4401.Width;
+                    label4805.Left = label1101.Left + label1101.Width;
+                    label4805.Top = label4403.Top - 3;
+                    label4806.Left = label4805.Left + 27;
+                    label4806.Top = label4805.Top + 2;
+                    label4807.Left = label4806.Left + 9;
+                    label4807.Top = label4805.Top;
+                    label4808.Left = label4807.Left + 17;
+                    label4808.Top = label4805.Top;
+
+                    break;
+                // A cumulative output alarm has one set value instead of a close/open pair, so
+                // that row takes the first row position.
+                case "累积输出报警":
+                    label4402.Visible = false;
+                    textBox4402.Visible = false;
+                    label4801.Visible = false;
+                    label4802.Visible = false;
+                    label4803.Visible = false;
+                    label4804.Visible = false;
+
+                    label4403.Visible = false;
+                    textBox4403.Visible = false;
+                    label4805.Visible = false;
+                    label4806.Visible = false;
+                    label4807.Visible = false;
+                    label4808.Visible = false;
+
+                    label4404.Visible = true;
+                    textBox4404.Visible = true;
+                    label4809.Visible = true;
+                    label4810.Visible = true;
+
+                    label4404.Text = "累积输出设置值:";
+                    label4404.Left = MiddlePosition - label4404.Width;
+                    label4404.Top = label4401.Top + label4401.Height + 20;
+                    textBox4404.Left = label4404.Left + label4404.Width + 5;
+                    textBox4404.Top = label4404.Top - 3;
+                    textBox4404.Width = comboBox4401.Width;
+                    label4809.Left = textBox4404.Left + textBox4404.Width;
+                    label4809.Top = label4404.Top - 3;
+                    label4810.Left = label4809.Left + 27;
+                    label4810.Top = label4809.Top + 2;
+                    
+                    break;
+                // "ALL" positions every row but leaves visibility unchanged. Call it before a
+                // specific kind so later calls only need to toggle visibility.
+                case "ALL":
+                    label4402.Text = "闭合值:";
+                    label4402.Left = MiddlePosition - label4402.Width;
+                    label4402.Top = label4401.Top + label4401.Height + 20;
+                    textBox4402.Left = label4402.Left + label4402.Width + 5;
+                    textBox4402.Top = label4402.Top - 3;
+                    textBox4402.Width = comboBox4401.Width;
+                    label4801.Left = textBox4402.Left + textBox4402.Width;
+                    label4801.Top = textBox4402.Top - 3;
+
+                    label4801.Left = label1101.Left + label1101.Width;
+                    label4801.Top = label4402.Top - 3;
+                    label4802.Left = label4801.Left + 27;
+                    label4802.Top = label4801.Top + 2;
+                    label4803.Left = label4802.Left + 9;
+                    label4803.Top = label4801.Top;
+                    label4804.Left = label4803.Left + 17;
+                    label4804.Top = label4801.Top;
+
+                    label4403.Text = "断开值:";
+                    label4403.Left = MiddlePosition - label4403.Width;
+                    label4403.Top = label4402.Top + label4402.Height + 20;
+                    textBox4403.Left = label4403.Left + label4403.Width + 5;
+                    textBox4403.Top = label4403.Top - 3;
+                    textBox4403.Width = comboBox4401.Width;
+                    label4805.Left = label1101.Left + label1101.Width;
+                    label4805.Top = label4403.Top - 3;
+                    label4806.Left = label4805.Left + 27;
+                    label4806.Top = label4805.Top + 2;
+                    label4807.Left = label4806.Left + 9;
+                    label4807.Top = label4805.Top;
+                    label4808.Left = label4807.Left + 17;
+                    label4808.Top = label4805.Top;
+
+                    label4404.Text = "累积输出设置值:";
+                    label4404.Left = MiddlePosition - label4404.Width;
+                    label4404.Top = label4401.Top + label4401.Height + 20;
+                    textBox4404.Left = label4404.Left + label4404.Width + 5;
+                    textBox4404.Top = label4404.Top - 3;
+                    textBox4404.Width = comboBox4401.Width;
+                    label4809.Left = textBox4404.Left + textBox4404.Width;
+                    label4809.Top = label4404.Top - 3;
+                    label4810.Left = label4809.Left + 27;
+                    label4810.Top = label4809.Top + 2;
+                    break;
+                default:
+                    label4402.Visible = false;
+                    textBox4402.Visible = false;
+                    label4801.Visible = false;
+                    label4802.Visible = false;
+                    label4803.Visible = false;
+                    label4804.Visible = false;
+
+                    label4403.Visible = false;
+                    textBox4403.Visible = false;
+                    label4805.Visible = false;
+                    label4806.Visible = false;
+                    label4807.Visible = false;
+                    label4808.Visible = false;
+
+                    label4404.Visible = false;
+                    textBox4404.Visible = false;
+                    label4809.Visible = false;
+                    label4810.Visible = false;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Changing either filter rebuilds the alarm table from the stored records, so the grid is
+        /// cleared first to avoid duplicate rows.
+        /// </summary>
+        private void comboBox31_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            dataGridView1.Rows.Clear();
+            AlarmDataFillwithFilterFun();
+        }
+
+        private void comboBox32_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            dataGridView1.Rows.Clear();
+            AlarmDataFillwithFilterFun();
+        }
+
+        /// <summary>
+        /// Turns a device error code from 1 to 10 into display text in the current language. Any
+        /// other code returns an empty string.
+        /// </summary>
+        private string ErrorTypeSelectionFun(int type)
+        {
+            string str = "";
+            if (ChineseEnglishFlag == "english")
+            {
+                switch (type)
+                {
+                    case 1:
+                        str = "Starting address error！";
+                        break;
+                    case 2:
+                        str = "Data quantity error！";
+                        break;
+                    case 3:
+                        str = "Byte count error！";
+                        break;
+                    case 4:
+                        str = "Data value error！";
+                        break;
+                    case 5:
+                        str = "Write enable 0, non writable";
+                        break;
+                    case 6:
+                        str = "Other errors！";
+                        break;
+                    case 7:
+                        str = "No data！";
+                        break;
+                    case 8:
+                        str = "No functional error！";
+                        break;
+                    case 9:
+                        str = "RTC chip error！";
+                        break;
+                    case 10:
+                        str = "FLASH chip error！";
+                        break;
+                }
+            }
+            else
+            {
+                switch (type)
+                {
+                    case 1:
+                        str = "起始地址错误！";
+                        break;
+                    case 2:
+                        str = "数据数量错误！";
+                        break;
+                    case 3:
+                        str = "字节数错误！";
+                        break;
+                    case 4:
+                        str = "数据值错误！";
+                        break;
+                    case 5:
+                        str = "写使能为0,不可写入！";
+                        break;
+                    case 6:
+                        str = "其他错误！";
+                        break;
+                    case 7:
+                        str = "无数据！";
+                        break;
+                    case 8:
+                        str = "无此功能！";
+                        break;
+                    case 9:
+                        str = "RTC芯片错误！";
+                        break;
+                    case 10:
+                        str = "FRAM芯片错误！";
+                        break;
+                }
+            }
+            return str;
+        }
+
+        /// <summary>
+        /// Fills dataGridView1 with the stored alarm records that match both the channel filter and
+        /// the alarm kind filter. Matching rows keep their record order.
+        /// </summary>
+        private void AlarmDataFillwithFilterFun()
+        {
+            byte[] ucData = new byte[4];
+            int LineNum;
+            int k, i, j;
+            int LineStart;
+            int LineStop;
+            int Type;
+            int tmp;
+            int pos1;
+            int pos2;
+            ulong str;
+            double value;
+
+            LconvNumType HexData = new LconvNumType();
+            TimeConversion cvuint = new TimeConversion();
+
+            LineStart = 0;
+            LineStop = 0;
+            j = 0;
+
+            for (tmp = 0; tmp < AlarmRecord.CurrentPtr; tmp++)
+            {
+                // The channel filter narrows the type codes to one block of ten. Channel n covers
+                // 10*(n-1) to 10*n-1, and "all channels" covers 0 to 39. An unmatched combo text
+                // keeps the range from the previous record, which starts at 0 to 0.
+                switch (comboBox31.Text)    //通道号/Channel
+                {
+                    case "所有通道":
+                    case "All channels":
+                        LineStart = 0;
+                        LineStop = 39;
+                        break;
+                    case "通道一":
+                    case "Channel 1":
+                        LineStart = 0;
+                        LineStop = 9;
+                        break;
+                    case "通道二":
+                    case "Channel 2":
+                        LineStart = 10;
+                        LineStop = 19;
+                        break;
+                    case "通道三":
+                    case "Channel 3":
+                        LineStart = 20;
+                        LineStop = 29;
+                        break;
+                    case "通道四":
+                    case "Channel 4":
+                        LineStart = 30;
+                        LineStop = 39;
+                        break;
+                }
+
+                Type = AlarmRecord.DataArr[tmp, 1];
+                if (Type >= LineStart && Type <= LineStop)
+                {
+                    pos1 = 0;
+                    pos2 = 0;
+                    // The channel is the tens digit plus one and is compared with the combo index,
+                    // where index 0 means "all". Type 23 gives 1+2=3, which matches index 3.
+                    k = 1 + Type / 10;
+                    if (k == (comboBox31.SelectedIndex) || comboBox31.SelectedIndex == 0)
+                    {
+                        pos1 = 1;
+                    }
+                    // The alarm kind is the units digit plus one, compared with the second combo
+                    // in the same way. Type 23 gives 1+3=4.
+                    k = 1 + Type % 10;
+                    if (k == (comboBox32.SelectedIndex) || comboBox32.SelectedIndex == 0)
+                    {
+                        pos2 = 1;
+                    }
+
+                    if (pos1 + pos2 == 2)
+                    {
+                        this.dataGridView1.Rows.Insert(j, 1);
+
+                        this.dataGridView1.Rows[j].Cells[0].Value = AlarmRecord.DataArr[tmp, 0].ToString("#000");
+                        this.dataGridView1.Rows[j].Cells[1].Value = AlarmTypeStringSelectionFun(AlarmRecord.DataArr[tmp, 1]);
+                        // Bytes 2 to 5 hold a big-endian timestamp. For example
+                        // 0x5F,0x00,0x00,0x10 gives 0x5F000010.
+                        str = (ulong)((AlarmRecord.DataArr[tmp, 2] << 24) + (AlarmRecord.DataArr[tmp, 3] << 16) + (AlarmRecord.DataArr[tmp, 4] << 8) + AlarmRecord.DataArr[tmp, 5]);
+                        this.dataGridView1.Rows[j].Cells[2].Value = cvuint.ConvertTimestampToTimeFun(str);
+
+                        for (i = 0; i < 4; i++)
+                        {
+                            ucData[i] = AlarmRecord.DataArr[tmp, 6 + i];
+                        }
+                        // Bytes 6 to 9 hold a float whose byte order comes from the device setting
+                        // floatOrder.
+                        value = HexData.HextoFloatData(ucData, ocfmcpara.floatOrder);
+                        this.dataGridView1.Rows[j].Cells[3].Value = value.ToString(DOT3);
+
+                        dataGridView1.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+
+                        j++;
+                    }
+                }
+            }
+
+            // The grid text is mirrored into DataStrArr, and its length is stored so other code
+            // can use the filtered rows without reading the grid.
+            LineNum = this.dataGridView1.Rows.Count;
+            for (k = 0; k < LineNum; k++)
+            {
+                for (i = 0; i < 4; i++)
+                {
+                    AlarmRecord.DataStrArr[k, i] = this.dataGridView1.Rows[k].Cells[i].Value.ToString();
+                }
+            }
+            AlarmRecord.DataStrArrLength = this.dataGridView1.Rows.Count;
+        }
+
+        /// <summary>
+        /// Maps an alarm record type from 0 to 39 to text. It reads as the tens digit for channel 1
+        /// to 4 and the units digit for the kind, with even values for action and odd values for
+        /// return. Any other value returns an empty string.
+        /// </summary>
+        private string AlarmTypeStringSelectionFun(int type)
+        {
+            string str = "";
+            if (ChineseEnglishFlag == "english")
+            {
+                switch (type)
+                {
+                    case 0:
+                        str = "Channel 1 low water level alarm action";
+                        break;
+                    case 1:
+                        str = "Channel 1 low water level alarm return";
+                        break;
+                    case 2:
+                        str = "Channel 1 high water level alarm action";
+                        break;
+                    case 3:
+                        str = "Channel 1 high water level alarm return";
+                        break;
+                    case 4:
+                        str = "Channel 1 low traffic alarm action";
+                        break;
+                    case 5:
+                        str = "Channel 1 low traffic alarm return";
+                        break;
+                    case 6:
+                        str = "Channel 1 high traffic alarm action";
+                        break;
+                    case 7:
+                        str = "Channel 1 high traffic alarm return";
+                        break;
+                    case 8:
+                        str = "Channel 1 accumulated traffic alarm action";
+                        break;
+                    case 9:
+                        str = "Channel 1 accumulated traffic alarm return";
+                        break;
+                    case 10:
+                        str = "Channel 2 low water level alarm action";
+                        break;
+                    case 11:
+                        str = "Channel 2 low water level alarm return";
+                        break;
+                    case 12:
+                        str = "Channel 2 high water level alarm action";
+                        break;
+                    case 13:
+                        str = "Channel 2 high water level alarm return";
+                        break;
+                    case 14:
+                        str = "Channel 2 low traffic alarm action";
+                        break;
+                    case 15:
+                        str = "Channel 2 low traffic alarm return";
+                        break;
+                    case 16:
+                        str = "Channel 2 high traffic alarm action";
+                        break;
+                    case 17:
+                        str = "Channel 2 high traffic alarm return";
+                        break;
+                    case 18:
+                        str = "Channel 2 accumulated traffic alarm action";
+                        break;
+                    case 19:
+                        str = "Channel 2 accumulated traffic alarm return";
+                        break;
+                    case 20:
+                        str = "Channel 3 low water level alarm action";
+                        break;
+                    case 21:
+                        str = "Channel 3 low water level alarm return";
+                        break;
+                    case 22:
+                        str = "Channel 3 high water level alarm action";
+                        break;
+                    case 23:
+                        str = "Channel 3 high water level alarm return";
+                        break;
+                    case 24:
+                        str = "Channel 3 low traffic alarm action";
+                        break;
+                    case 25:
+                        str = "Channel 3 low traffic alarm return";
+                        break;
+                    case 26:
+                        str = "Channel 3 high traffic alarm action";
+                        break;
+                    case 27:
+                        str = "Channel 3 high traffic alarm return";
+                        break;
+                    case 28:
+                        str = "Channel 3 accumulated traffic alarm action";
+                        break;
+                    case 29:
+                        str = "Channel 3 accumulated traffic alarm return";
+                        break;
+                    case 30:
+                        str = "Channel 4 low water level alarm action";
+                        break;
+                    case 31:
+                        str = "Channel 4 low water level alarm return";
+                        break;
+                    case 32:
+                        str = "Channel 4 high water level alarm action";
+                        break;
+                    case 33:
+                        str = "Channel 4 high water level alarm return";
+                        break;
+                    case 34:
+                        str = "Channel 4 low traffic alarm action";
+                        break;
+                    case 35:
+                        str = "Channel 4 low traffic alarm return";
+                        break;
+                    case 36:
+                        str = "Channel 4 high traffic alarm action";
+                        break;
+                    case 37:
+                        str = "Channel 4 high traffic alarm return";
+                        break;
+                    case 38:
+                        str = "Channel 4 accumulated traffic alarm action";
+                        break;
+                    case 39:
+                        str = "Channel 4 accumulated traffic alarm return";
+                        break;
+                }
+            }
+            else
+            {
+                switch (type)
+                {
+                    case 0:
+                        str = "报警通道1水位低报警动作";
+                        break;
+                    case 1:
+                        str = "报警通道1水位低报警返回";
+                        break;
+                    case 2:
+                        str = "报警通道1水位高报警动作";
+                        break;
+                    case 3:
+                        str = "报警通道1水位高报警返回";
+                        break;
+                    case 4:
+                        str = "报警通道1流量低报警动作";
+                        break;
+                    case 5:
+                        str = "报警通道1流量低报警返回";
+                        break;
+                    case 6:
+                        str = "报警通道1流量高报警动作";
+                        break;
+                    case 7:
+                        str = "报警通道1流量高报警返回";
+                        break;
+                    case 8:
+                        str = "报警通道1累积流量报警动作";
+                        break;
+                    case 9:
+                        str = "报警通道1累积流量报警返回";
+                        break;
+                    case 10:
+                        str = "报警通道2水位低报警动作";
+                        break;
+                    case 11:
+                        str = "报警通道2水位低报警返回";
+                        break;
+                    case 12:
+                        str = "报警通道2水位高报警动作";
+                        break;
+                    case 13:
+                        str = "报警通道2水位高报警返回";
+                        break;
+                    case 14:
+                        str = "报警通道2流量低报警动作";
+                        break;
+                    case 15:
+                        str = "报警通道2流量低报警返回";
+                        break;
+                    case 16:
+                        str = "报警通道2流量高报警动作";
+                        break;
+                    case 17:
+                        str = "报警通道2流量高报警返回";
+                        break;
+                    case 18:
+                        str = "报警通道2累积流量报警动作";
+                        break;
+                    case 19:
+                        str = "报警通道2累积流量报警返回";
+                        break;
+                    case 20:
+                        str = "报警通道3水位低报警动作";
+                        break;
+                    case 21:
+                        str = "报警通道3水位低报警返回";
+                        break;
+                    case 22:
+                        str = "报警通道3水位高报警动作";
+                        break;
+                    case 23:
+                        str = "报警通道3水位高报警返回";
+                        break;
+                    case 24:
+                        str = "报警通道3流量低报警动作";
+                        break;
+                    case 25:
+                        str = "报警通道3流量低报警返回";
+                        break;
+                    case 26:
+                        str = "报警通道3流量高报警动作";
+                        break;
+                    case 27:
+                        str = "报警通道3流量高报警返回";
+                        break;
+                    case 28:
+                        str = "报警通道3累积流量报警动作";
+                        break;
+                    case 29:
+                        str = "报警通道3累积流量报警返回";
+                        break;
+                    case 30:
+                        str = "报警通道4水位低报警动作";
+                        break;
+                    case 31:
+                        str = "报警通道4水位低报警返回";
+                        break;
+                    case 32:
+                        str = "报警通道4水位高报警动作";
+                        break;
+                    case 33:
+                        str = "报警通道4水位高报警返回";
+                        break;
+                    case 34:
+                        str = "报警通道4流量低报警动作";
+                        break;
+                    case 35:
+                        str = "报警通道4流量低报警返回";
+                        break;
+                    case 36:
+                        str = "报警通道4流量高报警动作";
+                        break;
+                    case 37:
+                        str = "报警通道4流量高报警返回";
+                        break;
+                    case 38:
+                        str = "报警通道4累积流量报警动作";
+                        break;
+                    case 39:
+                        str = "报警通道4累积流量报警返回";
+                        break;
+                }
+            }
+            return str;
+        }
+
+        /// <summary>
+        /// Converts every stored signal record into text rows (address, time, value with three
+        /// decimals) for charting. The number of rows equals CurrentPtr.
+        /// </summary>
+        private void SignalDataFillToChart2Fun()
+        {
+            byte[] ucData = new byte[4];
+            int i;
+            float fvalue;
+            ulong str;
+
+            LconvNumType HexData = new LconvNumType();  //Converting bytes to types of data
+            TimeConversion cvuint = new TimeConversion();//Time conversion
+
+            SignalRecord.DataArrLength = SignalRecord.CurrentPtr;
+            for (int tmp = 0; tmp < SignalRecord.CurrentPtr; tmp++)
+            {
+                SignalRecord.DataStrArr[tmp, 0] = address.ToString();
+
+                // The first four bytes are the big-endian timestamp and the next four are the
+                // float value.
+                str = (ulong)((SignalRecord.DataArr[tmp, 0] << 24) + (SignalRecord.DataArr[tmp, 1] << 16) + (SignalRecord.DataArr[tmp, 2] << 8) + SignalRecord.DataArr[tmp, 3]);
+                SignalRecord.DataStrArr[tmp, 1] = cvuint.ConvertTimestampToTimeFun(str);
+                for (i = 0; i < 4; i++)
+                {
+                    ucData[i] = SignalRecord.DataArr[tmp, i + 4];
+                }
+
+                fvalue = (float)(HexData.HextoFloatData(ucData, ocfmcpara.floatOrder));
+                SignalRecord.DataStrArr[tmp, 2] = fvalue.ToString(DOT3);
+            }
+        }
+
+        /// <summary>
+        /// Same conversion for traffic records, except that values use two decimals.
+        /// </summary>
+        private void TrafficDataFillToChart3Fun()
+        {
+            byte[] ucData = new byte[4];
+            int i;
+            float fvalue;
+            ulong str;
+
+            LconvNumType HexData = new LconvNumType();  //Converting bytes to types of data
+            TimeConversion cvuint = new TimeConversion();//Time conversion
+
+            TrafficRecord.DataArrLength = TrafficRecord.CurrentPtr;
+            for (int tmp = 0; tmp < TrafficRecord.CurrentPtr; tmp++)
+            {
+                TrafficRecord.DataStrArr[tmp, 0] = address.ToString();
+
+                str = (ulong)((TrafficRecord.DataArr[tmp, 0] << 24) + (TrafficRecord.DataArr[tmp, 1] << 16) + (TrafficRecord.DataArr[tmp, 2] << 8) + TrafficRecord.DataArr[tmp, 3]);
+                TrafficRecord.DataStrArr[tmp, 1] = cvuint.ConvertTimestampToTimeFun(str);
+                for (i = 0; i < 4; i++)
+                {
+                    ucData[i] = TrafficRecord.DataArr[tmp, i + 4];
+                }
+
+                fvalue = (float)(HexData.HextoFloatData(ucData, ocfmcpara.floatOrder));
+                TrafficRecord.DataStrArr[tmp, 2] = fvalue.ToString(DOT2);
+            }
+        }
+
+        private void dateTimePicker5_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Key code 13 is Enter. Pressing Enter in the date picker runs the same query as
+            // clicking button51.
+            if (e.KeyValue == 13)
+            {
+                button51.Focus();
+                button51_Click(null, null);
+            }
+        }
+
+        private void dateTimePicker6_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyValue == 13)
+            {
+                button51.Focus();
+                button51_Click(null, null);
+            }
+        }
+
+        //查询同一次读取的记录
+        private void SignalDataFillwithFilterFun(int page)
+        {
+            byte[] ucData = new byte[4];
+            int i, j, k;
+            int index;
+            float fvalue;
+            string str2;
+            ulong str;
+            LconvNumType HexData = new LconvNumType();
+            TimeConversion cvuint = new TimeConversion();
+
+            if (page == SignalRecord.pageTotal)
+
+            {
+                // The last page holds whatever is left over. With 450 records and 3 pages it shows
+                // 450-400=50 rows.
+                k = SignalRecord.CurrentPtr - (SignalRecord.pageTotal - 1) * 200;
+            }
+            else
+            {
+                k = 200;
+            }
+            // With no rows to show, the grid keeps its previous contents instead of being cleared.
+            if (k < 1)
+            {
+
+
+            }
+            else
+            {
+                //清空dataGridView2
+                this.dataGridView2.Rows.Clear();
+                // All k rows are inserted in one call and then filled in place.
+                this.dataGridView2.Rows.Insert(0, k);
+                // Page 3 starts at record (3-1)*200=400.
+                index = (page - 1) * 200;
+                for (j = 0; j < k; j++)
+
+                {
+                    this.dataGridView2.Rows[j].Cells[0].Value = address.ToString();
+                    str = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
+                    this.dataGridView2.Rows[j].Cells[1].Value = cvuint.ConvertTimestampToTimeFun(str);
+
+                    for (i = 0; i < 4; i++)
+                    {
+                        ucData[i] = SignalRecord.DataArr[index, i + 4];
+                    }
+                    fvalue = (float)(HexData.HextoFloatData(ucData, ocfmcpara.floatOrder));
+                    // Non-negative values get a leading space so they line up with the minus sign
+                    // of negative values.
+                    if (fvalue < 0)
+                    {
+                        str2 = "";
+                    }
+                    else
+                    {
+                        str2 = " ";
+                    }
+                    // Unit code 7 appends "m" to the value.
+                    str2 += fvalue.ToString(DOT3) + SignalSourceUintSelectionFun(7);
+                    this.dataGridView2.Rows[j].Cells[2].Value = str2;
+
+                    index++;
+                }
+                this.dataGridView2.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+
+            }
+        }
+
+        //查询同一次读取的记录
+        private void TrafficDataFillwithFilterFun(int page)
+        {
+            byte[] ucData = new byte[4];
+            int i, j, k;
+            int index;
+            float fvalue;
+            ulong str;
+            string str2;
+            LconvNumType HexData = new LconvNumType();
+            TimeConversion cvuint = new TimeConversion();
+
+            if (page == TrafficRecord.pageTotal)
+
+            {
+                k = TrafficRecord.CurrentPtr - (TrafficRecord.pageTotal - 1) * 200;
+            }
+            else
+            {
+                k = 200;
+            }
+            if (k < 1)
+            {
+
+
+            }
+            else
+            {
+                //清空dataGridView3
+                this.dataGridView3.Rows.Clear();
+                this.dataGridView3.Rows.Insert(0, k);
+                index = (page - 1) * 200;
+                for (j = 0; j < k; j++)
+                {
+                    this.dataGridView3.Rows[j].Cells[0].Value = address.ToString();
+                    str = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
+                    this.dataGridView3.Rows[j].Cells[1].Value = cvuint.ConvertTimestampToTimeFun(str);
+
+
+                    for (i = 0; i < 4; i++)
+                    {
+                        ucData[i] = TrafficRecord.DataArr[index, i + 4];
+                    }
+                    fvalue = (float)(HexData.HextoFloatData(ucData, ocfmcpara.floatOrder));
+                    if (fvalue < 0)
+                    {
+                        str2 = "";
+                    }
+                    else
+                    {
+                        str2 = " ";
+                    }
+                    str2 += fvalue.ToString(DOT2) + SignalSourceUintSelectionFun(7);
+                    this.dataGridView3.Rows[j].Cells[2].Value = str2;
+
+                    index++;
+                }
+                this.dataGridView3.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            }
+        }
+        /// <summary>
+        /// Maps a unit code from 1 to 7 to its symbol. Any other code returns an empty string.
+        /// </summary>
+        private string SignalSourceUintSelectionFun(int type)
+        {
+            string str = "";
+            switch (type)
+            {
+                case 1:
+                    str = "℃";
+                    break;
+                case 2:
+                    str = "%RH";
+                    break;
+                case 3:
+                    str = "℃";
+                    break;
+                case 4:
+                    str = "ppm";
+                    break;
+                case 5:
+                    str = "dB";
+                    break;
+                case 6:
+                    str = "Pa";
+                    break;
+                case 7:
+                    str = "m";
+                    break;
+            }
+            return str;
+        }
+
+        private void 超声波明渠流量计数据采集_Resize(object sender, EventArgs e)
+        {
+            // A minimized window reports a tiny size. Scaling against it would shrink every
+            // control, so resizing is skipped.
+            if (this.WindowState == FormWindowState.Minimized) //FormWindowState.Minimized = 1
+            {
+
+            }
+            else
+            {
+                Form currentForm = (Form)sender;
+                // The scale is relative to the starting form size. A form grown from 1000 to 1200
+                // px wide gives scaleX 1.2.
+                scaleX = (double)currentForm.Width / (double)iFormWidth;
+                scaleY = (double)currentForm.Height / (double)iFormHeight;
+                ResizeAllControls(currentForm, scaleX, scaleY);
+            }
+        }
+
+        /// <summary>
+        /// Runs on every timer tick while a long record read is in progress. It paces the "next
+        /// read" requests so the meter gets time to answer before the next frame is asked for.
+        /// </summary>
+        private void TimerSendTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+        {
+            // The timer is switched off first, so it acts as a one-shot. Every path that must keep
+            // waiting turns it back on itself, and every other path leaves it stopped.
+            TimerSendTimer.Enabled = false;
+            // This is the number of ticks to wait before the next request. Slower baud rates wait
+            // longer because a frame takes longer to arrive. An unlisted baud rate leaves it at 0,
+            // so the request goes out on the second tick.
+            int CountDelayToSend300ms = 0;
+            //-------------不同的ocfmcpara.connectBaudRate-----------
+            switch (serialPort1.BaudRate.ToString())
+            {
+                case "1200":
+                    CountDelayToSend300ms = 40;
+                    break;
+                case "2400":
+                    CountDelayToSend300ms = 40;
+                    break;
+                case "4800":
+                    CountDelayToSend300ms = 40;
+                    break;
+                case "9600":
+                    CountDelayToSend300ms = 40;
+                    break;
+                case "19200":
+                    CountDelayToSend300ms = 10;
+                    break;
+                case "38400":
+                    CountDelayToSend300ms = 4;
+                    break;
+                case "57600":
+                    CountDelayToSend300ms = 4;
+                    break;
+                case "115200":
+                    CountDelayToSend300ms = 4;
+                    break;
+            }
+
+            switch (tabControlPointer)
+            {
+                case 2:
+                    if (SignalSerialReadFlag == "stop")
+                    {
+                        break;
+                    }
+                    // A frame holding 30 records is taken to mean more records remain, so another
+                    // read is requested. A shorter frame ends the read, and only the refresh flag
+                    // is set.
+                    if (SignalRecord.OneFrameRecordCount == 30)
+                    {
+                        // Add300ms is a field, so the count survives between ticks. The
+                        // post-increment compares the old value, so with a limit of 40 the request
+                        // goes out on the 42nd tick after a reset.
+                        if (Add300ms++ > CountDelayToSend300ms)
+                        {
+                            Add300ms = 0;
+
+                            {
+
+                                switch (MainStep)
+                                {
+                                    // Steps 831 to 833 all fall into 833, so a repeated read
+                                    // always continues the plain "next read" sequence whatever
+                                    // step it stopped at.
+                                    case 831:
+                                    case 832:
+                                    case 833:
+                                        MainStep = 833;
+                                        Send_Read_Signal_Record_Data_Fun("nextRead");
+                                        // The port token is freed and priority sending is cleared,
+                                        // so the main step machine picks up MainStep through
+                                        // MainStepBuff on its next pass.
+                                        ComToken = "spare";
+                                        PrioritySendFlag = "NoNeed";
+                                        MainStepBuff = MainStep;
+                                        break;
+                                    // Steps 834 and 835 fall into 835, which continues the
+                                    // numbered variant of the record read.
+                                    case 834:
+                                    case 835:
+                                        MainStep = 835;
+                                        Send_Read_Signal_Record_Data_Fun_With_Number("nextRead");
+                                        ComToken = "spare";
+                                        PrioritySendFlag = "NoNeed";
+                                        MainStepBuff = MainStep;
+                                        break;
+                                }
+                            }
+                            // The refresh flag is set right after the request is sent, so the
+                            // records already received are shown while the next frame is on its
+                            // way.
+                            DataRefreshFlag = "READ_SIGNAL_RECORD_OK";
+                        }
+                        else
+                        {
+                            // The wait is not over yet, so the one-shot timer is re-armed for
+                            // another tick.
+                            TimerSendTimer.Enabled = true;
+                        }
+                    }
+                    else
+                    {
+                        DataRefreshFlag = "READ_SIGNAL_RECORD_OK";
+                    }
+                    break;
+                case 3:
+                    if (TrafficSerialReadFlag == "stop")
+                    {
+                        break;
+                    }
+                    // The traffic branch uses the same 30-record rule and the same shared tick
+                    // counter as the signal branch above.
+                    if (TrafficRecord.OneFrameRecordCount == 30)
+                    {
+                        if (Add300ms++ > CountDelayToSend300ms)
+                        {
+                            Add300ms = 0;
+                            switch (MainStep)
+                            {
+                                // Steps 941 to 943 fall into 943. Steps 944 and 945 fall into 945,
+                                // and both send the same traffic read request.
+                                case 941:
+                                case 942:
+                                case 943:
+                                    MainStep = 943;
+                                    Send_Read_Traffic_Signal_Record_Data_Fun("nextRead");
+                                    ComToken = "spare";
+                                    PrioritySendFlag = "NoNeed";
+                                    MainStepBuff = MainStep;
+                                    break;
+                                case 944:
+                                case 945:
+                                    MainStep = 945;
+                                    Send_Read_Traffic_Signal_Record_Data_Fun("nextRead");
+                                    ComToken = "spare";
+                                    PrioritySendFlag = "NoNeed";
+                                    MainStepBuff = MainStep;
+                                    break;
+                            }
+                            DataRefreshFlag = "READ_TRAFFIC_RECORD_OK";
+                        }
+                        else
+                        {
+                            TimerSendTimer.Enabled = true;
+                        }
+                    }
+                    else
+                    {
+                        DataRefreshFlag = "READ_TRAFFIC_RECORD_OK";
+                    }
+                    break;
+            }
+        }
+
+
+        /// <summary>
+        /// Writes the selected weir/channel type. It returns at once if the port check reports 1.
+        /// </summary>
+        private void button621_Click(object sender, EventArgs e)
+        {
+            if (ComPortCheckFun() == 1)
+            {
+                return;
+            }
+            // Buttons are disabled while the write is queued, so no second command can start
+            // before it finishes.
+            All_Button_DisEnable_Fun();
+            button8.Font = new System.Drawing.Font("微软雅黑", 14f, FontStyle.Regular);
+            // The combo index is used as the device code for the channel type.
+            ocfmcpara.WeirType = (uint)(comboBox6201.SelectedIndex);
+
+            if (ChineseEnglishFlag == "english")
+            {
+                label31.Text = "Reading instrument parameters...";
+            }
+            else
+            {
+                label31.Text = "正在写入堰槽类型...";
+            }
+            label31.ForeColor = System.Drawing.Color.Blue;
+            // The write goes through the priority path. Step 123 is what the step machine runs
+            // when it takes the port.
+            PrioritySendFlag = "need";
+            MainStepBuff = 123;
+            ParaBackColorSettingWhiteFun();
+        }
+
+
+    }
+}
