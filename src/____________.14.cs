@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WindowsApplication1;           //MODBUS所需通讯库
+
 using NPOI.HSSF.UserModel;            //Excel操作库NPOI及DLL文件
 namespace cyvenia
 {

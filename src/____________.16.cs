@@ -1,6 +1,7 @@
 namespace cyvenia
 {
     using NPOI.SS.UserModel;
+    using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
     using NPOI.SS.Util;
     using NPOI.XSSF.UserModel;
     using System;

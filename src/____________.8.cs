@@ -1683,15 +1683,22 @@ namespace cyvenia
                     label31.Top = label25.Top;
 
                     /***********tabPage Layout***********************/
+                    // The Chinese layout removes tabPage5-9: put them back before their captions.
+                    if (!tabControl1.TabPages.Contains(tabPage5))
+                    {
+                        tabControl1.TabPages.Remove(tabPage10);
+                        tabControl1.TabPages.AddRange(new TabPage[] { tabPage5, tabPage6, tabPage7, tabPage8, tabPage9, tabPage10 });
+                    }
                     tabControl1.TabPages[0].Text = "Real time monitoring";
                     tabControl1.TabPages[1].Text = "Alarm Record";          //报警记录
                     tabControl1.TabPages[2].Text = "Distance/Level Record";          //水位 / 距离记录
-                    tabControl1.TabPages[3].Text = "Set User";          //系统设置
-                    tabControl1.TabPages[4].Text = "Set COMM";          //通讯设置
-                    tabControl1.TabPages[5].Text = "Set Probe";     //探头设置
-                    tabControl1.TabPages[6].Text = "Para Cal";        //电流校准
-                    tabControl1.TabPages[7].Text = "Set FACT";    //恢复出厂设置
-                    tabControl1.TabPages[8].Text = "Data Record";    //实时测量记录
+                    tabControl1.TabPages[3].Text = "Flow Record";          //流量记录
+                    tabControl1.TabPages[4].Text = "Set Alarm";          //报警设置
+                    tabControl1.TabPages[5].Text = "Set User";     //用户设置
+                    tabControl1.TabPages[6].Text = "Set Install";        //安装设置
+                    tabControl1.TabPages[7].Text = "Para Cal";    //参数标定
+                    tabControl1.TabPages[8].Text = "Set FACT";    //厂家设置
+                    tabControl1.TabPages[9].Text = "Data Clear";    //记录清零
 
 
                     tabControl1.Left = groupBox1.Left + groupBox1.Width + 10;

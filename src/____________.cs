@@ -335,7 +335,7 @@ namespace cyvenia
         private int ReceivePtr;
         private int NetLength;
         private int TotalBytesLength;
-        private string NetComSelFlag = "COM";
+        private string NetComSelFlag = "com";
         private int Add300ms = 0;
         // 弹出设备切换提示标志
         private string PopFlag;
