@@ -33,7 +33,7 @@ namespace cyvenia
             {
                 step = 2222;
             }
-            else if (ReadWriteFlag != 0)
+            else if (ReadWriteFlag >= 100)     // a chain (410, 510, 610, 810...); below 100 are the old read/write phases
             {
                 step = 1000 + ReadWriteFlag;
             }
@@ -157,10 +157,37 @@ namespace cyvenia
                 case 941: Send_Read_Traffic_Signal_Record_Data_Fun("startRead"); break;
                 case 942: Send_Read_Traffic_Signal_Record_Data_Fun("againRead"); break;
                 case 943: Send_Read_Traffic_Signal_Record_Data_Fun("nextRead"); break;
+                // ReadWriteFlag chains (the default buttons), to the registers their replies echo
+                case 1410: Writting_Four_Byte_To_Meter_Fun(0x0067, UshortPairFun(ocfmcpara.FlowDisplayUnit, ocfmcpara.AddWaterDisplayUnit)); break;
+                case 1411: Writting_Eight_Byte_To_Meter_Fun(0x0089, conv.FloattoHexData(ocfmcpara.currentOutputLowEnd, fo), conv.FloattoHexData(ocfmcpara.currentOutputHighEnd, fo)); break;
+                case 1412: Writting_Two_Byte_To_Meter_Fun(0x007A, (ushort)ocfmcpara.IntervalTime); break;
+                case 1413: Writting_Four_Byte_To_Meter_Fun(0x0081, new TimeConversion().ConverTimeToTimestampbyteArrFun(DateTime.Now, 1)); break;
+                case 1414: Writting_Eight_Byte_To_Meter_Fun(0x006F, UshortPairFun(ocfmcpara.alarm1Type, ocfmcpara.alarm2Type), UshortPairFun(ocfmcpara.alarm3Type, ocfmcpara.alarm4Type)); break;
+                case 1415: Writting_Eight_Byte_To_Meter_Fun(0x0099, conv.FloattoHexData(ocfmcpara.alarm1CloseValue, fo), conv.FloattoHexData(ocfmcpara.alarm1BreakValue, fo)); break;
+                case 1416: Writting_Eight_Byte_To_Meter_Fun(0x009D, conv.FloattoHexData(ocfmcpara.alarm2CloseValue, fo), conv.FloattoHexData(ocfmcpara.alarm2BreakValue, fo)); break;
+                case 1417: Writting_Eight_Byte_To_Meter_Fun(0x00A1, conv.FloattoHexData(ocfmcpara.alarm3CloseValue, fo), conv.FloattoHexData(ocfmcpara.alarm3BreakValue, fo)); break;
+                case 1418: Writting_Eight_Byte_To_Meter_Fun(0x00A5, conv.FloattoHexData(ocfmcpara.alarm4CloseValue, fo), conv.FloattoHexData(ocfmcpara.alarm4BreakValue, fo)); break;
+                case 1510: Writting_Eight_Byte_To_Meter_Fun(0x006A, UshortPairFun(add_buff, baud_buff), UshortPairFun(checkbit_buff, ocfmcpara.floatConfWord)); break;
+                case 1511: Writting_Two_Byte_To_Meter_Fun(0x0066, (ushort)ocfmcpara.language); break;
+                case 1610: Writting_Two_Byte_To_Meter_Fun(0x006E, (ushort)ocfmcpara.measureMode); break;
+                case 1611: Writting_Two_Byte_To_Meter_Fun(0x0074, (ushort)ocfmcpara.errorOutputSelect); break;
+                case 1612: Writting_Four_Byte_To_Meter_Fun(0x0087, conv.FloattoHexData(ocfmcpara.InstallHeight, fo)); break;
+                case 1613: Writting_Two_Byte_To_Meter_Fun(0x0069, (ushort)ocfmcpara.DampingTime); break;
+                case 1614: Writting_Six_Byte_To_Meter_Fun(0x0077, UshortPairFun(ocfmcpara.WeirType, ocfmcpara.TriangleWeirAngle), UshortPairFun(ocfmcpara.StdRectWeirBodyType, 0)); break;
+                case 1810: Writting_Two_Byte_To_Meter_Fun(0x0073, (ushort)ocfmcpara.senseFreq); break;
+                case 1811: Writting_Eight_Byte_To_Meter_Fun(0x0083, conv.FloattoHexData(ocfmcpara.MeasureMaxScope, fo), conv.FloattoHexData(ocfmcpara.BlindSpots, fo)); break;
+                case 1812: Writting_Four_Byte_To_Meter_Fun(0x0075, UshortPairFun(ocfmcpara.sensorNearThreshold, ocfmcpara.sensorFarThreshold)); break;
+                case 1813: Writting_Eight_Byte_To_Meter_Fun(0x0091, conv.FloattoHexData(ocfmcpara.sensorFixCoef, fo), conv.FloattoHexData(ocfmcpara.sensorFixZero, fo)); break;
                 default:
                     ComToken = "spare";
                     break;
             }
+        }
+
+        /// <summary>Two register values, high byte first, as the multi-register writes take them.</summary>
+        private static byte[] UshortPairFun(uint first, uint second)
+        {
+            return new byte[] { (byte)(first >> 8), (byte)first, (byte)(second >> 8), (byte)second };
         }
 
         /// <summary>Function 0x03: reads count registers from reg.</summary>

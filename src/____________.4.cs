@@ -2184,7 +2184,7 @@ namespace cyvenia
                     DataRefreshFlag = "finished";
                     comRead.PartOfParaFlag = "AlreadyReadPara";
                     ComToken = "spare";
-                    PrioritySendFlag = "noNeed";
+                    PrioritySendFlag = "NoNeed";
                     MainStepBuff = 0;//如无异常进入下个流程
                     All_Button_Enable_Fun();
                     this.button16.Font = new Font("微软雅黑", 18, FontStyle.Regular);
@@ -2253,7 +2253,7 @@ namespace cyvenia
                     label31.ForeColor = Color.Blue;
                     DataRefreshFlag = "finished";
                     ComToken = "spare";
-                    PrioritySendFlag = "Need";
+                    PrioritySendFlag = "need";
                     // User settings are read in three steps (501→502→503). Each step's reply
                     // schedules the next through MainStepBuff.
                     MainStepBuff = 502; //如无异常进入下个流程
@@ -2278,7 +2278,7 @@ namespace cyvenia
                     label31.ForeColor = Color.Blue;
                     DataRefreshFlag = "finished";
                     ComToken = "spare";
-                    PrioritySendFlag = "Need";
+                    PrioritySendFlag = "need";
                     MainStepBuff = 503; //如无异常进入下个流程
                     break;
 
@@ -2340,7 +2340,7 @@ namespace cyvenia
                     label31.ForeColor = Color.Blue;
                     DataRefreshFlag = "finished";
                     ComToken = "spare";
-                    PrioritySendFlag = "Need";
+                    PrioritySendFlag = "need";
                     MainStepBuff = 512;  //如无异常进入下个流程
                     break;
                 case "SerialWriteUserSetting512_ok":              
@@ -2348,7 +2348,7 @@ namespace cyvenia
                     label31.ForeColor = Color.Blue;
                     DataRefreshFlag = "finished";
                     ComToken = "spare";
-                    PrioritySendFlag = "Need";
+                    PrioritySendFlag = "need";
                     MainStepBuff = 513;  //如无异常进入下个流程
                     break;
                 case "SerialWriteUserSetting513_ok":                
@@ -2356,7 +2356,7 @@ namespace cyvenia
                     label31.ForeColor = Color.Blue;
                     DataRefreshFlag = "finished";
                     ComToken = "spare";
-                    PrioritySendFlag = "Need";
+                    PrioritySendFlag = "need";
                     MainStepBuff = 514;  //如无异常进入下个流程
                     break;
                 case "SerialWriteUserSetting514_ok":                
@@ -2364,7 +2364,7 @@ namespace cyvenia
                     label31.ForeColor = Color.Blue;
                     DataRefreshFlag = "finished";
                     ComToken = "spare";
-                    PrioritySendFlag = "Need";
+                    PrioritySendFlag = "need";
                     MainStepBuff = 515;  //如无异常进入下个流程
                     break;
                 case "SerialWriteUserSetting515_ok":                

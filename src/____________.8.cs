@@ -232,9 +232,10 @@ namespace cyvenia
 
                     /***********状态文字***********************/
                     label25.Text = "状态:";
-                    // The status row sits 5 px below the bottom of tabControl1. Its position
-                    // therefore uses the tab control's size before the size is changed near the
-                    // end of this method.
+                    // The status row sits 5 px below the bottom of tabControl1, which takes its
+                    // Chinese size first, as the places below follow it.
+                    tabControl1.Width = 1050;
+                    tabControl1.Height = 730;
                     label25.Left = tabControl1.Left - SERIAL_WRITE;
                     label25.Top = tabControl1.Top + tabControl1.Height + 5;
 
@@ -453,24 +454,22 @@ namespace cyvenia
 
                     label1031.Text = "报警通道2:";
                     label1031.Left = iPos2_X - label1031.Width;
-                    // Rows 2 to 4 of this column are offset from label1230.Top, which is set to
-                    // 520 further down. The value read here is whatever label1230.Top held before
-                    // these lines run.
-                    label1031.Top = label1230.Top + iIntevel;
+                    // Rows 2 to 4 of this column are offset from row 1.
+                    label1031.Top = label1030.Top + iIntevel;
 
                     label1131.Left = label1130.Left;
                     label1131.Top = label1031.Top - 3;
 
                     label1032.Text = "报警通道3:";
                     label1032.Left = iPos2_X - label1032.Width;
-                    label1032.Top = label1230.Top + 2 * iIntevel;
+                    label1032.Top = label1030.Top + 2 * iIntevel;
 
                     label1132.Left = label1130.Left;
                     label1132.Top = label1032.Top - 3;
 
                     label1033.Text = "报警通道4:";
                     label1033.Left = iPos2_X - label1033.Width;
-                    label1033.Top = label1230.Top + 3 * iIntevel;
+                    label1033.Top = label1030.Top + 3 * iIntevel;
 
                     label1133.Left = label1130.Left;
                     label1133.Top = label1033.Top - 3;
@@ -1433,20 +1432,17 @@ namespace cyvenia
 
                     /***********窗体标题及尺寸***********************/
                     this.Text = "超声波明渠流量计数据采集软件 V1.06U 用户版";
-                    // The tab control is resized after the status row was placed from its old
-                    // size. The form size then follows it: 1050 + 300 = 1350 wide and 730 + 130 =
+                    // The form size follows the tab control: 1050 + 300 = 1350 wide and 730 + 130 =
                     // 860 high.
                     tabControl1.Width = 1050;
                     label1.Text = "超声波明渠流量计数据采集软件";
                     tabControl1.Height = 730;
                     iFormWidth = tabControl1.Width + 300;
                     iFormHeight = tabControl1.Height + 130;
-                    // comboBox13 is aligned against the form width before the width changes on the
-                    // next line. The English layout does this after resizing instead.
-                    comboBox13.Left = this.Width - comboBox13.Width - SERIAL_WRITE;
+                    WriteIn_Tags(this);
                     this.Width = iFormWidth;
                     this.Height = iFormHeight;
-                    WriteIn_Tags(this);
+                    comboBox13.Left = this.Width - comboBox13.Width - SERIAL_WRITE;
 
                     break;
 
@@ -2526,6 +2522,11 @@ namespace cyvenia
                     // The form is sized from the final tab control: 1170 + 340 = 1510 wide and 730
                     // + 130 = 860 high. comboBox13 is aligned to the new width only after the
                     // resize.
+                    // As in the Chinese layout, this layout and size are the base that a resize
+                    // scales from; they are stored before the resize below, which scales by them.
+                    iFormWidth = tabControl1.Width + 340;
+                    iFormHeight = tabControl1.Height + 130;
+                    WriteIn_Tags(this);
                     this.Width = tabControl1.Width + 340;
                     this.Height = tabControl1.Height + 130;
                     comboBox13.Left = this.Width - comboBox13.Width - SERIAL_WRITE;

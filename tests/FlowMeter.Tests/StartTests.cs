@@ -27,6 +27,9 @@ namespace FlowMeter.Tests
                 Assert.Contains("用户版", host.Form.Text);
                 Assert.Equal(5, tabs.TabPages.Count);
                 Assert.Equal("数据记录清零？", tabs.TabPages[4].Text);
+                // Laid out from the Chinese sizes, not from those the English layout left.
+                Assert.InRange(host.Get<Control>("comboBox13").Right, 1, host.Form.ClientSize.Width);
+                Assert.InRange(host.Get<Control>("button5").Right, 1, tabs.Width);
             }
         }
 
