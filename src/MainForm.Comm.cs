@@ -19,14 +19,15 @@ namespace cyvenia
         /// <summary>
         /// Sends the next request when no reply is awaited and timer2 has shown the last one:
         /// the write-enable request first, then a ReadWriteFlag chain, then the queued
-        /// MainStepBuff, else (while Start is on) the real-time read.
+        /// MainStepBuff, then the record state of a record tab just opened, else (while Start is
+        /// on) the real-time read.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
             int step;
             if (Send_TOT_Timer == null || ComToken != "spare") return;
             if (NetWorkProTimer.Enabled || TimerSendTimer.Enabled || (NetComSelFlag == "com" && Send_TOT_Timer.Enabled)) return;
-            if (DataRefreshFlag.EndsWith("ok", StringComparison.OrdinalIgnoreCase)) return;
+            if (DataRefreshFlag.EndsWith("ok", StringComparison.OrdinalIgnoreCase) || ComState == READ_WRITE_ERROR) return;
             if (!LinkOpenFun()) return;
 
             if (ParaPermissionFlag == "writeParaEnable")
@@ -42,6 +43,22 @@ namespace cyvenia
                 // The weir and flume writes 123-126 are parsed and named as 1123-1126.
                 step = (MainStepBuff >= 123 && MainStepBuff <= 126) ? MainStepBuff + 1000 : MainStepBuff;
                 PrioritySendFlag = "NoNeed";
+            }
+            else if (tabControlPointer == 1 && AlarmAlreadyReadFlag == "ready")
+            {
+                // Once a visit of a record tab: the meter's record state (total, time span).
+                AlarmAlreadyReadFlag = "AlreadyRead";
+                step = 1210;
+            }
+            else if (tabControlPointer == 2 && SignalAlreadyReadFlag == "ready")
+            {
+                SignalAlreadyReadFlag = "AlreadyRead";
+                step = 830;
+            }
+            else if (tabControlPointer == 3 && TrafficAlreadyReadFlag == "ready")
+            {
+                TrafficAlreadyReadFlag = "AlreadyRead";
+                step = 940;
             }
             else if (button5.Text.StartsWith("√") && ++RealTimeCount >= 50)
             {
@@ -369,6 +386,7 @@ namespace cyvenia
             MainStepBuff = 0;
             PrioritySendFlag = "NoNeed";
             ComState = READ_WRITE_ERROR;
+            RecordReadCaptionResetFun();
             if (ComWord == "read_measure") button6_Click(null, null);
         }
         #endregion

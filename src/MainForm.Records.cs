@@ -30,6 +30,18 @@ namespace cyvenia
             PrioritySendFlag = "need";
         }
 
+        /// <summary>The read buttons' captions after a read that the meter or the link ended.</summary>
+        private void RecordReadCaptionResetFun()
+        {
+            bool english = ChineseEnglishFlag == "english";
+            button31.Text = english ? "Read Records" : "读报警";
+            button41.Text = english ? "Read Records" : "读记录";
+            button51.Text = english ? "Read Records" : "读记录";
+            button31.ForeColor = button41.ForeColor = button51.ForeColor = Color.Black;
+            progressBar3.Visible = false;
+            label517.Visible = false;
+        }
+
         /// <summary>读报警 / 停止读 (also called from the date pickers' Enter key).</summary>
         private void button31_Click(object sender, EventArgs e)
         {
@@ -60,11 +72,6 @@ namespace cyvenia
             if (ReadingCaptionFun(button41))
             {
                 SignalSerialReadFlag = "stop";
-                if (TimerSendTimer.Enabled)
-                {
-                    TimerSendTimer.Enabled = false;
-                    DataRefreshFlag = "READ_SIGNAL_RECORD_OK";
-                }
                 return;
             }
             if (ComPortCheckFun() == 1) return;
@@ -89,11 +96,6 @@ namespace cyvenia
             if (ReadingCaptionFun(button51))
             {
                 TrafficSerialReadFlag = "stop";
-                if (TimerSendTimer.Enabled)
-                {
-                    TimerSendTimer.Enabled = false;
-                    DataRefreshFlag = "READ_TRAFFIC_RECORD_OK";
-                }
                 return;
             }
             if (ComPortCheckFun() == 1) return;

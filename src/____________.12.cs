@@ -1056,6 +1056,8 @@ namespace cyvenia
                 case 2:
                     if (SignalSerialReadFlag == "stop")
                     {
+                        // timer2 ends the stopped read.
+                        DataRefreshFlag = "READ_SIGNAL_RECORD_OK";
                         break;
                     }
                     // A frame holding 30 records is taken to mean more records remain, so another
@@ -1121,6 +1123,8 @@ namespace cyvenia
                 case 3:
                     if (TrafficSerialReadFlag == "stop")
                     {
+                        // timer2 ends the stopped read.
+                        DataRefreshFlag = "READ_TRAFFIC_RECORD_OK";
                         break;
                     }
                     // The traffic branch uses the same 30-record rule and the same shared tick

@@ -82,11 +82,11 @@ namespace cyvenia
                                                 DataRefreshFlag = "READ_SIGNAL_RECORD_OK";
                                             }
                             break;
-                            case 931:
-                        case 932:
-                        case 933:
-                        case 934:
-                        case 935:
+                            case 941:
+                        case 942:
+                        case 943:
+                        case 944:
+                        case 945:
                             TrafficRecord.errCode = 0xFFFF;
                                             TrafficRecord.errType = (byteArr[4] << 8) + byteArr[5];
                                             if (TrafficRecord.CurrentPtr == 0)
@@ -97,7 +97,7 @@ namespace cyvenia
                                             else
                                             {
                                                 ComState = SERIAL_READ_OK;
-                                                DataRefreshFlag = "READ_SIGNAL_RECORD_OK";
+                                                DataRefreshFlag = "READ_TRAFFIC_RECORD_OK";
                                             }
                             break;
                         
@@ -401,7 +401,7 @@ namespace cyvenia
                                        }
                                        SignalRecord.CurrentPtr++;
                                     }
-                                    if(MeasureCount == 10)
+                                    if(MeasureCount == 30)
                                     {
                                         Add300ms = 0;
                                         TimerSendTimer.Enabled = true;
@@ -473,7 +473,7 @@ namespace cyvenia
                                        }
                                        TrafficRecord.CurrentPtr++;
                                     }
-                                    if(MeasureCount == 10)
+                                    if(MeasureCount == 30)
                                     {
                                         Add300ms = 0;
                                         TimerSendTimer.Enabled = true;

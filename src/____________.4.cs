@@ -83,13 +83,14 @@ namespace cyvenia
                                     Char = 1;
                                     break;
                                 case "7":  //无数据
-                                    // "7" means no data. The message depends on the open tab and
-                                    // on whether nothing has been stored yet (CurrentPtr == 0).
-                                    if (tabControl1.SelectedIndex == 2 && AlarmRecord.CurrentPtr == 0)
+                                    // "7" means no data. The message depends on the open tab (1
+                                    // alarm records, 2 level records) and on whether nothing has
+                                    // been stored yet (CurrentPtr == 0).
+                                    if (tabControl1.SelectedIndex == 1 && AlarmRecord.CurrentPtr == 0)
                                     {
                                         DisplayStateString = "无报警记录数据！";
                                     }
-                                    else if (tabControl1.SelectedIndex == 3 && SignalRecord.CurrentPtr == 0)
+                                    else if (tabControl1.SelectedIndex == 2 && SignalRecord.CurrentPtr == 0)
                                     {
                                         if (comboBox6001.SelectedIndex == 0)
                                         {
@@ -103,9 +104,8 @@ namespace cyvenia
                                     else
                                     {
                                         DisplayStateString = "无数据！";
-                                        this.button31.Text = "读报警";
-                                        this.button31.ForeColor = System.Drawing.Color.Black;
                                     }
+                                    RecordReadCaptionResetFun();
                                     ComToken = "spare";//add
                                     PrioritySendFlag = "NoNeed";//add
                                     Char = 1;
@@ -214,32 +214,39 @@ namespace cyvenia
                                     PrioritySendFlag = "NoNeed";
                                     Char = 1;
                                     break;
-                                case "5":  //无数据
-                                    DisplayStateString = "No data！";
+                                case "5":  //写使能为0，不可写入
+                                    DisplayStateString = "Write enable 0, non writable！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
                                     Char = 1;
                                     break;
-                                case "6":  //无功能
+                                case "6":  //其它错误
+                                    DisplayStateString = "Other errors！";
+                                    ComToken = "spare";
+                                    PrioritySendFlag = "NoNeed";
+                                    Char = 1;
+                                    break;
+                                case "7":  //无数据
+                                    DisplayStateString = "No data！";
+                                    RecordReadCaptionResetFun();
+                                    ComToken = "spare";
+                                    PrioritySendFlag = "NoNeed";
+                                    Char = 1;
+                                    break;
+                                case "8":  //无功能
                                     DisplayStateString = "No functional error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
                                     Char = 1;
                                     break;
-                                case "7":  //RTC芯片错误
+                                case "9":  //RTC芯片错误
                                     DisplayStateString = "RTC chip error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
                                     Char = 1;
                                     break;
-                                case "8":  //FLASH芯片错误
+                                case "10":  //FLASH芯片错误
                                     DisplayStateString = "FLASH chip error！";
-                                    ComToken = "spare";
-                                    PrioritySendFlag = "NoNeed";
-                                    Char = 1;
-                                    break;
-                                case "9":  //其它错误
-                                    DisplayStateString = "Other errors！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
                                     Char = 1;
@@ -1462,9 +1469,9 @@ namespace cyvenia
                         {
                             if ((this.MainStep == 0x033f || this.MainStep == 0x340) || this.MainStep == 0x341)
                             {
-                                // A frame with fewer than 90 records is taken as the last one.
+                                // A frame with fewer than 30 records is taken as the last one.
                                 // errType 5 or a user stop also ends the read.
-                                if (SignalRecord.OneFrameRecordCount < 90) Char = 1;
+                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
                             }
                             else
                             {
@@ -1864,7 +1871,6 @@ namespace cyvenia
                                 this.button54.Enabled = true;
                                 label515.Text = TrafficRecord.CurrentPtr.ToString();
                                 All_Button_Enable_Fun();
-                                this.button51.Text = "读记录";
                                 button51.ForeColor = Color.Black;
                                 button51.Font = new Font("宋体", 16, FontStyle.Regular);
                                 this.button51.Enabled = true;

@@ -418,9 +418,9 @@ namespace cyvenia
                     {
 
                         if (saveFileDialog1.FilterIndex == 1)
-                            chart1.SaveImage(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                            chart2.SaveImage(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
                         else
-                            chart1.SaveImage(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                            chart2.SaveImage(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                 }
             }

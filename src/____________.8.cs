@@ -642,9 +642,10 @@ namespace cyvenia
 
                     dataGridView1.Columns[0].HeaderText = "序号";
                     dataGridView1.Columns[0].Width = 80;
-                    dataGridView1.Columns[1].HeaderText = "报警时间";
+                    // Column 1 holds the alarm type and column 2 its time (AlarmDataFillwithFilterFun).
+                    dataGridView1.Columns[1].HeaderText = "报警类型";
                     dataGridView1.Columns[1].Width = 260;
-                    dataGridView1.Columns[2].HeaderText = "报警类型";
+                    dataGridView1.Columns[2].HeaderText = "报警时间";
                     dataGridView1.Columns[2].Width = 220;
                     dataGridView1.Columns[3].HeaderText = "动作值数据（m）";
                     dataGridView1.Columns[3].Width = 180;
@@ -1894,10 +1895,10 @@ namespace cyvenia
 
                     dataGridView1.Columns[0].HeaderText = "Serial Number";
                     dataGridView1.Columns[0].Width = 180;
-                    dataGridView1.Columns[1].HeaderText = "Alarm Time";
-                    dataGridView1.Columns[1].Width = 220;
-                    dataGridView1.Columns[2].HeaderText = "Alarm Type";
-                    dataGridView1.Columns[2].Width = 360;
+                    dataGridView1.Columns[1].HeaderText = "Alarm Type";
+                    dataGridView1.Columns[1].Width = 360;
+                    dataGridView1.Columns[2].HeaderText = "Alarm Time";
+                    dataGridView1.Columns[2].Width = 220;
                     dataGridView1.Columns[3].HeaderText = "Alarm Value（m）";
                     dataGridView1.Columns[3].Width = 200;
 
