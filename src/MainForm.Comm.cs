@@ -19,8 +19,8 @@ namespace cyvenia
         /// <summary>
         /// Sends the next request when no reply is awaited and timer2 has shown the last one:
         /// the write-enable request first, then a ReadWriteFlag chain, then the queued
-        /// MainStepBuff, then the record state of a record tab just opened, else (while Start is
-        /// on) the real-time read.
+        /// MainStepBuff, then the record state of a record tab just opened, the meter's clock on
+        /// the user settings tab, else (while Start is on) the real-time read.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -59,6 +59,11 @@ namespace cyvenia
             {
                 TrafficAlreadyReadFlag = "AlreadyRead";
                 step = 940;
+            }
+            else if (tabControl1.SelectedTab == tabPage6 && ++ReadTimeCount >= 100)
+            {
+                ReadTimeCount = 0;      // the meter's clock, once a second while the user settings show
+                step = 1221;
             }
             else if (button5.Text.StartsWith("√") && ++RealTimeCount >= 50)
             {
@@ -174,37 +179,87 @@ namespace cyvenia
                 case 941: Send_Read_Traffic_Signal_Record_Data_Fun("startRead"); break;
                 case 942: Send_Read_Traffic_Signal_Record_Data_Fun("againRead"); break;
                 case 943: Send_Read_Traffic_Signal_Record_Data_Fun("nextRead"); break;
-                // ReadWriteFlag chains (the default buttons), to the registers their replies echo
-                case 1410: Writting_Four_Byte_To_Meter_Fun(0x0067, UshortPairFun(ocfmcpara.FlowDisplayUnit, ocfmcpara.AddWaterDisplayUnit)); break;
-                case 1411: Writting_Eight_Byte_To_Meter_Fun(0x0089, conv.FloattoHexData(ocfmcpara.currentOutputLowEnd, fo), conv.FloattoHexData(ocfmcpara.currentOutputHighEnd, fo)); break;
-                case 1412: Writting_Two_Byte_To_Meter_Fun(0x007A, (ushort)ocfmcpara.IntervalTime); break;
-                case 1413: Writting_Four_Byte_To_Meter_Fun(0x0081, new TimeConversion().ConverTimeToTimestampbyteArrFun(DateTime.Now, 1)); break;
-                case 1414: Writting_Eight_Byte_To_Meter_Fun(0x006F, UshortPairFun(ocfmcpara.alarm1Type, ocfmcpara.alarm2Type), UshortPairFun(ocfmcpara.alarm3Type, ocfmcpara.alarm4Type)); break;
-                case 1415: Writting_Eight_Byte_To_Meter_Fun(0x0099, conv.FloattoHexData(ocfmcpara.alarm1CloseValue, fo), conv.FloattoHexData(ocfmcpara.alarm1BreakValue, fo)); break;
-                case 1416: Writting_Eight_Byte_To_Meter_Fun(0x009D, conv.FloattoHexData(ocfmcpara.alarm2CloseValue, fo), conv.FloattoHexData(ocfmcpara.alarm2BreakValue, fo)); break;
-                case 1417: Writting_Eight_Byte_To_Meter_Fun(0x00A1, conv.FloattoHexData(ocfmcpara.alarm3CloseValue, fo), conv.FloattoHexData(ocfmcpara.alarm3BreakValue, fo)); break;
-                case 1418: Writting_Eight_Byte_To_Meter_Fun(0x00A5, conv.FloattoHexData(ocfmcpara.alarm4CloseValue, fo), conv.FloattoHexData(ocfmcpara.alarm4BreakValue, fo)); break;
-                case 1510: Writting_Eight_Byte_To_Meter_Fun(0x006A, UshortPairFun(add_buff, baud_buff), UshortPairFun(checkbit_buff, ocfmcpara.floatConfWord)); break;
-                case 1511: Writting_Two_Byte_To_Meter_Fun(0x0066, (ushort)ocfmcpara.language); break;
-                case 1610: Writting_Two_Byte_To_Meter_Fun(0x006E, (ushort)ocfmcpara.measureMode); break;
-                case 1611: Writting_Two_Byte_To_Meter_Fun(0x0074, (ushort)ocfmcpara.errorOutputSelect); break;
-                case 1612: Writting_Four_Byte_To_Meter_Fun(0x0087, conv.FloattoHexData(ocfmcpara.InstallHeight, fo)); break;
-                case 1613: Writting_Two_Byte_To_Meter_Fun(0x0069, (ushort)ocfmcpara.DampingTime); break;
-                case 1614: Writting_Six_Byte_To_Meter_Fun(0x0077, UshortPairFun(ocfmcpara.WeirType, ocfmcpara.TriangleWeirAngle), UshortPairFun(ocfmcpara.StdRectWeirBodyType, 0)); break;
-                case 1810: Writting_Two_Byte_To_Meter_Fun(0x0073, (ushort)ocfmcpara.senseFreq); break;
-                case 1811: Writting_Eight_Byte_To_Meter_Fun(0x0083, conv.FloattoHexData(ocfmcpara.MeasureMaxScope, fo), conv.FloattoHexData(ocfmcpara.BlindSpots, fo)); break;
-                case 1812: Writting_Four_Byte_To_Meter_Fun(0x0075, UshortPairFun(ocfmcpara.sensorNearThreshold, ocfmcpara.sensorFarThreshold)); break;
-                case 1813: Writting_Eight_Byte_To_Meter_Fun(0x0091, conv.FloattoHexData(ocfmcpara.sensorFixCoef, fo), conv.FloattoHexData(ocfmcpara.sensorFixZero, fo)); break;
+                // ReadWriteFlag chains (the default buttons): the registers their replies echo,
+                // with the values the register map places there.
+                case 1410: Send_Write_Para_Registers_Fun(0x0067, 2); break;
+                case 1411: Send_Write_Para_Registers_Fun(0x0089, 4); break;
+                case 1412: Send_Write_Para_Registers_Fun(0x007A, 1); break;
+                case 1413: Send_Write_Para_Registers_Fun(0x0081, 2); break;
+                case 1414: Send_Write_Para_Registers_Fun(0x006F, 4); break;
+                case 1415: Send_Write_Para_Registers_Fun(0x0099, 4); break;
+                case 1416: Send_Write_Para_Registers_Fun(0x009D, 4); break;
+                case 1417: Send_Write_Para_Registers_Fun(0x00A1, 4); break;
+                case 1418: Send_Write_Para_Registers_Fun(0x00A5, 4); break;
+                case 1510: Send_Write_Para_Registers_Fun(0x006A, 4); break;
+                case 1511: Send_Write_Para_Registers_Fun(0x0066, 1); break;
+                case 1610: Send_Write_Para_Registers_Fun(0x006E, 1); break;
+                case 1611: Send_Write_Para_Registers_Fun(0x0074, 1); break;
+                case 1612: Send_Write_Para_Registers_Fun(0x0087, 2); break;
+                case 1613: Send_Write_Para_Registers_Fun(0x0069, 1); break;
+                case 1614: Send_Write_Para_Registers_Fun(0x0077, 3); break;
+                case 1810: Send_Write_Para_Registers_Fun(0x0073, 1); break;
+                case 1811: Send_Write_Para_Registers_Fun(0x0083, 4); break;
+                case 1812: Send_Write_Para_Registers_Fun(0x0075, 2); break;
+                case 1813: Send_Write_Para_Registers_Fun(0x0091, 4); break;
                 default:
-                    ComToken = "spare";
+                    // No request exists for this step (the calibration defaults, chain 710).
+                    ComWord = "write_para";
+                    CommFailureFun();
                     break;
             }
         }
 
-        /// <summary>Two register values, high byte first, as the multi-register writes take them.</summary>
-        private static byte[] UshortPairFun(uint first, uint second)
+        /// <summary>
+        /// The parameter registers 0x66-0xC2 as the program holds them (the register map of the
+        /// write helpers and the read parser), each register's two bytes high byte first.
+        /// </summary>
+        private byte[] ParaRegisterImageFun()
         {
-            return new byte[] { (byte)(first >> 8), (byte)first, (byte)(second >> 8), (byte)second };
+            LconvNumType conv = new LconvNumType();
+            byte[] image = new byte[0xC3 * 2];
+            uint[] singles = { ocfmcpara.language, ocfmcpara.FlowDisplayUnit, ocfmcpara.AddWaterDisplayUnit, ocfmcpara.WaterLevelDisplayUnit,
+                ocfmcpara.TemperatureDisplayUnit, ocfmcpara.DampingTime, add_buff, baud_buff, checkbit_buff, ocfmcpara.floatConfWord,
+                ocfmcpara.measureMode, ocfmcpara.alarm1Type, ocfmcpara.alarm2Type, ocfmcpara.alarm3Type, ocfmcpara.alarm4Type,
+                ocfmcpara.senseFreq, ocfmcpara.errorOutputSelect, ocfmcpara.sensorNearThreshold, ocfmcpara.sensorFarThreshold,
+                ocfmcpara.CurrOutFollowMode, ocfmcpara.BenchmarkingYesOrNo, ocfmcpara.WeirType, ocfmcpara.TriangleWeirAngle,
+                ocfmcpara.StdRectWeirBodyType, ocfmcpara.StdRectWeirBodyWidth, ocfmcpara.IntervalTime };
+            for (int i = 0; i < singles.Length; i++)
+            {
+                image[(0x66 + i) * 2] = (byte)(singles[i] >> 8);
+                image[(0x66 + i) * 2 + 1] = (byte)singles[i];
+            }
+            new TimeConversion().ConverTimeToTimestampbyteArrFun(DateTime.Now, 1).CopyTo(image, 0x83 * 2);
+            float[] floats = { ocfmcpara.MeasureMaxScope, ocfmcpara.BlindSpots, ocfmcpara.InstallHeight, ocfmcpara.currentOutputLowEnd,
+                ocfmcpara.currentOutputHighEnd, ocfmcpara.current4maCalValue, ocfmcpara.current20maCalValue, ocfmcpara.sensorFixCoef,
+                ocfmcpara.sensorFixZero, ocfmcpara.tempErrorValue, ocfmcpara.BenchCalValue,
+                ocfmcpara.alarm1CloseValue, ocfmcpara.alarm1BreakValue, ocfmcpara.alarm2CloseValue, ocfmcpara.alarm2BreakValue,
+                ocfmcpara.alarm3CloseValue, ocfmcpara.alarm3BreakValue, ocfmcpara.alarm4CloseValue, ocfmcpara.alarm4BreakValue,
+                ocfmcpara.alarm1AddOutSetValue, ocfmcpara.alarm2AddOutSetValue, ocfmcpara.alarm3AddOutSetValue, ocfmcpara.alarm4AddOutSetValue,
+                ocfmcpara.NSRWB_WeirMouthWidth, ocfmcpara.NSRWB_ChannelWidth, ocfmcpara.NSRWB_WeirHeight,
+                ocfmcpara.TrapezoidalWeirLadderSillWidth, ocfmcpara.BasherGroRepCoeff, ocfmcpara.ParshallFlume };
+            for (int i = 0; i < floats.Length; i++)
+            {
+                conv.FloattoHexData(floats[i], ocfmcpara.floatOrder).CopyTo(image, (0x85 + 2 * i) * 2);
+            }
+            conv.DoubletoHexData(ocfmcpara.PreSetWaterVolume, ocfmcpara.doubleOrder).CopyTo(image, 0xBF * 2);
+            return image;
+        }
+
+        /// <summary>Writes count (1-4) parameter registers from reg with the helper of that size.</summary>
+        private void Send_Write_Para_Registers_Fun(ushort reg, int count)
+        {
+            byte[] image = ParaRegisterImageFun();
+            byte[] first = new byte[4];
+            byte[] second = new byte[4];
+            Array.Copy(image, reg * 2, first, 0, Math.Min(count, 2) * 2);
+            if (count > 2) Array.Copy(image, (reg + 2) * 2, second, 0, (count - 2) * 2);
+            switch (count)
+            {
+                case 1: Writting_Two_Byte_To_Meter_Fun(reg, first[1]); break;
+                case 2: Writting_Four_Byte_To_Meter_Fun(reg, first); break;
+                case 3: Writting_Six_Byte_To_Meter_Fun(reg, first, second); break;
+                case 4: Writting_Eight_Byte_To_Meter_Fun(reg, first, second); break;
+            }
         }
 
         /// <summary>Function 0x03: reads count registers from reg.</summary>
@@ -274,6 +329,7 @@ namespace cyvenia
             int count = serialPort1.BytesToRead;
             byte[] data = new byte[count];
             count = serialPort1.Read(data, 0, count);
+            if (IsDisposed || !IsHandleCreated) return;
             this.BeginInvoke(new MethodInvoker(delegate { ReceiveBytesFun(data, count); }));
         }
 

@@ -127,9 +127,8 @@ namespace cyvenia
                     switch (this.comboBox6202.SelectedIndex)
                     {
                         case 0:
-                            // Inside this case the selected index is always 0, so the stored body
-                            // type is 0.
-                            this.ocfmcpara.StdRectWeirBodyType = (uint)this.comboBox6202.SelectedIndex;
+                            // Step 126 writes the body width (register 0x7E).
+                            this.ocfmcpara.StdRectWeirBodyWidth = (uint)this.comboBox6203.SelectedIndex;
 
                             MainStepBuff = 126;
                             if (this.ChineseEnglishFlag == "english")

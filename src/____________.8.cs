@@ -2114,7 +2114,8 @@ namespace cyvenia
                     comboBox4101.Items.Add("NO");
                     comboBox4101.Items.Add("LOW");
                     comboBox4101.Items.Add("HIGH");
-                    if ((iData >= 0) && (iData < 3))
+                    comboBox4101.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
+                    if ((iData >= 0) && (iData < 6))
                     {
                         comboBox4101.Text = comboBox4101.Items[iData].ToString();
                     };
@@ -2147,7 +2148,8 @@ namespace cyvenia
                     comboBox4201.Items.Add("NO");
                     comboBox4201.Items.Add("LOW");
                     comboBox4201.Items.Add("HIGH");
-                    if ((iData >= 0) && (iData < 3))
+                    comboBox4201.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
+                    if ((iData >= 0) && (iData < 6))
                     {
                         comboBox4201.Text = comboBox4201.Items[iData].ToString();
                     };
@@ -2177,7 +2179,8 @@ namespace cyvenia
                     comboBox4301.Items.Add("NO");
                     comboBox4301.Items.Add("LOW");
                     comboBox4301.Items.Add("HIGH");
-                    if ((iData >= 0) && (iData < 3))
+                    comboBox4301.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
+                    if ((iData >= 0) && (iData < 6))
                     {
                         comboBox4301.Text = comboBox4301.Items[iData].ToString();
                     };
@@ -2207,7 +2210,8 @@ namespace cyvenia
                     comboBox4401.Items.Add("NO");
                     comboBox4401.Items.Add("LOW");
                     comboBox4401.Items.Add("HIGH");
-                    if ((iData >= 0) && (iData < 3))
+                    comboBox4401.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
+                    if ((iData >= 0) && (iData < 6))
                     {
                         comboBox4401.Text = comboBox4401.Items[iData].ToString();
                     };

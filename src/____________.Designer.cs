@@ -96,7 +96,7 @@ namespace cyvenia
                     ParaPermissionFlag = "PermissionCancel";
                 }
             }
-            else
+            else if (ParaPermissionFlag != "writeParaEnable")   // a request not yet sent stays
             {
                 WriteEnableCount = 0;
                 ParaPermissionFlag = "PermissionCancel";

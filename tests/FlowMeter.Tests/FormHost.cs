@@ -129,7 +129,7 @@ namespace FlowMeter.Tests
                 Messages.Add(text);
                 Button answer = null;
                 foreach (Control c in box.Controls)
-                    if (c is Button && ((Button)c).DialogResult == Answer) answer = (Button)c;
+                    if (c is Button && (((Button)c).DialogResult == Answer || c.Text == Answer.ToString())) answer = (Button)c;
                 if (answer != null) answer.PerformClick(); else box.Close();
             }
         }
