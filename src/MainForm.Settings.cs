@@ -7,6 +7,37 @@ namespace cyvenia
     /// <summary>The read, write and default buttons of the settings tabs; each queues its step chain.</summary>
     public partial class 超声波明渠流量计数据采集 : Form
     {
+        /// <summary>Starts a read (X01) or write (X11) chain after the port check.</summary>
+        private void ParaStepStartFun(Button fontButton, int step, string chinese, string english)
+        {
+            All_Button_DisEnable_Fun();
+            fontButton.Font = new Font("微软雅黑", 14F, FontStyle.Regular);
+            label31.Text = ChineseEnglishFlag == "english" ? english : chinese;
+            label31.ForeColor = Color.Blue;
+            PrioritySendFlag = "need";
+            MainStepBuff = step;
+            ParaBackColorSettingWhiteFun();
+        }
+
+        /// <summary>A 默认 (default) button: after a Yes, the ReadWriteFlag chain, as button28 and button37 start theirs.</summary>
+        private void ParaDefaultStartFun(Button fontButton, int readWriteFlag, string chinese, string english)
+        {
+            if (ComPortCheckFun() == 1) return;
+            bool inEnglish = ChineseEnglishFlag == "english";
+            if (DialogResult.Yes != MessageBox.Show(inEnglish ? "Restore " + english + " data to factory settings" : chinese + " 数据恢复出厂设置？",
+                inEnglish ? "Data writing" : "数据写入", MessageBoxButtons.YesNo)) return;
+            All_Button_DisEnable_Fun();
+            fontButton.Font = new Font("微软雅黑", 14, FontStyle.Regular);
+            SerialReadFlag = "start";
+            if (ParaPermissionFlag != "writeParaEnable_ok")
+                ParaPermissionFlag = "writeParaEnable";
+            ReadWriteFlag = readWriteFlag;
+            SendRevFailCount = 0;
+            label31.Text = inEnglish ? "Writing..." : "正在向仪表 写入" + chinese + "数据...";
+            label31.ForeColor = Color.Blue;
+            ParaBackColorSettingWhiteFun();
+        }
+
         private void button8_Click(object sender, EventArgs e)
         {
             if (ComPortCheckFun() == 1) return;
@@ -26,16 +57,7 @@ namespace cyvenia
             textBox5010.Text = "";
             textBox5013.Text = "";
             ValueChangeFlag = "finished";
-            All_Button_DisEnable_Fun();
-            button8.Font = new Font("微软雅黑", 14F, FontStyle.Regular);
-            if (ChineseEnglishFlag == "english")
-                label31.Text = "Reading instrument parameters...";
-            else
-                label31.Text = "正在读取仪表参数...";
-            label31.ForeColor = Color.Blue;
-            PrioritySendFlag = "need";
-            MainStepBuff = 501;
-            ParaBackColorSettingWhiteFun();
+            ParaStepStartFun(button8, 501, "正在读取仪表参数...", "Reading instrument parameters...");
         }
 
         private void button15_Click(object sender, EventArgs e)
@@ -59,178 +81,46 @@ namespace cyvenia
             textBox4403.Text = "";
             textBox4404.Text = "";
             ValueChangeFlag = "finished";
-            All_Button_DisEnable_Fun();
-            button15.Font = new Font("微软雅黑", 14F, FontStyle.Regular);
-            if (ChineseEnglishFlag == "english")
-                label31.Text = "Reading alarm settings...";
-            else
-                label31.Text = "正在读取报警设置...";
-            label31.ForeColor = Color.Blue;
-            PrioritySendFlag = "need";
-            MainStepBuff = 400;
-            ParaBackColorSettingWhiteFun();
+            ParaStepStartFun(button15, 400, "正在读取报警设置...", "Reading alarm settings...");
         }
 
         private void button16_Click(object sender, EventArgs e)
         {
             if (ComPortCheckFun() == 1) return;
-            All_Button_DisEnable_Fun();
-            button16.Font = new Font("微软雅黑", 14F, FontStyle.Regular);
-            if (ChineseEnglishFlag == "english")
-                label31.Text = "Writing instrument parameters...";
-            else
-                label31.Text = "正在写入仪表参数...";
-            label31.ForeColor = Color.Blue;
-            PrioritySendFlag = "need";
-            MainStepBuff = 411;
-            ParaBackColorSettingWhiteFun();
-        }
-
-        private void button17_Click(object sender, EventArgs e)
-        {
-            string tempStr1 = "";
-            string tempStr2 = "";
-            switch (ChineseEnglishFlag)
-            {
-                case "chinese":
-                    tempStr1 = "报警设置 数据恢复出厂设置？";
-                    tempStr2 = "数据写入";
-                    break;
-                case "english":
-                    tempStr1 = "Restore alarm settings data to factory settings";
-                    tempStr2 = "Data writing";
-                    break;
-            }
-            if (ComPortCheckFun() == 1) return;
-            if (DialogResult.Yes == MessageBox.Show(tempStr1, tempStr2, MessageBoxButtons.YesNo))
-            {
-                All_Button_DisEnable_Fun();
-                button16.Font = new Font("微软雅黑", 14, FontStyle.Regular);
-                SerialReadFlag = "start";
-                if (ParaPermissionFlag != "writeParaEnable_ok")
-                    ParaPermissionFlag = "writeParaEnable";
-                ReadWriteFlag = 410;
-                SendRevFailCount = 0;
-                if (ChineseEnglishFlag == "english")
-                    label31.Text = "Writing...";
-                else
-                    label31.Text = "正在向仪表 写入报警设置数据...";
-                label31.ForeColor = Color.Blue;
-                ParaBackColorSettingWhiteFun();
-            }
+            ParaStepStartFun(button16, 411, "正在写入仪表参数...", "Writing instrument parameters...");
         }
 
         private void button19_Click(object sender, EventArgs e)
         {
             if (ComPortCheckFun() == 1) return;
-            All_Button_DisEnable_Fun();
-            button19.Font = new Font("微软雅黑", 14F, FontStyle.Regular);
-            if (ChineseEnglishFlag == "english")
-                label31.Text = "Writing instrument parameters...";
-            else
-                label31.Text = "正在写入仪表参数...";
-            label31.ForeColor = Color.Blue;
-            PrioritySendFlag = "need";
-            MainStepBuff = 611;
-            ParaBackColorSettingWhiteFun();
-        }
-
-        private void button20_Click(object sender, EventArgs e)
-        {
-            string tempStr1 = "";
-            string tempStr2 = "";
-            switch (ChineseEnglishFlag)
-            {
-                case "chinese":
-                    tempStr1 = "安装设置 数据恢复出厂设置？";
-                    tempStr2 = "数据写入";
-                    break;
-                case "english":
-                    tempStr1 = "Restore installation settings data to factory settings";
-                    tempStr2 = "Data writing";
-                    break;
-            }
-            if (ComPortCheckFun() == 1) return;
-            if (DialogResult.Yes == MessageBox.Show(tempStr1, tempStr2, MessageBoxButtons.YesNo))
-            {
-                All_Button_DisEnable_Fun();
-                button19.Font = new Font("微软雅黑", 14, FontStyle.Regular);
-                SerialReadFlag = "start";
-                if (ParaPermissionFlag != "writeParaEnable_ok")
-                    ParaPermissionFlag = "writeParaEnable";
-                ReadWriteFlag = 610;
-                SendRevFailCount = 0;
-                if (ChineseEnglishFlag == "english")
-                    label31.Text = "Writing...";
-                else
-                    label31.Text = "正在向仪表 写入安装设置数据...";
-                label31.ForeColor = Color.Blue;
-                ParaBackColorSettingWhiteFun();
-            }
+            ParaStepStartFun(button19, 611, "正在写入仪表参数...", "Writing instrument parameters...");
         }
 
         private void button24_Click(object sender, EventArgs e)
         {
             if (ComPortCheckFun() == 1) return;
-            All_Button_DisEnable_Fun();
-            button24.Font = new Font("微软雅黑", 14F, FontStyle.Regular);
-            if (ChineseEnglishFlag == "english")
-                label31.Text = "Writing instrument parameters...";
-            else
-                label31.Text = "正在写入仪表参数...";
-            label31.ForeColor = Color.Blue;
-            PrioritySendFlag = "need";
-            MainStepBuff = 711;
-            ParaBackColorSettingWhiteFun();
-        }
-
-        private void button25_Click(object sender, EventArgs e)
-        {
-            string tempStr1 = "";
-            string tempStr2 = "";
-            switch (ChineseEnglishFlag)
-            {
-                case "chinese":
-                    tempStr1 = "参数标定 数据恢复出厂设置？";
-                    tempStr2 = "数据写入";
-                    break;
-                case "english":
-                    tempStr1 = "Restore calibration data to factory settings";
-                    tempStr2 = "Data writing";
-                    break;
-            }
-            if (ComPortCheckFun() == 1) return;
-            if (DialogResult.Yes == MessageBox.Show(tempStr1, tempStr2, MessageBoxButtons.YesNo))
-            {
-                All_Button_DisEnable_Fun();
-                button24.Font = new Font("微软雅黑", 14, FontStyle.Regular);
-                SerialReadFlag = "start";
-                if (ParaPermissionFlag != "writeParaEnable_ok")
-                    ParaPermissionFlag = "writeParaEnable";
-                ReadWriteFlag = 710;
-                SendRevFailCount = 0;
-                if (ChineseEnglishFlag == "english")
-                    label31.Text = "Writing...";
-                else
-                    label31.Text = "正在向仪表 写入参数标定数据...";
-                label31.ForeColor = Color.Blue;
-                ParaBackColorSettingWhiteFun();
-            }
+            ParaStepStartFun(button24, 711, "正在写入仪表参数...", "Writing instrument parameters...");
         }
 
         private void button27_Click(object sender, EventArgs e)
         {
             if (ComPortCheckFun() == 1) return;
-            All_Button_DisEnable_Fun();
-            button27.Font = new Font("微软雅黑", 14F, FontStyle.Regular);
-            if (ChineseEnglishFlag == "english")
-                label31.Text = "Writing instrument parameters...";
-            else
-                label31.Text = "正在写入仪表参数...";
-            label31.ForeColor = Color.Blue;
-            PrioritySendFlag = "need";
-            MainStepBuff = 811;
-            ParaBackColorSettingWhiteFun();
+            ParaStepStartFun(button27, 811, "正在写入仪表参数...", "Writing instrument parameters...");
+        }
+
+        private void button17_Click(object sender, EventArgs e)
+        {
+            ParaDefaultStartFun(button16, 410, "报警设置", "alarm settings");
+        }
+
+        private void button20_Click(object sender, EventArgs e)
+        {
+            ParaDefaultStartFun(button19, 610, "安装设置", "installation settings");
+        }
+
+        private void button25_Click(object sender, EventArgs e)
+        {
+            ParaDefaultStartFun(button24, 710, "参数标定", "calibration");
         }
     }
 }
