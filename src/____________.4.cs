@@ -37,9 +37,8 @@ namespace cyvenia
             // returns, so no reply data is parsed on that tick.
             switch (ComState)
             {
-                // Numeric ComWord values are the instrument's error codes. Text values name the
-                // operation that failed. The Chinese and English tables give different meanings to
-                // the same numeric codes.
+                // Numeric ComWord values are the instrument's error codes (as ErrorTypeSelectionFun
+                // names them). Text values name the operation that failed.
                 case READ_WRITE_ERROR:
                     switch (ChineseEnglishFlag)
                     {
