@@ -99,8 +99,6 @@ namespace cyvenia
         /// <summary>Builds and sends the request of one MainStep.</summary>
         private void SendStepFrameFun(int step)
         {
-            LconvNumType conv = new LconvNumType();
-            string fo = ocfmcpara.floatOrder;
             switch (step)
             {
                 case 0x7A: Send_Read_Register_Data_Fun(0x0000, 41); break;
@@ -140,27 +138,27 @@ namespace cyvenia
                 case 1124: Writting_Two_Byte_To_Meter_Fun(0x007C, (ushort)ocfmcpara.TriangleWeirAngle); break;
                 case 1125: Writting_Two_Byte_To_Meter_Fun(0x007D, (ushort)ocfmcpara.StdRectWeirBodyType); break;
                 case 1126: Writting_Two_Byte_To_Meter_Fun(0x007E, (ushort)ocfmcpara.StdRectWeirBodyWidth); break;
-                case 0xB3: Writting_Four_Byte_To_Meter_Fun(0x00B3, conv.FloattoHexData(ocfmcpara.NSRWB_WeirMouthWidth, fo)); break;
-                case 0xB5: Writting_Four_Byte_To_Meter_Fun(0x00B5, conv.FloattoHexData(ocfmcpara.NSRWB_ChannelWidth, fo)); break;
-                case 0xB7: Writting_Four_Byte_To_Meter_Fun(0x00B7, conv.FloattoHexData(ocfmcpara.NSRWB_WeirHeight, fo)); break;
-                case 0xB9: Writting_Four_Byte_To_Meter_Fun(0x00B9, conv.FloattoHexData(ocfmcpara.TrapezoidalWeirLadderSillWidth, fo)); break;
-                case 0xBB: Writting_Four_Byte_To_Meter_Fun(0x00BB, conv.FloattoHexData(ocfmcpara.BasherGroRepCoeff, fo)); break;
-                case 0xBD: Writting_Four_Byte_To_Meter_Fun(0x00BD, conv.FloattoHexData(ocfmcpara.ParshallFlume, fo)); break;
+                case 0xB3: Send_Write_Para_Registers_Fun(0x00B3, 2); break;
+                case 0xB5: Send_Write_Para_Registers_Fun(0x00B5, 2); break;
+                case 0xB7: Send_Write_Para_Registers_Fun(0x00B7, 2); break;
+                case 0xB9: Send_Write_Para_Registers_Fun(0x00B9, 2); break;
+                case 0xBB: Send_Write_Para_Registers_Fun(0x00BB, 2); break;
+                case 0xBD: Send_Write_Para_Registers_Fun(0x00BD, 2); break;
                 // 参数标定
                 case 701: Send_Read_Register_Data_Fun(0x008F, 0x0C); break;
                 case 702: Send_Read_Register_Data_Fun(0x007A, 1); break;
                 case 703: Send_Read_Register_Data_Fun(0x001A, 2); break;   // probeTemp of the real-time block
-                case 711: Writting_Eight_Byte_To_Meter_Fun(0x008F, conv.FloattoHexData(ocfmcpara.current4maCalValue, fo), conv.FloattoHexData(ocfmcpara.current20maCalValue, fo)); break;
-                case 712: Writting_Eight_Byte_To_Meter_Fun(0x0097, conv.FloattoHexData(ocfmcpara.tempErrorValue, fo), conv.FloattoHexData(ocfmcpara.BenchCalValue, fo)); break;
+                case 711: Send_Write_Para_Registers_Fun(0x008F, 4); break;
+                case 712: Send_Write_Para_Registers_Fun(0x0097, 4); break;
                 case 713: Writting_Single_Byte_To_Meter_Fun(0x007A, (ushort)ocfmcpara.BenchmarkingYesOrNo); break;
                 // 厂家设置
                 case 801: Send_Read_Register_Data_Fun(0x0075, 4); break;
                 case 802: Send_Read_Register_Data_Fun(0x0085, 4); break;
                 case 803: Send_Read_Register_Data_Fun(0x0093, 4); break;
                 case 811: Writting_Single_Byte_To_Meter_Fun(0x0075, (ushort)ocfmcpara.senseFreq); break;
-                case 812: Writting_Four_Byte_To_Meter_Fun(0x0077, new byte[] { 0, (byte)ocfmcpara.sensorNearThreshold, 0, (byte)ocfmcpara.sensorFarThreshold }); break;
-                case 813: Writting_Eight_Byte_To_Meter_Fun(0x0085, conv.FloattoHexData(ocfmcpara.MeasureMaxScope, fo), conv.FloattoHexData(ocfmcpara.BlindSpots, fo)); break;
-                case 814: Writting_Eight_Byte_To_Meter_Fun(0x0093, conv.FloattoHexData(ocfmcpara.sensorFixCoef, fo), conv.FloattoHexData(ocfmcpara.sensorFixZero, fo)); break;
+                case 812: Send_Write_Para_Registers_Fun(0x0077, 2); break;
+                case 813: Send_Write_Para_Registers_Fun(0x0085, 4); break;
+                case 814: Send_Write_Para_Registers_Fun(0x0093, 4); break;
                 // 记录清零
                 case 901: case 902: case 903: case 904: case 905:
                     Writting_Single_Byte_To_Meter_Fun(0x0080, (ushort)(step - 900)); break;
@@ -278,9 +276,6 @@ namespace cyvenia
         /// <summary>Step 616: the six weir/flume floats from 0xB3, then the preset volume (double), 16 registers.</summary>
         private void Send_Write_Flume_Data_To_Meter()
         {
-            LconvNumType conv = new LconvNumType();
-            float[] values = { ocfmcpara.NSRWB_WeirMouthWidth, ocfmcpara.NSRWB_ChannelWidth, ocfmcpara.NSRWB_WeirHeight,
-                               ocfmcpara.TrapezoidalWeirLadderSillWidth, ocfmcpara.BasherGroRepCoeff, ocfmcpara.ParshallFlume };
             Com1DataSendBufferArr[0] = (byte)address;
             Com1DataSendBufferArr[1] = 0x10;
             Com1DataSendBufferArr[2] = 0x00;
@@ -288,11 +283,7 @@ namespace cyvenia
             Com1DataSendBufferArr[4] = 0x00;
             Com1DataSendBufferArr[5] = 0x10;
             Com1DataSendBufferArr[6] = 0x20;
-            for (int i = 0; i < values.Length; i++)
-            {
-                conv.FloattoHexData(values[i], ocfmcpara.floatOrder).CopyTo(Com1DataSendBufferArr, 7 + 4 * i);
-            }
-            conv.DoubletoHexData(ocfmcpara.PreSetWaterVolume, ocfmcpara.doubleOrder).CopyTo(Com1DataSendBufferArr, 31);
+            Array.Copy(ParaRegisterImageFun(), 0xB3 * 2, Com1DataSendBufferArr, 7, 0x20);
             SendLength = 39;
             SendWithCrcFun();
         }
