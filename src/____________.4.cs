@@ -410,7 +410,7 @@ namespace cyvenia
                                     n = 0;
                                     break;
                             }
-                            x = ocfmc.MaterialLevel;
+                            x = ocfmc.WaterLevel;
                             // The value is multiplied by 10 n times. For cm (n = 2), 1.234 becomes
                             // 123.4.
                             for (int b = 0; b < n; b++)
@@ -419,6 +419,7 @@ namespace cyvenia
                             }
                             label1102.Text = x.ToString(v) + " " + r;
 
+                            x = ocfmc.Distance;
                             for (int b = 0; b < n; b++)
                             {
                                 x *= 10;
@@ -699,10 +700,9 @@ namespace cyvenia
                             }
                             label1330.Text = ocfmc.Voltage.ToString(DOT2) + " V";
 
-                            // The model value is written and then overwritten by the Editor value
-                            // on the same label, so only the version stays visible.
+                            // The model goes to its own label, the version (Editor) to label1332.
                             x = (float)ocfmc.EquipmentModel / 100;
-                            label1332.Text = "V" + x.ToString(DOT2);
+                            label1331.Text = "V" + x.ToString(DOT2);
                             x = (float)ocfmc.Editor / 100;
                             label1332.Text = "V" + x.ToString(DOT2);
 
@@ -2427,12 +2427,12 @@ namespace cyvenia
                     {
                         comboBox53.Text = comboBox53.Items[(int)baud].ToString();                        
                     }
-                    // The port is closed before the baud is changed and then reopened, so the link
-                    // follows the instrument's new rate. The combo text must be a plain number for
-                    // Int32.Parse.
-                    serialPort1.Close();
+                    // On the serial link the port is closed before the baud is changed and then
+                    // reopened, so the link follows the instrument's new rate. The combo text must
+                    // be a plain number for Int32.Parse.
+                    if (NetComSelFlag == "com") serialPort1.Close();
                     serialPort1.BaudRate = Int32.Parse(comboBox53.Text);
-                    serialPort1.Open();
+                    if (NetComSelFlag == "com") serialPort1.Open();
                     label31.Text = "仪表通讯波特率已修改";                 
                     label31.ForeColor = Color.Black;
                     DataRefreshFlag = "finished";
@@ -2448,9 +2448,9 @@ namespace cyvenia
                     i = this.comboBox5012.SelectedIndex;
                     comboBox54.Text = comboBox54.Items[i].ToString();
                     checkbit = checkbit_buff;
-                    // The port is reopened with the new parity so the next frame matches the
-                    // instrument.
-                    serialPort1.Close();
+                    // On the serial link the port is reopened with the new parity so the next
+                    // frame matches the instrument.
+                    if (NetComSelFlag == "com") serialPort1.Close();
                     switch (i)
                     {
                         case 0:
@@ -2463,7 +2463,7 @@ namespace cyvenia
                             serialPort1.Parity = Parity.Even;
                             break;
                     }
-                    serialPort1.Open();
+                    if (NetComSelFlag == "com") serialPort1.Open();
                     label31.Text = "仪表通讯检验位已修改";                
                     label31.ForeColor = Color.Black;
                     DataRefreshFlag = "finished";

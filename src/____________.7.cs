@@ -453,15 +453,13 @@ namespace cyvenia
           // replaced, not reused.
           tcpClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);  /* socket是微软公司开发的网络通讯程序对象的类文件*/
           // The four octet boxes are joined with dots. An empty box yields something like
-          // "192..1.5", and IPAddress.Parse throws outside the try block below.
+          // "192..1.5"; it and a bad port fail into the catch below like a refused connect.
           string strip = textBox15.Text + "." + textBox16.Text + "." + textBox17.Text + "." + textBox18.Text;
 
-          IPAddress ipaddress = IPAddress.Parse(strip);
-          // int.Parse on the port box also runs outside the try, so an empty or non-numeric port
-          // throws here instead of showing the failure message.
-          EndPoint endpoint = new IPEndPoint(ipaddress, int.Parse(textBox19.Text));
           try
           {
+              IPAddress ipaddress = IPAddress.Parse(strip);
+              EndPoint endpoint = new IPEndPoint(ipaddress, int.Parse(textBox19.Text));
               tcpClient.Connect(endpoint);
               if (ChineseEnglishFlag == "english")
               {

@@ -109,15 +109,11 @@ namespace cyvenia
                             comboBox53.Top = label53.Top - 3;
 
                             label157.Text = "校验位:";
-                            // The row built here is labelled by label157, but its position is
-                            // written to label61, and comboBox54 takes its Top from label61. In
-                            // network mode label61 is moved again, so this position only holds
-                            // while serial mode is shown.
-                            label61.Left = READ_ALARM_STATE;
-                            label61.Top = label51.Top + 105;
+                            label157.Left = READ_ALARM_STATE;
+                            label157.Top = label51.Top + 105;
 
                             comboBox54.Left = comboBox51.Left;
-                            comboBox54.Top = label61.Top - 3;
+                            comboBox54.Top = label157.Top - 3;
                             comboBox54.Width = NO_STATE;
 
 
@@ -217,7 +213,7 @@ namespace cyvenia
                             // lift used for the other input boxes.
                             textBox19.Top = label61.Top + 42;
 
-                            button2.Text = "连接";
+                            button2.Text = button2.Text.Replace("Connect", "连接").Replace("Break", "断开");
                             button2.Left = textBox19.Left + textBox19.Width + 10;
                             button2.Top = textBox19.Top - 1;
 
@@ -509,6 +505,7 @@ namespace cyvenia
                     label1333.Text = "--------";
                     label1333.Left = label1233.Left + label1233.Width + 5;
                     label1333.Top = label1233.Top - 3;
+                    ChineseRealTimeRowsVisible(true);
                     /*************************************************************/
                     //运行状态不可视布局
                     label1530.Visible = false;
@@ -1530,8 +1527,8 @@ namespace cyvenia
                             comboBox53.Top = label53.Top - 3;
 
                             label157.Text = "Check bit:";
-                            label61.Left = READ_ALARM_STATE;
-                            label61.Top = label51.Top + 105;
+                            label157.Left = READ_ALARM_STATE;
+                            label157.Top = label51.Top + 105;
 
                             // In the English layout the parity list is rebuilt here with the same
                             // index fallback as the mode list: anything outside 0 to 2 becomes 0.
@@ -1548,7 +1545,7 @@ namespace cyvenia
                             comboBox54.Text = comboBox54.Items[iData].ToString();
 
                             comboBox54.Left = label157.Left + label157.Width + 5;
-                            comboBox54.Top = label61.Top - 3;
+                            comboBox54.Top = label157.Top - 3;
                             comboBox54.Width = NO_STATE;
 
 
@@ -1655,7 +1652,7 @@ namespace cyvenia
                             textBox19.Left = label62.Left + label62.Width + 5;
                             textBox19.Top = label61.Top + 42;
 
-                            button2.Text = "Connect";
+                            button2.Text = button2.Text.Replace("连接", "Connect").Replace("断开", "Break");
                             button2.Left = textBox19.Left + textBox19.Width + 10;
                             button2.Top = textBox19.Top - 1;
 
@@ -1723,6 +1720,7 @@ namespace cyvenia
                     //控件布局
                     iIntevel = 45;
                     /***********实时测量value数据显示布局***********************/
+                    ChineseRealTimeRowsVisible(false);
                     // 数据文字标签液位测量值、距离等等的布局
                     label1002.Text = "Material Level:";
                     label1002.Left = 10;
@@ -2541,6 +2539,20 @@ namespace cyvenia
                 default:
                     break;
             }
+        }
+
+        /// <summary>
+        /// Shows or hides the real-time rows that only the Chinese layout places (captions, values,
+        /// unit pieces and the run-state rows), so none of them stands over the English page.
+        /// </summary>
+        private void ChineseRealTimeRowsVisible(bool visible)
+        {
+            foreach (Label l in new Label[] { label1003, label1103, label1004, label1104, label1005, label1105, label1007, label1107,
+                label1008, label1108, label1201, label1202, label1203, label1204, label1205, label1206, label1207, label1208, label1209,
+                label1301, label1302, label1303, label1304, label1306, label1401, label1403, label1404, label1501, label1503, label1504,
+                label1231, label1331, label1233, label1333, label1430, label1530, label1531, label1532, label1533, label1534, label1535,
+                label1536, label1537, label1538 })
+                l.Visible = visible;
         }
         #endregion
     }

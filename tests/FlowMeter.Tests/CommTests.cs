@@ -114,6 +114,55 @@ namespace FlowMeter.Tests
         }
 
         [Fact]
+        public void EmptyAddressBoxShowsConnectionFailureAndConnectWorksAfter()
+        {
+            MeterStandIn meter = new MeterStandIn(FormHost.DataFile("meter-data.txt"));
+            int port = meter.Start(0);
+            try
+            {
+                using (FormHost host = new FormHost())
+                {
+                    host.ConnectNetwork(port);
+                    host.Click("button2");
+                    host.Get<System.Windows.Forms.TextBox>("textBox17").Text = "";
+                    host.Click("button2");
+                    Assert.Contains(host.Messages, m => m.Contains("网络连接失败"));
+                    Assert.Equal("连接", host.Text("button2"));
+                    host.Get<System.Windows.Forms.TextBox>("textBox17").Text = "0";
+                    host.Click("button2");
+                    Assert.Equal("断开", host.Text("button2"));
+                }
+            }
+            finally
+            {
+                meter.Stop();
+            }
+        }
+
+        [Fact]
+        public void StartPollsAfterLanguageSwitchWhileConnected()
+        {
+            MeterStandIn meter = new MeterStandIn(FormHost.DataFile("meter-data.txt"));
+            int port = meter.Start(0);
+            try
+            {
+                using (FormHost host = new FormHost())
+                {
+                    host.ConnectNetwork(port);
+                    host.SwitchLanguage(1);
+                    Assert.Equal("Break", host.Text("button2"));
+                    host.Click("button5");
+                    Assert.True(host.PumpUntil(() => host.Text("label1102") == "1.234 m", 5000));
+                    Assert.Equal("2.266 m", host.Text("label1109"));
+                }
+            }
+            finally
+            {
+                meter.Stop();
+            }
+        }
+
+        [Fact]
         public void CrcIsModbusLowByteFirstAndChecksReceivedFrames()
         {
             LcrcCheck crc = new LcrcCheck();
