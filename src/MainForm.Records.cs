@@ -86,7 +86,6 @@ namespace cyvenia
             label418.Visible = false;
             RecordReadStartFun(button41, button44, progressBar2, label417);
             SignalSerialReadFlag = "SerialRead";
-            QueryTimeModifyFlag = "modify";
             MainStepBuff = 831;
         }
 
@@ -110,7 +109,6 @@ namespace cyvenia
             label518.Visible = false;
             RecordReadStartFun(button51, button54, progressBar3, label517);
             TrafficSerialReadFlag = "SerialRead";
-            QueryTimeModifyFlag = "modify";
             MainStepBuff = 941;
         }
 

@@ -14,7 +14,6 @@ namespace cyvenia
         private int IntervalNow1, IntervalNow2, IntervalNow3;   // 图表缩放刻度的 deltas 下标
         private string[] deltas = { "00:00:01", "00:00:02", "00:00:05", "00:00:10", "00:00:15", "00:00:20", "00:00:30", "00:00:40", "00:00:50" };
         private string[,] AlarmRocordArr = new string[256, 4];
-        private string[,] UltroAlarmRocordArr = new string[256, 14];
 
         public 超声波明渠流量计数据采集()
         {

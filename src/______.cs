@@ -503,7 +503,7 @@ namespace cyvenia
                 {//设定显示区域参数
                     fTemp1 = 0.0f;
                     fTemp2 = 0.0f;
-                    for (i = 0; i < AlarmRecord.Total; i++)
+                    for (i = 0; i < AlarmRecord.DataStrArrLength; i++)
                     {
                         if (float.TryParse(AlarmRecord.DataStrArr[i, 3], out fTemp3) == false)
                         {
@@ -527,11 +527,11 @@ namespace cyvenia
                     chart1.ChartAreas["ChartArea1"].AxisY.Maximum = (double)(fTemp1 * 1.1f);
 
                     time = System.DateTime.Parse(AlarmRecord.DataStrArr[0, 2]);
-                    // The X axis spans from the timestamp in column 2 of the first record to that
-                    // of record Total-1, so the rows are taken to be in time order; any entry that
+                    // The X axis spans from the timestamp in column 2 of the first row to that of
+                    // the last row read, so the rows are taken to be in time order; any entry that
                     // DateTime.Parse rejects throws here.
                     chart1.ChartAreas[0].AxisX.Minimum = time.ToOADate();
-                    time = System.DateTime.Parse(AlarmRecord.DataStrArr[AlarmRecord.Total - 1, 2]);
+                    time = System.DateTime.Parse(AlarmRecord.DataStrArr[AlarmRecord.DataStrArrLength - 1, 2]);
                     chart1.ChartAreas[0].AxisX.Maximum = time.ToOADate();
 
                     chart1.ChartAreas["ChartArea1"].Area3DStyle.Enable3D = false;
@@ -541,7 +541,7 @@ namespace cyvenia
                     chart1.ChartAreas[0].AxisX.ScrollBar.Size = 20;
 
                     DateTime timeA = System.DateTime.Parse(AlarmRecord.DataStrArr[0, 2].ToString());
-                    DateTime timeB = System.DateTime.Parse(AlarmRecord.DataStrArr[AlarmRecord.Total - 1, 2].ToString());
+                    DateTime timeB = System.DateTime.Parse(AlarmRecord.DataStrArr[AlarmRecord.DataStrArrLength - 1, 2].ToString());
                     TimeSpan ts = timeB - timeA;
 
                     // The axis window, scrolling and label settings below are applied only when
@@ -551,14 +551,14 @@ namespace cyvenia
                     {
                         AmplifyFlag1 = "MustAmplify";
                         timeA = System.DateTime.Parse(AlarmRecord.DataStrArr[0, 2].ToString());
-                        timeB = System.DateTime.Parse(AlarmRecord.DataStrArr[AlarmRecord.Total - 1, 2].ToString());
+                        timeB = System.DateTime.Parse(AlarmRecord.DataStrArr[AlarmRecord.DataStrArrLength - 1, 2].ToString());
                         ts = timeB - timeA;
                         // This is the whole span between first and last record in seconds; for
                         // example 1 day 2 h 3 min 4 s gives 4 + 180 + 7200 + 86400 = 93784.
                         fTemp5 = ts.Seconds + 60 * ts.Minutes + 3600 * ts.Hours + 86400 * ts.Days;     //此数据代表ts对应的秒数
                         chart1.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSize = 1;
                         chart1.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSizeType = DateTimeIntervalType.Minutes;
-                        if (AlarmRecord.Total < 200)
+                        if (AlarmRecord.DataStrArrLength < 200)
                         {
                             fTemp1 = fTemp5;
                         }
@@ -567,7 +567,7 @@ namespace cyvenia
                             // With 200 or more records the visible window is scaled to roughly 200
                             // records' worth of time; for example 93784 s over 400 records gives
                             // 200 * 93784 / 400 = 46892 s shown at once.
-                            fTemp1 = 200 * fTemp5 / AlarmRecord.Total;
+                            fTemp1 = 200 * fTemp5 / AlarmRecord.DataStrArrLength;
                             //fTemp1 设置要显示的ScaleView范围   
                         }
                         chart1.ChartAreas[0].AxisX.ScaleView.MinSize = 1;
@@ -633,7 +633,7 @@ namespace cyvenia
                                 chart1.Series["报警通道4"].BorderWidth = 1;
                                 fTemp6 = 0f;
 
-                                for (i = 0; i < AlarmRecord.Total; i++)
+                                for (i = 0; i < AlarmRecord.DataStrArrLength; i++)
                                 {
                                     time = System.DateTime.Parse(AlarmRecord.DataStrArr[i, 2]);
                                     // In the Chinese branch float.Parse throws on a value that
@@ -641,8 +641,7 @@ namespace cyvenia
                                     // instead.
                                     fTemp6 = float.Parse(AlarmRecord.DataStrArr[i, 3]);
                                     // Here a record goes to a channel when column 1 holds the
-                                    // Chinese channel name, while the English branch tests column
-                                    // 0 for the digit.
+                                    // channel name, as in the English branch.
                                     if (checkBox1.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("报警通道1") != -1))
                                     {
                                         chart1.Series["报警通道1"].Points.AddXY(time, fTemp6);
@@ -693,28 +692,26 @@ namespace cyvenia
                                 chart1.Series["Alarm Channel 4"].Color = Color.Blue;
                                 chart1.Series["Alarm Channel 4"].BorderWidth = 1;
 
-                                for (i = 0; i < AlarmRecord.Total; i++)
+                                for (i = 0; i < AlarmRecord.DataStrArrLength; i++)
                                 {
                                     time = System.DateTime.Parse(AlarmRecord.DataStrArr[i, 2]);
                                     if (float.TryParse(AlarmRecord.DataStrArr[i, 3], out fTemp6) == false)
                                     {
                                         fTemp6 = 0.0f;
                                     }
-                                    // This matches any occurrence of the digit, so a column-0 text
-                                    // containing several digits adds the point to several series.
-                                    if (checkBox1.Checked & (AlarmRecord.DataStrArr[i, 0].IndexOf("1") != -1))
+                                    if (checkBox1.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("Channel 1") != -1))
                                     {
                                         chart1.Series["Alarm Channel 1"].Points.AddXY(time, fTemp6);
                                     }
-                                    if (checkBox2.Checked & (AlarmRecord.DataStrArr[i, 0].IndexOf("2") != -1))
+                                    if (checkBox2.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("Channel 2") != -1))
                                     {
                                         chart1.Series["Alarm Channel 2"].Points.AddXY(time, fTemp6);
                                     }
-                                    if (checkBox3.Checked & (AlarmRecord.DataStrArr[i, 0].IndexOf("3") != -1))
+                                    if (checkBox3.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("Channel 3") != -1))
                                     {
                                         chart1.Series["Alarm Channel 3"].Points.AddXY(time, fTemp6);
                                     }
-                                    if (checkBox4.Checked & (AlarmRecord.DataStrArr[i, 0].IndexOf("4") != -1))
+                                    if (checkBox4.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("Channel 4") != -1))
                                     {
                                         chart1.Series["Alarm Channel 4"].Points.AddXY(time, fTemp6);
                                     }

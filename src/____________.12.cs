@@ -949,7 +949,7 @@ namespace cyvenia
                     {
                         str2 = " ";
                     }
-                    str2 += fvalue.ToString(DOT2) + SignalSourceUintSelectionFun(7);
+                    str2 += fvalue.ToString(DOT2) + "m³/h";
                     this.dataGridView3.Rows[j].Cells[2].Value = str2;
 
                     index++;

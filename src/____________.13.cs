@@ -457,7 +457,7 @@ namespace cyvenia
                         sheet.SetColumnWidth(iColumns, 16 * 256);
                         cell = row.CreateCell(iColumns);
                         cell.CellStyle = dataCellStyle;
-                        sheet.GetRow(0).GetCell(iColumns).SetCellValue("温度");
+                        sheet.GetRow(0).GetCell(iColumns).SetCellValue(this.dataGridView2.Columns[2].HeaderText);
                         iColumns++;
                     }
 

@@ -1081,6 +1081,7 @@ namespace cyvenia
                                 {
                                     this.textBox4.Text = AlarmRecord.Total.ToString();
                                 }
+                                label151.Text = AlarmRecord.Total.ToString() + " records";
                                 // A serial read carries on to the record read at step 721 with
                                 // priority sending. Otherwise, the exchange ends after the status
                                 // read.
@@ -1139,6 +1140,7 @@ namespace cyvenia
                                 {
                                     this.textBox4.Text = AlarmRecord.Total.ToString();
                                 }
+                                label151.Text = AlarmRecord.Total.ToString() + " 条";
                                 if (AlarmSerialReadFlag == "SerialRead")
                                 {
                                     progressBar1.Value = 10;
@@ -1196,6 +1198,7 @@ namespace cyvenia
                                 // The grid and chart then use only those records.
                                 AlarmRecord.DataArrLength = AlarmRecord.CurrentPtr;
                                 AlarmDataFillwithFilterFun();
+                                label149.Text = AlarmRecord.CurrentPtr.ToString() + " records";
 
                                 label317.Visible = false;
                                 progressBar1.Visible = false;
@@ -1277,6 +1280,7 @@ namespace cyvenia
                             {
                                 AlarmRecord.DataArrLength = AlarmRecord.CurrentPtr;
                                 AlarmDataFillwithFilterFun();
+                                label149.Text = AlarmRecord.CurrentPtr.ToString() + " 条";
 
                                 label317.Visible = false;
                                 progressBar1.Visible = false;
@@ -1485,6 +1489,8 @@ namespace cyvenia
                             // such as 400 also gives 3, the last page being empty.
                             SignalRecord.pageTotal = SignalRecord.CurrentPtr / 200 + 1;
                             SignalRecord.currnetPage = 1;
+                            textBox41.Text = "1";
+                            label416.Text = "/" + SignalRecord.pageTotal;
                             // The chart is filled before the grid, and the grid starts on page 1.
                             SignalDataFillToChart2Fun();
                             SignalDataFillwithFilterFun(SignalRecord.currnetPage);
@@ -1612,6 +1618,8 @@ namespace cyvenia
                         {
                             SignalRecord.pageTotal = SignalRecord.CurrentPtr / 200 + 1;
                             SignalRecord.currnetPage = 1;
+                            textBox41.Text = "1";
+                            label416.Text = "/" + SignalRecord.pageTotal;
                             SignalDataFillToChart2Fun();
                             SignalDataFillwithFilterFun(SignalRecord.currnetPage);
                             label417.Visible = false;//add
@@ -1855,6 +1863,8 @@ namespace cyvenia
                             {
                                 TrafficRecord.pageTotal = TrafficRecord.CurrentPtr / 200 + 1;
                                 TrafficRecord.currnetPage = 1;
+                                textBox51.Text = "1";
+                                label516.Text = "/" + TrafficRecord.pageTotal;
                                 TrafficDataFillToChart3Fun();
                                 TrafficDataFillwithFilterFun(TrafficRecord.currnetPage);
                                 label517.Visible = false;//add
@@ -1973,6 +1983,8 @@ namespace cyvenia
                             {
                                 TrafficRecord.pageTotal = TrafficRecord.CurrentPtr / 200 + 1;
                                 TrafficRecord.currnetPage = 1;
+                                textBox51.Text = "1";
+                                label516.Text = "/" + TrafficRecord.pageTotal;
                                 TrafficDataFillToChart3Fun();
                                 TrafficDataFillwithFilterFun(TrafficRecord.currnetPage);
                                 label517.Visible = false;//add

@@ -217,11 +217,11 @@ namespace cyvenia
             {
                 case "chinese":
                     this.chart3.ChartAreas["ChartArea1"].AxisX.Title = "时间";
-                    this.chart3.ChartAreas["ChartArea1"].AxisY.Title = "流量（m）";
+                    this.chart3.ChartAreas["ChartArea1"].AxisY.Title = "流量（m³/h）";
                     break;
                 case "english":
                     this.chart3.ChartAreas["ChartArea1"].AxisX.Title = "Time Axis";
-                    this.chart3.ChartAreas["ChartArea1"].AxisY.Title = "Traffic（m）";
+                    this.chart3.ChartAreas["ChartArea1"].AxisY.Title = "Traffic（m³/h）";
                     break;
                 default:
                     break;

@@ -1105,7 +1105,7 @@ namespace cyvenia
                     case "chinese":
                         if (dp.Color == Color.Blue)
                         {
-                            m_distance = dp.YValues[0].ToString(DOT2) + "m";
+                            m_distance = dp.YValues[0].ToString(DOT2) + "m³/h";
                             e.Text = "时间:" + dateTime.ToString() + "\r\n流量:" + m_distance;
                         }
 
@@ -1114,7 +1114,7 @@ namespace cyvenia
                     case "english":
                         if (dp.Color == Color.Blue)
                         {
-                            m_distance = dp.YValues[0].ToString(DOT2) + "m";
+                            m_distance = dp.YValues[0].ToString(DOT2) + "m³/h";
                             e.Text = "Time:" + dateTime.ToString() + "\r\nTraffic:" + m_distance;
                         }
                         break;

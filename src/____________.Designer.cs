@@ -27,9 +27,7 @@ namespace cyvenia
         private void comboBox13_SelectionChangeCommitted(object sender, EventArgs e)
         {
 
-            const int CHINESE = 10;
             const int ENGLISH = 1;
-            int i;
 
             if (comboBox13.SelectedIndex == ENGLISH)
             {
@@ -40,35 +38,8 @@ namespace cyvenia
                 ChineseEnglishFlag = "chinese";
             }
 
-            switch (ChineseEnglishFlag)
-            {
-                case "chinese":
-                    {
-                        i = 0;
-
-                        while (i < dataGridView1.Rows.Count)
-                        {
-                            dataGridView1.Rows[i].Cells[2].Value = UltroAlarmRocordArr[i, CHINESE];
-                            i = i + 1;
-                        }
-
-                        break;
-                    }
-                case "english":
-                    {
-                        i = 0;
-                        while (i < dataGridView1.Rows.Count)
-                        {
-                            dataGridView1.Rows[i].Cells[2].Value = UltroAlarmRocordArr[i, SERIAL_READ_ALARM];
-                            i = i + 1;
-                        }
-                        break;
-                    }
-                default:
-                    {
-                        break;
-                    }
-            }
+            dataGridView1.Rows.Clear();
+            AlarmDataFillwithFilterFun();
 
             SurfaceFillWithFun(ChineseEnglishFlag);
         }

@@ -147,7 +147,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     if (!IsDrawable(p))
                         continue;
                     PointF pixel = layout.ToPixel(p.XValue, p.YValues[0]);
-                    if (!layout.Plot.Contains(Point.Round(pixel)))
+                    if (!Rectangle.FromLTRB(layout.Plot.Left, layout.Plot.Top, layout.Plot.Right + 1, layout.Plot.Bottom + 1).Contains(Point.Round(pixel)))
                         continue;
                     double dx = pixel.X - x;
                     double dy = pixel.Y - y;

@@ -61,6 +61,24 @@ namespace FlowMeter.Tests
         }
 
         [Fact]
+        public void AlarmChartDrawsTheRowsOfARangedReadAndZoomsOnTheWheel()
+        {
+            host.Get<TextBox>("textBox3").Text = "5";
+            host.Get<TextBox>("textBox4").Text = "14";
+            Read(1, "button31", null, null, default(DateTime), "dataGridView1");
+            host.Click("radioButton32");
+            var chart = host.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chart1");
+            int points = 0;
+            foreach (var s in chart.Series) points += s.Points.Count;
+            Assert.Equal(10, points);
+            Assert.Equal(new DateTime(2024, 5, 1, 14, 1, 0).ToOADate(), chart.ChartAreas[0].AxisX.Maximum, 6);
+            double size = chart.ChartAreas[0].AxisX.ScaleView.Size;
+            typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.None, 0, 100, 100, 120) });
+            Assert.Equal(size / 2, chart.ChartAreas[0].AxisX.ScaleView.Size);
+        }
+
+        [Fact]
         public void LevelRecordsAreReadToTheEnd()
         {
             DataGridView grid = Read(2, "button41", "dateTimePicker3", "dateTimePicker4", new DateTime(2024, 5, 1), "dataGridView2");
