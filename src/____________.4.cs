@@ -1388,7 +1388,7 @@ namespace cyvenia
                                 dateTimePicker4.Value = Convert.ToDateTime(s);
                             }
 
-                            label415.Text = SignalRecord.Total.ToString();
+                            label414.Text = SignalRecord.Total.ToString();
                         }
                         ComToken = "spare";
                         tabControl1.Enabled = true;
@@ -1507,7 +1507,7 @@ namespace cyvenia
                             {
                                 Chart2_Display_Fun();
                             }
-                            label414.Text = SignalRecord.CurrentPtr.ToString();
+                            label415.Text = SignalRecord.CurrentPtr.ToString();
                             All_Button_Enable_Fun();
                             ComToken = "spare";
                             PrioritySendFlag = "NoNeed";
@@ -2482,7 +2482,9 @@ namespace cyvenia
                     if ((i >= 0) & (i < 2))
                         comboBox6001.Text = comboBox6001.Items[i].ToString();
                     // Mode 1 is distance. Any other value is treated as water level, and the tab,
-                    // chart series and grid column are renamed to match.
+                    // chart series and grid column are renamed to match. The English layout keeps
+                    // its own Distance/Level names.
+                    if (ChineseEnglishFlag != "english")
                     switch (ocfmcpara.measureMode)
                     {
                         case 1: 
@@ -2620,6 +2622,7 @@ namespace cyvenia
                     ValueChangeFlag = "ProhibitChanges";
                     // The buffered mode becomes current only after the instrument accepts it.
                     ocfmcpara.measureMode = ocfmcpara.measureModeBuff;
+                    if (ChineseEnglishFlag != "english")
                     switch (ocfmcpara.measureMode)
                     {
                         case 1:
@@ -3217,8 +3220,7 @@ namespace cyvenia
                     switch (ChineseEnglishFlag)
                     {
                         case "chinese":
-                            // The Chinese text is chosen by MainStep, and the English text by
-                            // ReadWriteFlag.
+                            // Both languages choose the text by MainStep.
                             switch (MainStep)
                             {
                                 case 0x044e:
@@ -3352,7 +3354,7 @@ namespace cyvenia
                             }
                             break;
                         case "english":
-                            switch (ReadWriteFlag)
+                            switch (MainStep)
                             {
                                 case 0x044e:
                                     s = "Instrument language modification completed";
@@ -3437,7 +3439,16 @@ namespace cyvenia
                                     s = "Record interval time  modification completed";
                                     break;
                                 case 0x0463:
-                                    s = "Data Record Zeroing Room modification completed";
+                                    s = "Weir/flume type modification completed";
+                                    break;
+                                case 0x0464:
+                                    s = "Triangular weir angle modification completed";
+                                    break;
+                                case 0x0465:
+                                    s = "Rectangular weir body type modification completed";
+                                    break;
+                                case 0x0466:
+                                    s = "Standard rectangular weir body width modification completed";
                                     break;
                                 case 0x0469:
                                     s = "Instrument time  modification completed";

@@ -1071,7 +1071,7 @@ namespace cyvenia
                         if (dp.Color == Color.Blue)
                         {
                             m_distance = dp.YValues[0].ToString(DOT2) + "m";
-                            e.Text = "Time:" + dateTime.ToString() + "\r\nTemperature:" + m_distance;
+                            e.Text = "Time:" + dateTime.ToString() + "\r\n" + (ocfmcpara.measureMode == 0 ? "Level:" : "Distance:") + m_distance;
                         }
                         break;
 

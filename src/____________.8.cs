@@ -1994,10 +1994,12 @@ namespace cyvenia
                     dataGridView2.Width = 1100;
                     dataGridView2.Height = 560;
 
-                    dataGridView2.Columns[0].HeaderText = "Date And Time";
-                    dataGridView2.Columns[0].Width = 240;
-                    dataGridView2.Columns[1].HeaderText = "Distance/Material Level（m）";
-                    dataGridView2.Columns[1].Width = 360;
+                    dataGridView2.Columns[0].HeaderText = "Address";
+                    dataGridView2.Columns[0].Width = TIMER_MAX_TIME;
+                    dataGridView2.Columns[1].HeaderText = "Date And Time";
+                    dataGridView2.Columns[1].Width = 240;
+                    dataGridView2.Columns[2].HeaderText = "Distance/Material Level（m）";
+                    dataGridView2.Columns[2].Width = 360;
 
                     /***************Level/Distance data graphic display***********************/
                     chart2.Left = 5;
@@ -2016,7 +2018,7 @@ namespace cyvenia
                     iP1_Y = 60;
                     iIntevel = 37;
 
-                    label5002.Text = "Level Display Unit:";
+                    label5002.Text = "Flow Rate Unit:";
                     label5002.Left = iP1_X - label5002.Width;
                     label5002.Top = iP1_Y;
                     comboBox5002.Left = iP1_X + 10;
@@ -2024,19 +2026,15 @@ namespace cyvenia
                     comboBox5002.Width = 105;
                     iData = comboBox5002.SelectedIndex;
                     comboBox5002.Items.Clear();
-                    comboBox5002.Items.Add("m");
-                    comboBox5002.Items.Add("dm");
-                    comboBox5002.Items.Add("cm");
-                    comboBox5002.Items.Add("mm");
-                    comboBox5002.Items.Add("IN");
-                    comboBox5002.Items.Add("FT");
-                    comboBox5002.Items.Add("YD");
-                    if ((iData >= 0) && (iData < 7))
+                    comboBox5002.Items.Add("m3/h");
+                    comboBox5002.Items.Add("L/s");
+                    comboBox5002.Items.Add("m3/s");
+                    if ((iData >= 0) && (iData < 3))
                     {
                         comboBox5002.Text = comboBox5002.Items[iData].ToString();
                     };
 
-                    label5003.Text = "Temperature Display Unit:";
+                    label5003.Text = "Total Volume Unit:";
                     label5003.Left = iP1_X - label5003.Width;
                     label5003.Top = iP1_Y + iIntevel;
                     comboBox5003.Left = iP1_X + 10;
@@ -2044,8 +2042,8 @@ namespace cyvenia
                     comboBox5003.Width = 105;
                     iData = comboBox5003.SelectedIndex;
                     comboBox5003.Items.Clear();
-                    comboBox5003.Items.Add("℃");
-                    comboBox5003.Items.Add("F");
+                    comboBox5003.Items.Add("m3");
+                    comboBox5003.Items.Add("L");
                     if ((iData >= 0) && (iData < 2))
                     {
                         comboBox5003.Text = comboBox5003.Items[iData].ToString();
@@ -2094,6 +2092,20 @@ namespace cyvenia
                     // boxes and dropped one row below its caption.
                     textBox5013.Left = comboBox5002.Left - TIMER_MAX_TIME;
                     textBox5013.Top = label5013.Top + iIntevel - 3;
+
+                    label5004.Text = "Water Level Unit:";
+                    label5004.Left = iP1_X - label5004.Width;
+                    label5004.Top = iP1_Y + 7 * iIntevel;
+                    comboBox5004.Left = iP1_X + 10;
+                    comboBox5004.Top = label5004.Top - 3;
+                    comboBox5004.Width = 105;
+
+                    label5005.Text = "Temperature Unit:";
+                    label5005.Left = iP1_X - label5005.Width;
+                    label5005.Top = iP1_Y + 8 * iIntevel;
+                    comboBox5005.Left = iP1_X + 10;
+                    comboBox5005.Top = label5005.Top - 3;
+                    comboBox5005.Width = 105;
 
                     /***********Alarm output following***********************/
 
@@ -2324,7 +2336,7 @@ namespace cyvenia
                     label6103.Left = textBox6003.Left + textBox6003.Width;
                     label6103.Top = label6003.Top - SERIAL_WRITE;
 
-                    label6201.Text = "Measuring Objects:";
+                    label6201.Text = "Weir/Flume Type:";
                     label6201.Left = iP1_X - label6201.Width;
                     label6201.Top = iP1_Y + 4 * iIntevel;
                     comboBox6201.Left = iP1_X + 10;
@@ -2334,17 +2346,16 @@ namespace cyvenia
                     comboBox6201.Width = comboBox6001.Width;
                     iData = comboBox6201.SelectedIndex;
                     comboBox6201.Items.Clear();
-                    comboBox6201.Items.Add("OPEN");
-                    comboBox6201.Items.Add("Bypass");
-                    comboBox6201.Items.Add("Wave");
-                    comboBox6201.Items.Add("Dome");
-                    comboBox6201.Items.Add("Flat");
-                    if ((iData >= 0) && (iData < 5))
+                    comboBox6201.Items.Add("Triangular");
+                    comboBox6201.Items.Add("Rectangular");
+                    comboBox6201.Items.Add("Trapezoidal");
+                    comboBox6201.Items.Add("Parshall");
+                    if ((iData >= 0) && (iData < 4))
                     {
                         comboBox6201.Text = comboBox6201.Items[iData].ToString();
                     };
 
-                    label6210.Text = "Measurement medium:";
+                    label6210.Text = "Triangular Weir Angle:";
                     label6210.Left = iP1_X - label6210.Width;
                     label6210.Top = iP1_Y + 5 * iIntevel;
                     comboBox6210.Left = iP1_X + 10;
@@ -2352,14 +2363,16 @@ namespace cyvenia
                     comboBox6210.Width = comboBox6001.Width;
                     iData = comboBox6210.SelectedIndex;
                     comboBox6210.Items.Clear();
-                    comboBox6210.Items.Add("Liquid");
-                    comboBox6210.Items.Add("Solid");
-                    if ((iData >= 0) && (iData < 2))
+                    comboBox6210.Items.Add("90°");
+                    comboBox6210.Items.Add("60°");
+                    comboBox6210.Items.Add("45°");
+                    comboBox6210.Items.Add("30°");
+                    if ((iData >= 0) && (iData < 4))
                     {
                         comboBox6210.Text = comboBox6210.Items[iData].ToString();
                     };
 
-                    label6202.Text = "Process Conditions:";
+                    label6202.Text = "Weir Body Type:";
                     label6202.Left = iP1_X - label6202.Width;
                     label6202.Top = iP1_Y + 6 * iIntevel;
                     comboBox6202.Left = iP1_X + 10;
@@ -2367,19 +2380,16 @@ namespace cyvenia
                     comboBox6202.Width = comboBox6001.Width;
                     iData = comboBox6202.SelectedIndex;
                     comboBox6202.Items.Clear();
-                    comboBox6202.Items.Add("Std Liquid");
-                    comboBox6202.Items.Add("Calm Liquid");
-                    comboBox6202.Items.Add("Disturbed");
-                    comboBox6202.Items.Add("Agitator");
-                    comboBox6202.Items.Add("Rapid");
-                    comboBox6202.Items.Add("Std Solid");
-                    comboBox6202.Items.Add("Solid Dust");
-                    comboBox6202.Items.Add("Belt");
-                    comboBox6202.Items.Add("Test");
-                    if ((iData >= 0) && (iData < 9))
+                    comboBox6202.Items.Add("Standard");
+                    comboBox6202.Items.Add("Non-standard");
+                    if ((iData >= 0) && (iData < 2))
                     {
                         comboBox6202.Text = comboBox6202.Items[iData].ToString();
                     };
+
+                    label6002.Text = "Failure State Output:";
+                    label6002.Left = comboBox6002.Left - 5 - label6002.Width;
+                    label6002.Top = comboBox6002.Top + 3;
 
                     /***************************************安装设置***读取和设置按钮布局********************/
 
@@ -2441,16 +2451,12 @@ namespace cyvenia
                     comboBox8001.Left = iP1_X + 10;
                     comboBox8001.Top = label8001.Top - 3;
 
-                    // In the English layout label6002 and label50061 are reused as the blind-area
-                    // caption and its unit label.
-                    label6002.Text = "Near Blind Area:";
-                    label6002.Left = iP1_X - label6002.Width;
-                    label6002.Top = iP1_Y + iIntevel;
+                    // In the English layout label50061 is reused as the blind-area unit label.
                     textBox8002.Left = iP1_X + 10;
-                    textBox8002.Top = label6002.Top - 3;
+                    textBox8002.Top = iP1_Y + iIntevel - 3;
                     label50061.Text = "m";
                     label50061.Left = textBox8002.Left + textBox8002.Width;
-                    label50061.Top = label6002.Top - SERIAL_WRITE;
+                    label50061.Top = iP1_Y + iIntevel - SERIAL_WRITE;
 
                     label8003.Text = "Far Threshold:";
                     label8003.Left = iP1_X - label8003.Width;
@@ -2488,27 +2494,41 @@ namespace cyvenia
                     iP1_Y = 200;
                     iIntevel = 60;
 
-                    label9001.Text = "Zero The Maximum and Minimum Data？";
+                    label9001.Text = "Clear Water Level Extremes？";
                     label9001.Left = iP1_X - label9001.Width;
                     label9001.Top = iP1_Y;
                     button9001.Left = iP1_X + 10;
                     button9001.Top = label9001.Top - 8;
 
-                    label9002.Text = "Clear Distance/Level Records？";
+                    label9002.Text = "Clear Flow Extremes？";
                     label9002.Left = iP1_X - label9002.Width;
                     label9002.Top = iP1_Y + iIntevel;
                     button9002.Left = iP1_X + 10;
                     button9002.Top = label9002.Top - 8;
 
-                    label9003.Text = "Clear Alarm Records？";
+                    label9003.Text = "Clear Water Level and Flow Records？";
                     label9003.Left = iP1_X - label9003.Width;
                     label9003.Top = iP1_Y + 2 * iIntevel;
                     button9003.Left = iP1_X + 10;
                     button9003.Top = label9003.Top - 8;
 
+                    label9004.Text = "Clear Alarm Log Records？";
+                    label9004.Left = iP1_X - label9004.Width;
+                    label9004.Top = iP1_Y + 3 * iIntevel;
+                    button9004.Left = iP1_X + 10;
+                    button9004.Top = label9004.Top - 8;
+
+                    label9005.Text = "Clear Accumulated Flow？";
+                    label9005.Left = iP1_X - label9005.Width;
+                    label9005.Top = iP1_Y + 4 * iIntevel;
+                    button9005.Left = iP1_X + 10;
+                    button9005.Top = label9005.Top - 8;
+
                     button9001.Text = "Clear";
                     button9002.Text = "Clear";
                     button9003.Text = "Clear";
+                    button9004.Text = "Clear";
+                    button9005.Text = "Clear";
 
                     /***********End of language changes***********************/
 
