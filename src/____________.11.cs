@@ -451,7 +451,7 @@ namespace cyvenia
             #region Index1&Index2  触发
             if (type == (int)Define.DynamicAdjust.Both || type == (int)Define.DynamicAdjust.indexChanged)
             {
-                label6201.Text = "堰槽类型:";
+                label6201.Text = ChineseEnglishFlag == "english" ? "Weir/Flume Type:" : "堰槽类型:";
                 // Labels are right-aligned on shiftX by subtracting their width. For this to work,
                 // the text must be set before Left is computed, so that Width reflects the new
                 // text.
@@ -504,7 +504,7 @@ namespace cyvenia
                     // For this type the angle selector takes row 1.
                     if (type == (int)Define.DynamicAdjust.Both || type == (int)Define.DynamicAdjust.indexChanged)
                     {
-                        label6210.Text = "三角堰角度:";
+                        label6210.Text = ChineseEnglishFlag == "english" ? "Triangular Weir Angle:" : "三角堰角度:";
                         label6210.Left = shiftX - label6210.Width;
                         label6210.Top = shiftY + step_high;
                         comboBox6210.Left = label6210.Left + label6210.Width + 5;
@@ -544,7 +544,7 @@ namespace cyvenia
                     }
                     if (type == (int)Define.DynamicAdjust.Both || type == (int)Define.DynamicAdjust.indexChanged)
                     {
-                        label6202.Text = "堰体类型:";
+                        label6202.Text = ChineseEnglishFlag == "english" ? "Weir Body Type:" : "堰体类型:";
                         label6202.Left = shiftX - label6202.Width;
                         label6202.Top = shiftY + step_high;
                         comboBox6202.Left = label6202.Left + label6202.Width + 5;
@@ -818,7 +818,7 @@ namespace cyvenia
                     }
                     if (type == (int)Define.DynamicAdjust.Both || type == (int)Define.DynamicAdjust.indexChanged)
                     {
-                        label6202.Text = "堰体类型:";
+                        label6202.Text = ChineseEnglishFlag == "english" ? "Weir Body Type:" : "堰体类型:";
                         label6202.Left = shiftX - label6202.Width;
                         label6202.Top = shiftY + step_high;
                         comboBox6202.Left = label6202.Left + label6202.Width + 5;
@@ -883,7 +883,7 @@ namespace cyvenia
                         textBox6209.Width = textBox6005.Width;
                         textBox6209.Top = label6209.Top - 3;
 
-                        label6210.Text = "三角堰角度:";
+                        label6210.Text = ChineseEnglishFlag == "english" ? "Triangular Weir Angle:" : "三角堰角度:";
                         label6210.Left = shiftX - label6210.Width;
                         label6210.Top = shiftY + step_high;
                         comboBox6210.Left = label6210.Left + label6210.Width + 5;

@@ -1431,6 +1431,12 @@ namespace cyvenia
                     button9005.Left = iP1_X + 10;
                     button9005.Top = label9005.Top - 8;
 
+                    button9001.Text = "清零";
+                    button9002.Text = "清零";
+                    button9003.Text = "清零";
+                    button9004.Text = "清零";
+                    button9005.Text = "清零";
+
                     /***********窗体标题及尺寸***********************/
                     this.Text = "超声波明渠流量计数据采集软件 V1.06U 用户版";
                     // The form size follows the tab control: 1050 + 300 = 1350 wide and 730 + 130 =
