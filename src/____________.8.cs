@@ -2456,11 +2456,14 @@ namespace cyvenia
                     comboBox8001.Top = label8001.Top - 3;
 
                     // In the English layout label50061 is reused as the blind-area unit label.
+                    label80021.Text = "Near Blind Area:";
+                    label80021.Left = iP1_X - label80021.Width;
+                    label80021.Top = iP1_Y + iIntevel;
                     textBox8002.Left = iP1_X + 10;
-                    textBox8002.Top = iP1_Y + iIntevel - 3;
+                    textBox8002.Top = label80021.Top - 3;
                     label50061.Text = "m";
                     label50061.Left = textBox8002.Left + textBox8002.Width;
-                    label50061.Top = iP1_Y + iIntevel - SERIAL_WRITE;
+                    label50061.Top = label80021.Top - SERIAL_WRITE;
 
                     label8003.Text = "Far Threshold:";
                     label8003.Left = iP1_X - label8003.Width;
