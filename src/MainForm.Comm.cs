@@ -34,7 +34,7 @@ namespace cyvenia
             {
                 step = 2222;
             }
-            else if (ReadWriteFlag >= 100)     // a chain (410, 510, 610, 810...); below 100 are the old read/write phases
+            else if (ReadWriteFlag >= 100)     // a chain (510, 810...); below 100 are the old read/write phases
             {
                 step = 1000 + ReadWriteFlag;
             }
@@ -177,30 +177,12 @@ namespace cyvenia
                 case 941: Send_Read_Traffic_Signal_Record_Data_Fun("startRead"); break;
                 case 942: Send_Read_Traffic_Signal_Record_Data_Fun("againRead"); break;
                 case 943: Send_Read_Traffic_Signal_Record_Data_Fun("nextRead"); break;
-                // ReadWriteFlag chains (the default buttons): the registers their replies echo,
-                // with the values the register map places there.
-                case 1410: Send_Write_Para_Registers_Fun(0x0067, 2); break;
-                case 1411: Send_Write_Para_Registers_Fun(0x0089, 4); break;
-                case 1412: Send_Write_Para_Registers_Fun(0x007A, 1); break;
-                case 1413: Send_Write_Para_Registers_Fun(0x0081, 2); break;
-                case 1414: Send_Write_Para_Registers_Fun(0x006F, 4); break;
-                case 1415: Send_Write_Para_Registers_Fun(0x0099, 4); break;
-                case 1416: Send_Write_Para_Registers_Fun(0x009D, 4); break;
-                case 1417: Send_Write_Para_Registers_Fun(0x00A1, 4); break;
-                case 1418: Send_Write_Para_Registers_Fun(0x00A5, 4); break;
-                case 1510: Send_Write_Para_Registers_Fun(0x006A, 4); break;
+                // ReadWriteFlag chain 510 (the communication defaults, button37): address, baud,
+                // parity and float order, then the language.
+                case 1510: Send_Write_Para_Registers_Fun(0x006C, 4); break;
                 case 1511: Send_Write_Para_Registers_Fun(0x0066, 1); break;
-                case 1610: Send_Write_Para_Registers_Fun(0x006E, 1); break;
-                case 1611: Send_Write_Para_Registers_Fun(0x0074, 1); break;
-                case 1612: Send_Write_Para_Registers_Fun(0x0087, 2); break;
-                case 1613: Send_Write_Para_Registers_Fun(0x0069, 1); break;
-                case 1614: Send_Write_Para_Registers_Fun(0x0077, 3); break;
-                case 1810: Send_Write_Para_Registers_Fun(0x0073, 1); break;
-                case 1811: Send_Write_Para_Registers_Fun(0x0083, 4); break;
-                case 1812: Send_Write_Para_Registers_Fun(0x0075, 2); break;
-                case 1813: Send_Write_Para_Registers_Fun(0x0091, 4); break;
                 default:
-                    // No request exists for this step (the calibration defaults, chain 710).
+                    // No request exists for this step.
                     ComWord = "write_para";
                     CommFailureFun();
                     break;
@@ -432,6 +414,7 @@ namespace cyvenia
             ReadWriteFlag = 0;
             MainStepBuff = 0;
             PrioritySendFlag = "NoNeed";
+            if (ParaPermissionFlag == "writeParaEnable") ParaPermissionFlag = "PermissionCancel";
             ComState = READ_WRITE_ERROR;
             RecordReadCaptionResetFun();
             if (ComWord == "read_measure") button6_Click(null, null);

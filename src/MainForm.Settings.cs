@@ -19,23 +19,28 @@ namespace cyvenia
             ParaBackColorSettingWhiteFun();
         }
 
-        /// <summary>A 默认 (default) button: after a Yes, the ReadWriteFlag chain, as button28 and button37 start theirs.</summary>
-        private void ParaDefaultStartFun(Button fontButton, int readWriteFlag, string chinese, string english)
+        /// <summary>
+        /// A 默认 (default) button: after a Yes, queues the tab's own write steps from step behind the
+        /// write-enable request, as button37 does, and returns true; the caller puts the defaults in the tab's fields.
+        /// </summary>
+        private bool ParaDefaultStartFun(Button fontButton, int step, string chinese, string english)
         {
-            if (ComPortCheckFun() == 1) return;
+            if (ComPortCheckFun() == 1) return false;
             bool inEnglish = ChineseEnglishFlag == "english";
             if (DialogResult.Yes != MessageBox.Show(inEnglish ? "Restore " + english + " data to factory settings" : chinese + " 数据恢复出厂设置？",
-                inEnglish ? "Data writing" : "数据写入", MessageBoxButtons.YesNo)) return;
+                inEnglish ? "Data writing" : "数据写入", MessageBoxButtons.YesNo)) return false;
             All_Button_DisEnable_Fun();
             fontButton.Font = new Font("微软雅黑", 14, FontStyle.Regular);
             SerialReadFlag = "start";
             if (ParaPermissionFlag != "writeParaEnable_ok")
                 ParaPermissionFlag = "writeParaEnable";
-            ReadWriteFlag = readWriteFlag;
+            PrioritySendFlag = "need";
+            MainStepBuff = step;
             SendRevFailCount = 0;
             label31.Text = inEnglish ? "Writing..." : "正在向仪表 写入" + chinese + "数据...";
             label31.ForeColor = Color.Blue;
             ParaBackColorSettingWhiteFun();
+            return true;
         }
 
         private void button8_Click(object sender, EventArgs e)
@@ -110,17 +115,33 @@ namespace cyvenia
 
         private void button17_Click(object sender, EventArgs e)
         {
-            ParaDefaultStartFun(button16, 410, "报警设置", "alarm settings");
+            if (!ParaDefaultStartFun(button16, 411, "报警设置", "alarm settings")) return;
+            foreach (ComboBox box in new[] { comboBox4101, comboBox4201, comboBox4301, comboBox4401 })
+                box.Text = box.Items[0].ToString();
+            foreach (TextBox box in new[] { textBox4102, textBox4103, textBox4104, textBox4202, textBox4203, textBox4204,
+                textBox4302, textBox4303, textBox4304, textBox4402, textBox4403, textBox4404 })
+                box.Text = "0";
         }
 
         private void button20_Click(object sender, EventArgs e)
         {
-            ParaDefaultStartFun(button19, 610, "安装设置", "installation settings");
+            if (!ParaDefaultStartFun(button19, 611, "安装设置", "installation settings")) return;
+            foreach (ComboBox box in new[] { comboBox6001, comboBox6002, comboBox6201, comboBox6202, comboBox6203, comboBox6210 })
+                box.Text = box.Items[0].ToString();
+            foreach (TextBox box in new[] { textBox6003, textBox6004, textBox6005, textBox6204, textBox6205, textBox6206,
+                textBox6207, textBox6208, textBox6209 })
+                box.Text = "0";
+            ocfmcpara.WeirType = ocfmcpara.StdRectWeirBodyType = 0;   // their lists store nothing (button621/622 do)
         }
 
         private void button25_Click(object sender, EventArgs e)
         {
-            ParaDefaultStartFun(button24, 710, "参数标定", "calibration");
+            if (!ParaDefaultStartFun(button24, 711, "参数标定", "calibration")) return;
+            textBox7102.Text = "20.000";
+            textBox7104.Text = "4.000";
+            textBox7106.Text = "0";
+            comboBox7107.Text = comboBox7107.Items[0].ToString();
+            textBox7108.Text = "0";
         }
     }
 }

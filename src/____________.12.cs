@@ -20,8 +20,8 @@ namespace cyvenia
     {
         /// <summary>
         /// Lays out the fourth alarm group box and shows only the inputs that the given alarm kind
-        /// uses. Type takes an alarm kind name as listed in the combo, "ALL", or anything else. Any
-        /// other value hides every value row.
+        /// uses. Type takes the combo's text (the kind at its selected index decides), "ALL", or
+        /// anything else. Any other value hides every value row.
         /// </summary>
         private void Alarm4PositionDisplayFun(string Type)
         {
@@ -57,6 +57,8 @@ namespace cyvenia
             {
                 comboBox4401.Text = comboBox4401.Items[index].ToString();
             }
+            // Decided by the selected index (the rebuilt list names it): the English list holds other names.
+            if (Type != "ALL" && Type != "default") Type = comboBox4401.Text;
             switch (Type)
             {
                 // Water-level alarms show only the first unit label beside each value box. The

@@ -101,6 +101,8 @@ namespace cyvenia {
             if(selectedIndexBuffer >= 0 && selectedIndexBuffer < 6) {
                 comboBox4101.Text = comboBox4101.Items[selectedIndexBuffer].ToString();
             }
+            // Decided by the selected index (the rebuilt list names it): the English list holds other names.
+            if (Type != "ALL" && Type != "default") Type = comboBox4101.Text;
             switch(Type) {
             case "水位低报警":
             case "水位高报警":
@@ -259,6 +261,8 @@ namespace cyvenia {
             if(selectedIndexBuffer >= 0 && selectedIndexBuffer < 6) {
                 comboBox4201.Text = comboBox4201.Items[selectedIndexBuffer].ToString();
             }
+            // Decided by the selected index (the rebuilt list names it): the English list holds other names.
+            if (Type != "ALL" && Type != "default") Type = comboBox4201.Text;
             switch(Type) {
             case "水位低报警":
             case "水位高报警":
@@ -420,6 +424,8 @@ namespace cyvenia {
             if(selectedIndexBuffer >= 0 && selectedIndexBuffer < 6) {
                 comboBox4301.Text = comboBox4301.Items[selectedIndexBuffer].ToString();
             }
+            // Decided by the selected index (the rebuilt list names it): the English list holds other names.
+            if (Type != "ALL" && Type != "default") Type = comboBox4301.Text;
             switch(Type) {
             case "水位低报警":
             case "水位高报警":

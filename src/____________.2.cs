@@ -835,7 +835,7 @@ namespace cyvenia
                                     if (byteArr[2] != 0x02) wrongFlag = 1;
                         	if (wrongFlag == 0)
                             {
-                                 ocfmcpara.measureMode = byteArr[4];
+                                 ocfmcpara.measureMode = ocfmcpara.measureModeBuff = byteArr[4];
                                  SendRevFailCount = 0;
                                  Send_TOT_Timer.Enabled = false;
                                  DataRefreshFlag = "SerialReadInstallSetting601_ok";
@@ -1647,7 +1647,7 @@ namespace cyvenia
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
                             	if (byteArr[2] != 0x0) wrongFlag = 1;
-                            	if (byteArr[3] != 0x6A) wrongFlag = 1;
+                            	if (byteArr[3] != 0x6C) wrongFlag = 1;
                             	if (byteArr[4] != 0x0) wrongFlag = 1;
                             	if (byteArr[5] != 0x04) wrongFlag = 1;
                         if (wrongFlag == 0)

@@ -2396,6 +2396,7 @@ namespace cyvenia
                     DataRefreshFlag = "finished";
                     ComToken = "spare";
                     PrioritySendFlag = "NoNeed";
+                    MainStepBuff = 0;
                     // When this write followed the first parameter read, the settings are read
                     // again through the button handler with null arguments.
                     if (this.StopReadTimeFlag == "FirstReadPara")//此处判断是否有第一次读取标志，有则再读一次参数设置

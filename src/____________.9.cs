@@ -620,10 +620,11 @@ namespace cyvenia
                 // Factory communication settings are applied by choosing fixed list positions
                 // (item 3 and item 0), so reordering the combo items changes what is written.
                 // Items[3] throws if that list has fewer than four entries.
+                // The language first: the float-order list stores its choice only while a language shows.
+                this.comboBox5001.Text = this.comboBox5001.Items[0].ToString();
                 this.comboBox5011.Text = this.comboBox5011.Items[3].ToString();
                 this.comboBox5012.Text = this.comboBox5012.Items[0].ToString();
                 this.comboBox5015.Text = this.comboBox5015.Items[0].ToString();
-                this.comboBox5001.Text = this.comboBox5001.Items[0].ToString();
                 this.All_Button_DisEnable_Fun();
                 this.button16.Font = new Font("微软雅黑", 18f, FontStyle.Regular);
                 this.SerialReadFlag = "start";
