@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using MeterStub;
 using Xunit;
@@ -8,7 +9,7 @@ namespace FlowMeter.Tests
     /// <summary>The settings tabs (English layout) read from, and write to, the meter stand-in.</summary>
     public class SettingsTests : IDisposable
     {
-        private readonly MeterStandIn meter = new MeterStandIn(FormHost.DataFile("meter-data.txt"));
+        private MeterStandIn meter = new MeterStandIn(FormHost.DataFile("meter-data.txt"));
         private readonly FormHost host;
 
         public SettingsTests()
@@ -23,6 +24,18 @@ namespace FlowMeter.Tests
         {
             host.Dispose();
             meter.Stop();
+        }
+
+        /// <summary>Links the form instead to a meter started from meter-data.txt with the given lines added.</summary>
+        private void Relink(string lines)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, File.ReadAllText(FormHost.DataFile("meter-data.txt")) + lines);
+            host.Click("button2");
+            meter.Stop();
+            meter = new MeterStandIn(file);
+            File.Delete(file);
+            host.ConnectNetwork(meter.Start(0));
         }
 
         private void Show(string tabPage)
@@ -67,13 +80,42 @@ namespace FlowMeter.Tests
         }
 
         [Fact]
-        public void DefaultsChainWritesAndReportsCompletion()
+        public void CommunicationDefaultsReachTheMeter()
         {
+            Relink("checkbit = 2\nfloatConfWord = 1\n");
             Show("tabPage6");
             host.Answer = DialogResult.Yes;
             ClickAndWait("button37", () => host.Text("label31") == "Communication parameter writing completed...");
-            Assert.Equal(0, host.Get<int>("ReadWriteFlag"));
-            Assert.Equal(3, meter.GetRegister(0x6D));
+            Assert.Equal(0, meter.GetRegister(0x6E));
+            Assert.Equal(0, meter.GetRegister(0x6F));
+            Assert.Equal(5, meter.GetRegister(0x6B));
+            Show("tabPage5");
+            ClickAndWait("button15", () => host.Text("textBox4102") == "0.500");
+        }
+
+        [Fact]
+        public void AlarmDefaultWritesOnlyTheAlarmTab()
+        {
+            Show("tabPage5");
+            host.Answer = DialogResult.Yes;
+            ClickAndWait("button17", () => meter.GetFloat(0xB1) == 0f);
+            Assert.Equal(0, meter.GetRegister(0x71));
+            Assert.Equal(0f, meter.GetFloat(0x9F));
+            Assert.Equal(3.5f, meter.GetFloat(0x89));
+            Assert.Equal(1, meter.GetRegister(0x70));
+            Assert.Equal(2, meter.GetRegister(0x67));
+        }
+
+        [Fact]
+        public void UnansweredWriteEnableIsGivenUp()
+        {
+            Show("tabPage7");
+            Type("textBox1", "9");      // no meter at this address
+            host.Answer = DialogResult.Yes;
+            host.Click("button20");
+            Assert.True(host.PumpUntil(() => host.Text("label31") == "Communication timeout！", 15000));
+            host.Pump(2000);
+            Assert.False(host.Get<Timer>("NetWorkProTimer").Enabled);
         }
 
         [Fact]
