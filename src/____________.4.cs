@@ -1779,7 +1779,7 @@ namespace cyvenia
                                     dateTimePicker6.Value = Convert.ToDateTime(s);
                                 }
 
-                                label515.Text = TrafficRecord.Total.ToString();
+                                label514.Text = TrafficRecord.Total.ToString();
                             }
                             ComToken = "spare";
                             tabControl1.Enabled = true;
