@@ -30,7 +30,7 @@ namespace cyvenia
             PrioritySendFlag = "need";
         }
 
-        /// <summary>The read buttons' captions after a read that the meter or the link ended.</summary>
+        /// <summary>The read buttons' captions after a read that the meter or the link ended; the alarm read ends too.</summary>
         private void RecordReadCaptionResetFun()
         {
             bool english = ChineseEnglishFlag == "english";
@@ -38,6 +38,7 @@ namespace cyvenia
             button41.Text = english ? "Read Records" : "读记录";
             button51.Text = english ? "Read Records" : "读记录";
             button31.ForeColor = button41.ForeColor = button51.ForeColor = Color.Black;
+            AlarmSerialReadFlag = "SerialRead_ok";
             progressBar3.Visible = false;
             label517.Visible = false;
         }
@@ -60,6 +61,7 @@ namespace cyvenia
             AlarmRecord.CurrentPtr = 0;
             AlarmRecord.errCode = 0;
             dataGridView1.Rows.Clear();
+            AlarmRecord.DataStrArrLength = 0;
             label318.Visible = false;
             RecordReadStartFun(button31, button34, progressBar1, label317);
             AlarmSerialReadFlag = "SerialRead";

@@ -1206,6 +1206,7 @@ namespace cyvenia
                                 button31.ForeColor = Color.Black;                              
                                 label31.Text = "Alarm record reading completed。";
                                 label31.ForeColor = Color.Black;
+                                AlarmSerialReadFlag = "SerialRead_ok";
                                 All_Button_Enable_Fun();
                                 this.button34.Enabled = true;
                                 ComToken = "spare";

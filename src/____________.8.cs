@@ -2011,6 +2011,7 @@ namespace cyvenia
                     chart2.Width = 1050;
                     chart2.Height = 600;
                     chart2.Series[0].Name = "Distance";
+                    chart3.Series[0].Name = "Traffic";
                     chart2.ChartAreas["ChartArea1"].AxisX.Title = "Time Axis";
                     chart2.ChartAreas["ChartArea1"].AxisY.Title = "Distance/Level（m）";
 

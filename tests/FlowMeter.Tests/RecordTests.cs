@@ -79,6 +79,19 @@ namespace FlowMeter.Tests
         }
 
         [Fact]
+        public void AlarmChartAfterANoDataAnswerIsEmpty()
+        {
+            Read(1, "button31", null, null, default(DateTime), "dataGridView1");
+            host.Get<TextBox>("textBox3").Text = "46";
+            host.Get<TextBox>("textBox4").Text = "60";
+            Assert.Empty(Read(1, "button31", null, null, default(DateTime), "dataGridView1").Rows);
+            host.Click("radioButton32");
+            var chart = host.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chart1");
+            Assert.Equal(0, chart.Series[0].Points[0].YValues[0]);
+            Assert.Equal(1, chart.Series[0].Points.Count + chart.Series[1].Points.Count + chart.Series[2].Points.Count + chart.Series[3].Points.Count);
+        }
+
+        [Fact]
         public void LevelRecordsAreReadToTheEnd()
         {
             DataGridView grid = Read(2, "button41", "dateTimePicker3", "dateTimePicker4", new DateTime(2024, 5, 1), "dataGridView2");
@@ -98,6 +111,8 @@ namespace FlowMeter.Tests
             Assert.Equal("Stop Read", host.Text("button51"));
             Assert.True(host.PumpUntil(() => host.Text("button51") == "Read Records", 10000));
             Assert.Equal(75, host.Get<DataGridView>("dataGridView3").Rows.Count);
+            host.Click("radioButton52");
+            Assert.Equal(75, host.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chart3").Series["Traffic"].Points.Count);
         }
 
         [Fact]
