@@ -2112,6 +2112,21 @@ namespace cyvenia
                     comboBox5005.Top = label5005.Top - 3;
                     comboBox5005.Width = 105;
 
+                    label50061.Text = "Current Output Mode:";
+                    label50061.Left = iP1_X - label50061.Width;
+                    label50061.Top = iP1_Y + 9 * iIntevel;
+                    comboBox5006.Left = iP1_X + 10;
+                    comboBox5006.Top = label50061.Top - 3;
+                    comboBox5006.Width = 200;
+                    iData = comboBox5006.SelectedIndex;
+                    comboBox5006.Items.Clear();
+                    comboBox5006.Items.Add("Level/Distance");
+                    comboBox5006.Items.Add("Flow");
+                    if ((iData >= 0) && (iData < 2))
+                    {
+                        comboBox5006.Text = comboBox5006.Items[iData].ToString();
+                    };
+
                     /***********Alarm output following***********************/
 
                     // Alarm send
@@ -2456,15 +2471,14 @@ namespace cyvenia
                     comboBox8001.Left = iP1_X + 10;
                     comboBox8001.Top = label8001.Top - 3;
 
-                    // In the English layout label50061 is reused as the blind-area unit label.
                     label80021.Text = "Near Blind Area:";
                     label80021.Left = iP1_X - label80021.Width;
                     label80021.Top = iP1_Y + iIntevel;
                     textBox8002.Left = iP1_X + 10;
                     textBox8002.Top = label80021.Top - 3;
-                    label50061.Text = "m";
-                    label50061.Left = textBox8002.Left + textBox8002.Width;
-                    label50061.Top = label80021.Top - SERIAL_WRITE;
+                    label8102.Text = "m";
+                    label8102.Left = textBox8002.Left + textBox8002.Width;
+                    label8102.Top = label80021.Top - SERIAL_WRITE;
 
                     label8003.Text = "Far Threshold:";
                     label8003.Left = iP1_X - label8003.Width;
