@@ -429,8 +429,8 @@ namespace cyvenia
             //设定显示折线图的显示区域
             if (PointsCount == 0)
             {
-                chart1.ChartAreas["ChartArea1"].AxisX.Title = "值";
-                chart1.ChartAreas["ChartArea1"].AxisY.Title = "时间";
+                chart1.ChartAreas["ChartArea1"].AxisX.Title = "时间";
+                chart1.ChartAreas["ChartArea1"].AxisY.Title = "值";
                 chart1.Series[0].XValueType = ChartValueType.DateTime;
                 chart1.ChartAreas[0].AxisX.LabelStyle.Format = "yyyy-MM-dd HH:mm:ss";
                 DateTime time = System.DateTime.Now;
@@ -521,9 +521,9 @@ namespace cyvenia
                         }
                     }
                     // The Y range is the data range widened by 10% on each side; with minimum -2
-                    // and maximum 5 it runs from -1.8 to 5.5. Both ends start at 0, so the range
-                    // always includes zero.
-                    chart1.ChartAreas["ChartArea1"].AxisY.Minimum = (double)(fTemp2 * 0.9f);
+                    // and maximum 5 it runs from -2.2 to 5.5. Both ends start at 0, so the range
+                    // always includes zero and the minimum is never above zero.
+                    chart1.ChartAreas["ChartArea1"].AxisY.Minimum = (double)(fTemp2 * 1.1f);
                     chart1.ChartAreas["ChartArea1"].AxisY.Maximum = (double)(fTemp1 * 1.1f);
 
                     time = System.DateTime.Parse(AlarmRecord.DataStrArr[0, 2]);
@@ -636,10 +636,12 @@ namespace cyvenia
                                 for (i = 0; i < AlarmRecord.DataStrArrLength; i++)
                                 {
                                     time = System.DateTime.Parse(AlarmRecord.DataStrArr[i, 2]);
-                                    // In the Chinese branch float.Parse throws on a value that
-                                    // does not parse, unlike the English branch, which plots 0
-                                    // instead.
-                                    fTemp6 = float.Parse(AlarmRecord.DataStrArr[i, 3]);
+                                    // A value that does not parse is plotted as 0, as in the
+                                    // English branch.
+                                    if (float.TryParse(AlarmRecord.DataStrArr[i, 3], out fTemp6) == false)
+                                    {
+                                        fTemp6 = 0.0f;
+                                    }
                                     // Here a record goes to a channel when column 1 holds the
                                     // channel name, as in the English branch.
                                     if (checkBox1.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("报警通道1") != -1))
@@ -663,14 +665,14 @@ namespace cyvenia
                             }
                         case "english":
                             {
-                                chart1.Series["Alarm Channel 1"].ChartType = SeriesChartType.Candlestick;
+                                chart1.Series["Alarm Channel 1"].ChartType = SeriesChartType.Line;
                                 chart1.Series["Alarm Channel 1"].XValueType = ChartValueType.DateTime;
                                 chart1.Series["Alarm Channel 1"].IsValueShownAsLabel = false;
                                 chart1.Series["Alarm Channel 1"].MarkerStyle = MarkerStyle.Circle;
                                 chart1.Series["Alarm Channel 1"].Color = Color.Red;
                                 chart1.Series["Alarm Channel 1"].BorderWidth = 1;
 
-                                chart1.Series["Alarm Channel 2"].ChartType = SeriesChartType.Candlestick;
+                                chart1.Series["Alarm Channel 2"].ChartType = SeriesChartType.Line;
                                 chart1.Series["Alarm Channel 2"].XValueType = ChartValueType.DateTime;
                                 chart1.Series["Alarm Channel 2"].IsValueShownAsLabel = false;
                                 chart1.Series["Alarm Channel 2"].MarkerStyle = MarkerStyle.Circle;
@@ -678,14 +680,14 @@ namespace cyvenia
                                 chart1.Series["Alarm Channel 2"].BorderWidth = 1;
                                 chart1.ChartAreas["ChartArea1"].AxisX.Interval = DateTime.Parse("0:0").Second;
 
-                                chart1.Series["Alarm Channel 3"].ChartType = SeriesChartType.Candlestick;
+                                chart1.Series["Alarm Channel 3"].ChartType = SeriesChartType.Line;
                                 chart1.Series["Alarm Channel 3"].XValueType = ChartValueType.DateTime;
                                 chart1.Series["Alarm Channel 3"].IsValueShownAsLabel = false;
                                 chart1.Series["Alarm Channel 3"].MarkerStyle = MarkerStyle.Circle;
                                 chart1.Series["Alarm Channel 3"].Color = Color.Green;
                                 chart1.Series["Alarm Channel 3"].BorderWidth = 1;
 
-                                chart1.Series["Alarm Channel 4"].ChartType = SeriesChartType.Candlestick;
+                                chart1.Series["Alarm Channel 4"].ChartType = SeriesChartType.Line;
                                 chart1.Series["Alarm Channel 4"].XValueType = ChartValueType.DateTime;
                                 chart1.Series["Alarm Channel 4"].IsValueShownAsLabel = false;
                                 chart1.Series["Alarm Channel 4"].MarkerStyle = MarkerStyle.Circle;

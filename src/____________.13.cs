@@ -494,7 +494,7 @@ namespace cyvenia
                     }
 
                     // The message box follows Write inside try. After an exception it is never
-                    // shown, and the exception text only goes to the console.
+                    // shown, and the exception text is shown instead.
                     workbook.Write(fs);
 
                     if (System.Windows.Forms.MessageBox.Show("EXCEL文件已生成，打开此文件的文件夹？", "文件导出提示:", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)//如果点击“确定”按钮
@@ -507,7 +507,7 @@ namespace cyvenia
                 }
                 catch (System.Exception e)
                 {
-                    Console.WriteLine("Exception: " + e.Message);
+                    System.Windows.Forms.MessageBox.Show("Exception: " + e.Message);
                 }
                 finally
                 {
@@ -743,7 +743,7 @@ namespace cyvenia
                 }
                 catch (System.Exception e)
                 {
-                    Console.WriteLine("Exception: " + e.Message);
+                    System.Windows.Forms.MessageBox.Show("Exception: " + e.Message);
                 }
                 finally
                 {
@@ -902,7 +902,7 @@ namespace cyvenia
                 }
                 catch (System.Exception e)
                 {
-                    Console.WriteLine("Exception: " + e.Message);
+                    System.Windows.Forms.MessageBox.Show("Exception: " + e.Message);
                 }
                 finally
                 {

@@ -79,9 +79,13 @@ namespace cyvenia
                     DataMax = floattemp;
             }
 
-            // When every value is equal, the method returns here. The series was already cleared,
-            // so the chart stays empty.
-            if (DataMin == DataMax) return;
+            // A flat record is widened by 1 on each side so the Y range is never zero height, as
+            // in the flow chart.
+            if (DataMin == DataMax)
+            {
+                DataMin--;
+                DataMax++;
+            }
             this.chart2.ChartAreas["ChartArea1"].AxisY.Minimum = DataMin * 0.9f;
             this.chart2.ChartAreas["ChartArea1"].AxisY.Maximum = DataMax * 1.1f;
 

@@ -343,7 +343,7 @@ namespace cyvenia
             // The page is 1-based. Page 3 gives an offset of 400.
             int currentPageOffset = (200 * (AlarmPageCount - 1));
             // This is the number of records left from the offset onward. With AlarmTotal 450 on
-            // page 3 it is 50, so rows 0..50 are filled from records 400..450 and rows 51..199 are
+            // page 3 it is 50, so rows 0..49 are filled from records 400..449 and rows 50..199 are
             // blanked.
             int tmpAlarmTotalOffset = AlarmTotal - currentPageOffset;
             if (tmpAlarmTotalOffset > 200)
@@ -357,9 +357,7 @@ namespace cyvenia
             {
                 for (j = 0; j < 4; j++)
                 {
-                    // The comparison is strictly greater, so the row whose index equals the limit
-                    // is still filled.
-                    if (i > tmpAlarmTotalOffset)
+                    if (i >= tmpAlarmTotalOffset)
                     {
                         dataGridView1.Rows[i].Cells[j].Value = "";
                     }
@@ -570,8 +568,8 @@ namespace cyvenia
         }
 
         /// <summary>
-        /// Opens the flow page box for typing. This sets FocusFlag2, while textBox51_TextChanged
-        /// tests FocusFlag.
+        /// Opens the flow page box for typing. This sets FocusFlag, which enables the range check in
+        /// textBox51_TextChanged.
         /// </summary>
         private void textBox51_Click(object sender, EventArgs e)
         {
@@ -581,7 +579,7 @@ namespace cyvenia
                 textBox51.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
                 textBox51.RightToLeft = RightToLeft.No;
                 textBox51.ReadOnly = false;
-                FocusFlag2 = 1;
+                FocusFlag = 1;
             }
 
         }

@@ -530,7 +530,7 @@ namespace cyvenia
                     /***********报警记录查询文字***********************/
                     label310.Text = "起始记录:";
                     label310.Left = 5;
-                    label410.Top = SERIAL_WRITE;
+                    label310.Top = SERIAL_WRITE;
 
                     textBox3.Left = label310.Left + label310.Width + 5;
                     textBox3.Top = label310.Top - 3;
@@ -548,8 +548,6 @@ namespace cyvenia
                     comboBox31.Left = label312.Left + label312.Width;
                     comboBox31.Width = 210;
 
-                    // The channel list has five entries, but the saved index is used without a
-                    // range check.
                     iData = comboBox31.SelectedIndex;
                     comboBox31.Items.Clear();
                     comboBox31.Items.Add("所有通道");
@@ -557,13 +555,17 @@ namespace cyvenia
                     comboBox31.Items.Add("通道二");
                     comboBox31.Items.Add("通道三");
                     comboBox31.Items.Add("通道四");
-                    comboBox31.Text = comboBox31.Items[iData].ToString();
+                    if ((iData >= 0) && (iData < 5))
+                    {
+                        comboBox31.Text = comboBox31.Items[iData].ToString();
+                    };
 
                     label313.Text = "报警类型:";
                     label313.Left = 220;
                     label313.Top = 47;
                     comboBox32.Left = label313.Left + label313.Width;
                     comboBox32.Width = comboBox31.Width;
+                    iData = comboBox32.SelectedIndex;
                     comboBox32.Items.Clear();
                     comboBox32.Items.Add("所有类型");
                     comboBox32.Items.Add("水位低报警动作");
@@ -576,9 +578,10 @@ namespace cyvenia
                     comboBox32.Items.Add("流量高报警返回");
                     comboBox32.Items.Add("累积流量高报警动作");
                     comboBox32.Items.Add("累积流量高报警返回");
-                    // iData still holds comboBox31's saved index at this point, because
-                    // comboBox32's selection is not read before its list is cleared.
-                    comboBox32.Text = comboBox32.Items[iData].ToString();
+                    if ((iData >= 0) && (iData < 11))
+                    {
+                        comboBox32.Text = comboBox32.Items[iData].ToString();
+                    };
 
                     button31.Text = "读报警";
                     button31.Left = comboBox31.Left + comboBox31.Width + 10;
@@ -1834,17 +1837,17 @@ namespace cyvenia
                     /***********Report To Inquire Layout***********************/
                     label310.Text = "Start Record:";
                     label310.Left = 5;
-                    label410.Top = SERIAL_WRITE;
+                    label310.Top = SERIAL_WRITE;
 
                     textBox3.Left = label310.Left + label310.Width + 5;
                     textBox3.Top = label310.Top - 3;
 
-                    label312.Text = "Stop  Record:";
-                    label312.Left = 5;
-                    label312.Top = 47;
+                    label311.Text = "Stop  Record:";
+                    label311.Left = 5;
+                    label311.Top = 47;
 
-                    textBox4.Left = label312.Left + label312.Width + 5;
-                    textBox4.Top = label312.Top - 3;
+                    textBox4.Left = label311.Left + label311.Width + 5;
+                    textBox4.Top = label311.Top - 3;
 
                     button31.Text = "Read Records";
                     button31.Left = textBox3.Left + textBox3.Width + READ_ALARM_STATE;
@@ -1982,9 +1985,7 @@ namespace cyvenia
                     label416.Left = textBox41.Left + textBox41.Width;
 
                     button43.Text = "Next";
-                    // This chained assignment also moves button33 on the alarm page to the same x
-                    // as button43.
-                    button43.Left = button33.Left = label416.Left + label416.Width + 5;
+                    button43.Left = label416.Left + label416.Width + 5;
 
                     button44.Text = "Save";
                     button44.Left = button43.Left + button43.Width + READ_ALARM_STATE;
@@ -2083,7 +2084,7 @@ namespace cyvenia
                     label50072.Top = label50071.Top;
 
                     label50081.Text = "Upper limit of current output range:";
-                    label50081.Left = iP1_X - label50071.Width;
+                    label50081.Left = iP1_X - label50081.Width;
                     label50081.Top = iP1_Y + 4 * iIntevel;
                     textBox5008.Left = iP1_X + 10;
                     textBox5008.Top = label50081.Top - 3;

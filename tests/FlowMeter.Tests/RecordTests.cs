@@ -92,6 +92,23 @@ namespace FlowMeter.Tests
         }
 
         [Fact]
+        public void AlarmChartInEnglishDrawsEachRecordAsALinePointOfItsChannel()
+        {
+            host.SwitchLanguage(1);
+            host.Get<TabControl>("tabControl1").SelectedIndex = 1;
+            host.Click("button31");
+            Assert.True(host.PumpUntil(() => host.Text("button31") == "Read Records", 10000));
+            host.Click("radioButton32");
+            int points = 0;
+            foreach (var s in host.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("chart1").Series)
+            {
+                Assert.Equal(System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line, s.ChartType);
+                points += s.Points.Count;
+            }
+            Assert.Equal(45, points);
+        }
+
+        [Fact]
         public void LevelRecordsAreReadToTheEnd()
         {
             DataGridView grid = Read(2, "button41", "dateTimePicker3", "dateTimePicker4", new DateTime(2024, 5, 1), "dataGridView2");
