@@ -86,7 +86,7 @@ namespace cyvenia
                 DataMin--;
                 DataMax++;
             }
-            this.chart2.ChartAreas["ChartArea1"].AxisY.Minimum = DataMin * 0.9f;
+            this.chart2.ChartAreas["ChartArea1"].AxisY.Minimum = DataMin * 1.1f;
             this.chart2.ChartAreas["ChartArea1"].AxisY.Maximum = DataMax * 1.1f;
 
             // The X axis runs from the first stored timestamp to the last filled row at CurrentPtr
@@ -260,13 +260,13 @@ namespace cyvenia
             }
 
             // A flat record is widened by 1 on each side so the Y range is never zero height.
-            // Example: all 5.0 gives a range of 4 * 0.9 = 3.6 to 6 * 1.1 = 6.6.
+            // Example: all 0 gives a range of -1 * 1.1 = -1.1 to 1 * 1.1 = 1.1.
             if (DataMin == DataMax)
             {
                 DataMin--;
                 DataMax++;
             }
-            this.chart3.ChartAreas["ChartArea1"].AxisY.Minimum = DataMin * 0.9f;
+            this.chart3.ChartAreas["ChartArea1"].AxisY.Minimum = DataMin * 1.1f;
             this.chart3.ChartAreas["ChartArea1"].AxisY.Maximum = DataMax * 1.1f;
 
             // The X axis runs from the first stored timestamp to the last filled row at CurrentPtr
