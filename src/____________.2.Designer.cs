@@ -5,7 +5,7 @@ namespace cyvenia {
     partial class 超声波明渠流量计数据采集 {
         private void textBox8005_KeyPress(object sender, KeyPressEventArgs e) {
             if(e.KeyChar == ' ') e.KeyChar = '\0';
-            if(textBox8005.SelectedText != "") textBox8005.Text = "";
+            if(textBox8005.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) textBox8005.Text = "";
             if(e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0) return;
             if(e.KeyChar > ' ') {
                 int n = ((TextBox)sender).Text.IndexOf(".");
@@ -22,7 +22,7 @@ namespace cyvenia {
 
         private void textBox8006_KeyPress(object sender, KeyPressEventArgs e) {
             if(e.KeyChar == ' ') e.KeyChar = '\0';
-            if(textBox8006.SelectedText != "") textBox8006.Text = "";
+            if(textBox8006.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) textBox8006.Text = "";
             if(e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0) return;
             if(e.KeyChar > ' ') {
                 int n = ((TextBox)sender).Text.IndexOf(".");
@@ -40,7 +40,7 @@ namespace cyvenia {
         private void textBox8007_KeyPress(object sender, KeyPressEventArgs e) {
             if(e.KeyChar == ' ') e.KeyChar = '\0';
             if(e.KeyChar == '-') e.KeyChar = '\0';
-            if(textBox8007.SelectedText != "") textBox8007.Text = "";
+            if(textBox8007.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) textBox8007.Text = "";
             if(e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0) return;
             if(e.KeyChar > ' ') {
                 int n = ((TextBox)sender).Text.IndexOf(".");

@@ -1036,9 +1036,10 @@ namespace cyvenia
         private void textBox5010_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == ' ') e.KeyChar = '\0';
-            // Any selection clears the whole box before the key is applied, so typing over a
-            // partial selection replaces all of the text, not just the selected part.
-            if (this.textBox5010.SelectedText != "") this.textBox5010.Text = "";
+            // A digit or '-' typed over any selection clears the whole box before the key is
+            // applied, so typing over a partial selection replaces all of the text, not just the
+            // selected part; other keys leave the text to the box.
+            if (this.textBox5010.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) this.textBox5010.Text = "";
             // A leading '-' is let through before the parse check, because "-" alone does not
             // parse as a double.
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0) return;
@@ -1070,9 +1071,10 @@ namespace cyvenia
         private void textBox5007_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == ' ') e.KeyChar = '\0';
-            // Any selection clears the whole box before the key is applied, so typing over a
-            // partial selection replaces all of the text, not just the selected part.
-            if (this.textBox5007.SelectedText != "") this.textBox5007.Text = "";
+            // A digit or '-' typed over any selection clears the whole box before the key is
+            // applied, so typing over a partial selection replaces all of the text, not just the
+            // selected part; other keys leave the text to the box.
+            if (this.textBox5007.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) this.textBox5007.Text = "";
             // A leading '-' is let through before the parse check, because "-" alone does not
             // parse as a double.
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0) return;

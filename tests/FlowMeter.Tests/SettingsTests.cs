@@ -202,6 +202,21 @@ namespace FlowMeter.Tests
         }
 
         [Fact]
+        public void SelectedValueStaysOnACopyOrRejectedKey()
+        {
+            foreach (string name in new[] { "textBox8005", "textBox8006", "textBox8007", "textBox5010", "textBox5007" })
+            {
+                TextBox box = host.Get<TextBox>(name);
+                box.Text = "1.2";
+                box.SelectAll();
+                foreach (char key in new[] { '\x03', 'x', '.' })
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(box, new object[] { new KeyPressEventArgs(key) });
+                Assert.Equal(name + "1.2", name + box.Text);
+            }
+        }
+
+        [Fact]
         public void ClearButtonsEmptyWhatTheyNameAfterTheWriteEnable()
         {
             Show("tabPage10");
