@@ -1188,7 +1188,7 @@ namespace cyvenia
                                 // full frame), when every record has been read, or when the user
                                 // requested a stop.
                                 if (AlarmRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
-                                if (!(AlarmRecord.Total > AlarmRecord.CurrentPtr)) Char = 1;
+                                if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) Char = 1;
                                 if (AlarmSerialReadFlag == "stop") Char = 1;
                             }
 
@@ -1269,9 +1269,9 @@ namespace cyvenia
                             }
                             else
                             {
-                                // The Chinese path checks the frame size against READ_ALARM_STATE
-                                // and the total against QueryAlarmTotal. The English path uses
-                                // READ_SIGNAL_STATE and Total.
+                                // The Chinese path checks the frame size against READ_ALARM_STATE,
+                                // the English path against READ_SIGNAL_STATE; both check the total
+                                // against QueryAlarmTotal.
                                 if (AlarmRecord.OneFrameRecordCount < READ_ALARM_STATE) Char = 1;
                                 if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) Char = 1;
                                 if (AlarmSerialReadFlag == "stop") Char = 1;

@@ -166,5 +166,18 @@ namespace FlowMeter.Tests
             host.Call("TrafficAllDataWriteToExcel", file, file);
             Assert.Equal("2024-05-01 08:00:00", ExportedRow(file, 1)[1]);
         }
+
+        [Fact]
+        public void EnglishAlarmReadStopsAtTheQueriedTotal()
+        {
+            host.SwitchLanguage(1);
+            host.Get<TextBox>("textBox3").Text = "1";
+            host.Get<TextBox>("textBox4").Text = "30";
+            host.Get<TabControl>("tabControl1").SelectedIndex = 1;
+            host.Click("button31");
+            Assert.True(host.PumpUntil(() => host.Text("button31") == "Read Records", 10000));
+            Assert.Equal(30, host.Get<DataGridView>("dataGridView1").Rows.Count);
+            Assert.Equal((byte)0x21, meter.LastFunction);
+        }
     }
 }
