@@ -33,7 +33,7 @@ namespace cyvenia
             byte[] CRC = new byte[2];	/* CRC checksum */
             CRC = LCRC.CalculateCrc16_Receive(byteArr,length);
             testString = "start111";
-            if((CRC[0] != byteArr[length-2])&&(CRC[1] != byteArr[length-1])) ;//do nothing
+            if((CRC[0] != byteArr[length-2])||(CRC[1] != byteArr[length-1])) ;//do nothing
             else
             {
                wrongFlag =0;
