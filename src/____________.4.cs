@@ -24,7 +24,7 @@ namespace cyvenia
             LconvNumType NumBuff = new LconvNumType();
             TimeConversion ConvertTime = new TimeConversion();
             ulong lng;
-            double x, y;
+            double x, y, f = 10;
             s = "";
             //=====================================================
             //
@@ -369,9 +369,9 @@ namespace cyvenia
                             v = "";
                             r = "";
                             n = 0;
-                            // n is the power of ten applied to the value before display, and v is
-                            // the matching number format. An unlisted unit keeps n = 0 and empty
-                            // strings.
+                            // The value in metres is multiplied n times by f (10, or the inch, foot
+                            // or yard factor) before display, and v is the matching number format.
+                            // An unlisted unit keeps n = 0 and empty strings.
                             switch (ocfmcpara.unit)
                             {
                                 case 0://m
@@ -398,31 +398,34 @@ namespace cyvenia
                                     v = DOT2;
                                     r = "in";
                                     n = 1;
+                                    f = 39.3701;
                                     break;
                                 case 5://ft
                                     v = DOT3;
                                     r = "ft";
-                                    n = 0;
+                                    n = 1;
+                                    f = 3.28084;
                                     break;
                                 case 6://yd
                                     v = DOT3;
                                     r = "yd";
-                                    n = 0;
+                                    n = 1;
+                                    f = 1.09361;
                                     break;
                             }
                             x = ocfmc.WaterLevel;
-                            // The value is multiplied by 10 n times. For cm (n = 2), 1.234 becomes
+                            // The value is multiplied by f n times. For cm (n = 2), 1.234 becomes
                             // 123.4.
                             for (int b = 0; b < n; b++)
                             {
-                                x *= 10;
+                                x *= f;
                             }
                             label1102.Text = x.ToString(v) + " " + r;
 
                             x = ocfmc.Distance;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= 10;
+                                x *= f;
                             }
                             label1109.Text = x.ToString(v) + " " + r;
 
@@ -430,14 +433,14 @@ namespace cyvenia
                             x = ocfmc.MaxValue;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= 10;
+                                x *= f;
                             }
                             label1106.Text = x.ToString(v) + " " + r;
 
                             x = ocfmc.MinValue;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= 10;
+                                x *= f;
                             }
                             label1101.Text = x.ToString(v) + " " + r;
 
