@@ -160,8 +160,15 @@ namespace cyvenia
                // ReadToEnd returns only after the peer closes its side, so each accepted
                // connection yields one block of text, and the whole received payload is marshalled
                // to the UI thread in a single Invoke.
-               this.Invoke(new PrintRecvMssgDelegate(PrintRecvMssg), reader.ReadToEnd());
-                
+               try
+               {
+                   this.Invoke(new PrintRecvMssgDelegate(PrintRecvMssg), reader.ReadToEnd());
+               }
+               catch (IOException)
+               {
+                   // The client reset its connection; it is released below and the next is served.
+               }
+               reader.Close();
                socketRecv.Close();
           }
        }
