@@ -247,6 +247,7 @@ namespace cyvenia
             ocfmcpara.InstallHeight = 0;
 
             textBox6004.Text = "";
+            ocfmcpara.DampingTime = 0;
             textBox6005.Text = "";
             ocfmcpara.PreSetWaterVolume = 0;
 
