@@ -968,7 +968,7 @@ namespace cyvenia
         
         private void comboBox6203_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(comboBox6002.Text))
+            if (string.IsNullOrEmpty(comboBox6203.Text))
                 return;
             if (ValueChangeFlag == "ProhibitChanges")
                 return;
