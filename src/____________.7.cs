@@ -818,8 +818,8 @@ namespace cyvenia
                    TempScrip = 201;
                    SendRevFailCount = 0;
                    ComWord = "read_measure";
-                   // Unlike the Chinese branch, this branch leaves ComToken and PrioritySendFlag
-                   // with their current values.
+                   ComToken = "spare";
+                   PrioritySendFlag = "NoNeed";
                    break;
 
            }
