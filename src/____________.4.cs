@@ -1788,7 +1788,7 @@ namespace cyvenia
                             ComToken = "spare";
                             tabControl1.Enabled = true;
                             DataRefreshFlag = "finished";
-                            this.SignalAlreadyReadFlag = "AlreadyRead";
+                            this.TrafficAlreadyReadFlag = "AlreadyRead";
                             // The span is computed but not used afterwards.
                             ts = dateTimePicker6.Value - dateTimePicker5.Value;                          
                             break;
@@ -1925,12 +1925,10 @@ namespace cyvenia
                                 label31.ForeColor = Color.Blue;
                                 switch (this.MainStep)
                                 {
-                                    // The English traffic path switches on the signal step numbers
-                                    // (0x33f–0x343), while the Chinese path uses 0x3AD–0x3B1.
-                                    case 0x033f:
+                                    case 0x03AD:
                                         break;
-                                    case 0x340:
-                                    case 0x341:
+                                    case 0x03AE:
+                                    case 0x03AF:
                                         //读总共需要的时间
                                         ts = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
 
@@ -1944,17 +1942,17 @@ namespace cyvenia
                                         k = (int)(x * 100);
                                         if (k < 0) k = 0;
                                         if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar2.Value = k;
+                                        progressBar3.Value = k;
                                         label517.Text = "Reading... " + k.ToString() + "%";
                                         break;
-                                    case 0x342:
-                                    case 0x343:
+                                    case 0x03B0:
+                                    case 0x03B1:
                                         x = TrafficRecord.CurrentPtr;
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
                                         k = (int)(100 * (x) / (y));
                                         if (k < 0) k = 0;
                                         if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar2.Value = k;
+                                        progressBar3.Value = k;
                                         label517.Text = "Reading... " + k.ToString() + "%";
                                         break;
                                 }
