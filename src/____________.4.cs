@@ -24,7 +24,7 @@ namespace cyvenia
             LconvNumType NumBuff = new LconvNumType();
             TimeConversion ConvertTime = new TimeConversion();
             ulong lng;
-            double x, y;
+            double x, y, f = 10;
             s = "";
             //=====================================================
             //
@@ -369,9 +369,9 @@ namespace cyvenia
                             v = "";
                             r = "";
                             n = 0;
-                            // n is the power of ten applied to the value before display, and v is
-                            // the matching number format. An unlisted unit keeps n = 0 and empty
-                            // strings.
+                            // The value in metres is multiplied n times by f (10, or the inch, foot
+                            // or yard factor) before display, and v is the matching number format.
+                            // An unlisted unit keeps n = 0 and empty strings.
                             switch (ocfmcpara.unit)
                             {
                                 case 0://m
@@ -398,31 +398,34 @@ namespace cyvenia
                                     v = DOT2;
                                     r = "in";
                                     n = 1;
+                                    f = 39.3701;
                                     break;
                                 case 5://ft
                                     v = DOT3;
                                     r = "ft";
-                                    n = 0;
+                                    n = 1;
+                                    f = 3.28084;
                                     break;
                                 case 6://yd
                                     v = DOT3;
                                     r = "yd";
-                                    n = 0;
+                                    n = 1;
+                                    f = 1.09361;
                                     break;
                             }
                             x = ocfmc.WaterLevel;
-                            // The value is multiplied by 10 n times. For cm (n = 2), 1.234 becomes
+                            // The value is multiplied by f n times. For cm (n = 2), 1.234 becomes
                             // 123.4.
                             for (int b = 0; b < n; b++)
                             {
-                                x *= 10;
+                                x *= f;
                             }
                             label1102.Text = x.ToString(v) + " " + r;
 
                             x = ocfmc.Distance;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= 10;
+                                x *= f;
                             }
                             label1109.Text = x.ToString(v) + " " + r;
 
@@ -430,14 +433,14 @@ namespace cyvenia
                             x = ocfmc.MaxValue;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= 10;
+                                x *= f;
                             }
                             label1106.Text = x.ToString(v) + " " + r;
 
                             x = ocfmc.MinValue;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= 10;
+                                x *= f;
                             }
                             label1101.Text = x.ToString(v) + " " + r;
 
@@ -1188,7 +1191,7 @@ namespace cyvenia
                                 // full frame), when every record has been read, or when the user
                                 // requested a stop.
                                 if (AlarmRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
-                                if (!(AlarmRecord.Total > AlarmRecord.CurrentPtr)) Char = 1;
+                                if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) Char = 1;
                                 if (AlarmSerialReadFlag == "stop") Char = 1;
                             }
 
@@ -1269,9 +1272,9 @@ namespace cyvenia
                             }
                             else
                             {
-                                // The Chinese path checks the frame size against READ_ALARM_STATE
-                                // and the total against QueryAlarmTotal. The English path uses
-                                // READ_SIGNAL_STATE and Total.
+                                // The Chinese path checks the frame size against READ_ALARM_STATE,
+                                // the English path against READ_SIGNAL_STATE; both check the total
+                                // against QueryAlarmTotal.
                                 if (AlarmRecord.OneFrameRecordCount < READ_ALARM_STATE) Char = 1;
                                 if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) Char = 1;
                                 if (AlarmSerialReadFlag == "stop") Char = 1;
@@ -1785,7 +1788,7 @@ namespace cyvenia
                             ComToken = "spare";
                             tabControl1.Enabled = true;
                             DataRefreshFlag = "finished";
-                            this.SignalAlreadyReadFlag = "AlreadyRead";
+                            this.TrafficAlreadyReadFlag = "AlreadyRead";
                             // The span is computed but not used afterwards.
                             ts = dateTimePicker6.Value - dateTimePicker5.Value;                          
                             break;
@@ -1922,12 +1925,10 @@ namespace cyvenia
                                 label31.ForeColor = Color.Blue;
                                 switch (this.MainStep)
                                 {
-                                    // The English traffic path switches on the signal step numbers
-                                    // (0x33f–0x343), while the Chinese path uses 0x3AD–0x3B1.
-                                    case 0x033f:
+                                    case 0x03AD:
                                         break;
-                                    case 0x340:
-                                    case 0x341:
+                                    case 0x03AE:
+                                    case 0x03AF:
                                         //读总共需要的时间
                                         ts = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
 
@@ -1941,17 +1942,17 @@ namespace cyvenia
                                         k = (int)(x * 100);
                                         if (k < 0) k = 0;
                                         if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar2.Value = k;
+                                        progressBar3.Value = k;
                                         label517.Text = "Reading... " + k.ToString() + "%";
                                         break;
-                                    case 0x342:
-                                    case 0x343:
+                                    case 0x03B0:
+                                    case 0x03B1:
                                         x = TrafficRecord.CurrentPtr;
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
                                         k = (int)(100 * (x) / (y));
                                         if (k < 0) k = 0;
                                         if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar2.Value = k;
+                                        progressBar3.Value = k;
                                         label517.Text = "Reading... " + k.ToString() + "%";
                                         break;
                                 }
