@@ -117,7 +117,7 @@ namespace cyvenia
         private void textBox5008_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == ' ') e.KeyChar = '\0';
-            if (this.textBox5008.SelectedText != "") this.textBox5008.Text = "";
+            if (this.textBox5008.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) this.textBox5008.Text = "";
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0) return;
             if (!(((TextBox)sender).Text.IndexOf(".") == -1)) this.textBox5008.MaxLength++;
             if (e.KeyChar > ' ')

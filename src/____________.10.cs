@@ -368,8 +368,8 @@ namespace cyvenia
             if (e.KeyChar == ' ')
                 e.KeyChar = '\0';       //空格键 \0为0，空字符的意思.
 
-            if (textBox8002.SelectedText != "")
-                textBox8002.Text = "";
+            if (textBox6003.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
+                textBox6003.Text = "";
 
             //-------------------------------
             if ((e.KeyChar == '-') & (((TextBox)sender).Text.Length == 0))
@@ -403,8 +403,8 @@ namespace cyvenia
             if (e.KeyChar == ' ')
                 e.KeyChar = '\0';       //空格键 \0为0，空字符的意思.
 
-            if (textBox6003.SelectedText != "")
-                textBox6003.Text = "";
+            if (textBox6004.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
+                textBox6004.Text = "";
 
             //---------------------------------
             if ((e.KeyChar == '-') & (((TextBox)sender).Text.Length == 0))
@@ -441,8 +441,8 @@ namespace cyvenia
             if (e.KeyChar == ' ')
                 e.KeyChar = '\0';       //空格键 \0为0，空字符的意思.
 
-            if (textBox5007.SelectedText != "")
-                textBox5007.Text = "";
+            if (textBox6005.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
+                textBox6005.Text = "";
 
             //------------------------------
             if ((e.KeyChar == '-') & (((TextBox)sender).Text.Length == 0))
@@ -787,8 +787,8 @@ namespace cyvenia
             if (e.KeyChar == ' ')
                 e.KeyChar = '\0';       //空格键 \0为0，空字符的意思.
 
-            if (textBox6205.SelectedText != "")
-                textBox6205.Text = "";
+            if (textBox6204.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
+                textBox6204.Text = "";
 
             //-------------------------------
             if ((e.KeyChar == '-') & (((TextBox)sender).Text.Length == 0))
@@ -822,8 +822,8 @@ namespace cyvenia
             if (e.KeyChar == ' ')
                 e.KeyChar = '\0';       //空格键 \0为0，空字符的意思.
 
-            if (textBox6206.SelectedText != "")
-                textBox6206.Text = "";
+            if (textBox6205.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
+                textBox6205.Text = "";
 
             //-------------------------------
             if ((e.KeyChar == '-') & (((TextBox)sender).Text.Length == 0))
@@ -858,8 +858,8 @@ namespace cyvenia
             if (e.KeyChar == ' ')
                 e.KeyChar = '\0';       //空格键 \0为0，空字符的意思.
 
-            if (textBox6208.SelectedText != "")
-                textBox6208.Text = "";
+            if (textBox6206.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
+                textBox6206.Text = "";
 
             //-------------------------------
             if ((e.KeyChar == '-') & (((TextBox)sender).Text.Length == 0))
@@ -893,8 +893,8 @@ namespace cyvenia
             if (e.KeyChar == ' ')
                 e.KeyChar = '\0';       //空格键 \0为0，空字符的意思.
 
-            if (textBox6209.SelectedText != "")
-                textBox6209.Text = "";
+            if (textBox6207.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
+                textBox6207.Text = "";
 
             //-------------------------------
             if ((e.KeyChar == '-') & (((TextBox)sender).Text.Length == 0))

@@ -376,7 +376,7 @@ namespace cyvenia
                 e.KeyChar = (char)0;
             if (e.KeyChar == '-')
                 e.KeyChar = (char)0;
-            if (textBox8004.SelectedText != "") textBox8004.Text = "";
+            if (textBox8004.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) textBox8004.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
                 return; //is负号
@@ -421,7 +421,7 @@ namespace cyvenia
                 e.KeyChar = (char)0;
             if (e.KeyChar == '-')
                 e.KeyChar = (char)0;
-            if (textBox8003.SelectedText != "") textBox8003.Text = "";
+            if (textBox8003.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) textBox8003.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
                 return; //is负号
@@ -574,7 +574,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox7102.SelectedText != "")
+            if (textBox7102.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox7102.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -615,7 +615,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox7104.SelectedText != "")
+            if (textBox7104.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox7104.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -657,7 +657,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox7106.SelectedText != "")
+            if (textBox7106.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox7106.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -699,7 +699,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox7108.SelectedText != "")
+            if (textBox7108.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox7108.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -772,7 +772,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4102.SelectedText != "")
+            if (textBox4102.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4102.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -802,7 +802,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4103.SelectedText != "")
+            if (textBox4103.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4103.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -832,7 +832,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4104.SelectedText != "")
+            if (textBox4104.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4104.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -862,7 +862,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4202.SelectedText != "")
+            if (textBox4202.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4202.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -892,7 +892,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4203.SelectedText != "")
+            if (textBox4203.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4203.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -922,7 +922,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4204.SelectedText != "") textBox4204.Text = "";
+            if (textBox4204.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) textBox4204.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
                 return; //is负号     
@@ -951,7 +951,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4302.SelectedText != "")
+            if (textBox4302.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4302.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -981,7 +981,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4303.SelectedText != "")
+            if (textBox4303.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4303.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -1012,7 +1012,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4304.SelectedText != "")
+            if (textBox4304.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4304.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -1044,7 +1044,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4402.SelectedText != "")
+            if (textBox4402.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4402.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -1074,7 +1074,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4403.SelectedText != "")
+            if (textBox4403.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4403.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)
@@ -1104,7 +1104,7 @@ namespace cyvenia
 
             if (e.KeyChar == ' ')
                 e.KeyChar = (char)0;
-            if (textBox4404.SelectedText != "")
+            if (textBox4404.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9')))
                 textBox4404.Text = "";
 
             if (e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0)

@@ -204,16 +204,23 @@ namespace FlowMeter.Tests
         [Fact]
         public void SelectedValueStaysOnACopyOrRejectedKey()
         {
+            Action<string, char> press = (name, key) => typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(host.Get<TextBox>(name), new object[] { new KeyPressEventArgs(key) });
             foreach (string name in new[] { "textBox8005", "textBox8006", "textBox8007", "textBox5010", "textBox5007" })
             {
                 TextBox box = host.Get<TextBox>(name);
                 box.Text = "1.2";
                 box.SelectAll();
                 foreach (char key in new[] { '\x03', 'x', '.' })
-                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(box, new object[] { new KeyPressEventArgs(key) });
+                    press(name, key);
                 Assert.Equal(name + "1.2", name + box.Text);
             }
+            // A digit typed into another box leaves the selected one as it is.
+            TextBox other = host.Get<TextBox>("textBox8002");
+            other.Text = "1.2";
+            other.SelectAll();
+            press("textBox6003", '5');
+            Assert.Equal("1.2", other.Text);
         }
 
         [Fact]
