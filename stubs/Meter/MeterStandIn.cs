@@ -12,9 +12,9 @@
 // Usage: mono MeterStandIn.exe PORT DATAFILE   (listens until killed)
 // Tests use the class in-process: new MeterStandIn(file), Start(port), Stop(), GetRegister(...).
 //
-// Frame layouts follow the program's parser ReceiveReturnDataProFun (src/____________.2.cs).
+// Frame layouts follow the program's parser ReceiveReturnDataProFun (src/MainForm.Receive.cs).
 // Error reply: [addr][function] FF FF 00 code CRC, codes as in ErrorTypeSelectionFun
-// (src/____________.12.cs): 1 address, 2 quantity, 3 byte count, 4 value, 5 write enable is 0,
+// (src/MainForm.RecordFilters.cs): 1 address, 2 quantity, 3 byte count, 4 value, 5 write enable is 0,
 // 7 no data.
 using System;
 using System.Collections.Generic;
@@ -34,7 +34,7 @@ namespace MeterStub
         const int MaxRecordsPerFrame = 30;
         const byte ErrAddress = 1, ErrQuantity = 2, ErrByteCount = 3, ErrValue = 4, ErrWriteEnable = 5, ErrNoData = 7;
 
-        // Register 0x6F value -> byte order (src/____________.4.cs ~2222, ____________.11.cs ~217).
+        // Register 0x6F value -> byte order (src/MainForm.ReplyDisplay.cs, MainForm.SettingsCombos.cs).
         // Sent byte i is byte (s[i]-'1') of the big-endian IEEE value.
         static readonly string[] FloatOrders = { "1234", "3412", "4321", "2143" };
         static readonly string[] DoubleOrders = { "12345678", "78563412", "87654321", "21436587" };
@@ -53,7 +53,7 @@ namespace MeterStub
         // the last frame sent (for "read again").
         class Cursor { public List<Record> Selection; public int Next; public int LastStart; public int LastCount; }
 
-        // The register map, named with the program's own fields (ocfmc / ocfmcpara in ____________.17.cs).
+        // The register map, named with the program's own fields (ocfmc / ocfmcpara in MainForm.Types.cs).
         static readonly Field[] Fields =
         {
             // real-time block, read by the program as 0x0000 count 41 (step 0x7A)
