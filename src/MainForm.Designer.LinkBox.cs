@@ -242,8 +242,8 @@ namespace cyvenia
             base.Name = "超声波明渠流量计数据采集";
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "超声波明渠流量计数据采集软件V1.00";
-            base.Load += new EventHandler(this.超声波液位计数据采集_Load);
-            base.Move += new EventHandler(this.超声波液位计数据采集_Move);
+            base.Load += new EventHandler(this.超声波明渠流量计数据采集_Load);
+            base.Move += new EventHandler(this.超声波明渠流量计数据采集_Move);
             base.Resize += new EventHandler(this.超声波明渠流量计数据采集_Resize);
             ((ISupportInitialize)this.dataGridView1).EndInit();
             ((ISupportInitialize)this.dataGridView2).EndInit();

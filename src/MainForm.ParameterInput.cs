@@ -955,7 +955,7 @@ namespace cyvenia
                     break;
             }
         }
-        private void 超声波液位计数据采集_Move(object sender, EventArgs e)
+        private void 超声波明渠流量计数据采集_Move(object sender, EventArgs e)
         {
             // The mouse position is read but never used; only the groupBox1 refresh matters, and
             // it runs only while the form's left edge is on screen past x = 0.

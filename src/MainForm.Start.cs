@@ -20,7 +20,7 @@ namespace cyvenia
             InitializeComponent();
         }
 
-        private void 超声波液位计数据采集_Load(object sender, EventArgs e)
+        private void 超声波明渠流量计数据采集_Load(object sender, EventArgs e)
         {
             ValueChangeFlag = "ProhibitChanges";
             scaleX = 1;
