@@ -343,7 +343,7 @@ namespace cyvenia
                             }
                         break;
                         case 4:
-                        case 0x33E:
+                        case 830:
                         if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                         if (byteArr[1] != 0x30)wrongFlag =1;
                     	if(wrongFlag == 0)
@@ -415,7 +415,7 @@ namespace cyvenia
                             }
                         break;
                         case 5:
-                        case 0x3AC:
+                        case 940:
                         if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                         if (byteArr[1] != 0x40)wrongFlag =1;
                     	if(wrongFlag == 0)
@@ -668,7 +668,7 @@ namespace cyvenia
                              }
                          break;
                         
-                        case 0x4C5:
+                        case 1221:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x03)wrongFlag =1;
@@ -686,7 +686,7 @@ namespace cyvenia
                             }
                          break;
                         
-                        case 0x1FF:
+                        case 511:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -702,7 +702,7 @@ namespace cyvenia
                             }
                             break;
                             
-                            case 0x200:
+                            case 512:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x06)wrongFlag =1;
@@ -718,7 +718,7 @@ namespace cyvenia
                             break;
                             
                             
-                            case 0x201:
+                            case 513:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x06)wrongFlag =1;
@@ -733,7 +733,7 @@ namespace cyvenia
                             }
                             break;
                             
-                            case 0x202:
+                            case 514:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x06)wrongFlag =1;
@@ -748,7 +748,7 @@ namespace cyvenia
                             }
                             break;
                             
-                             case 0x203:
+                             case 515:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -764,7 +764,7 @@ namespace cyvenia
                             }
                             break;
                             
-                            case 0x204:
+                            case 516:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x06)wrongFlag =1;
@@ -780,7 +780,7 @@ namespace cyvenia
                             }
                             break;
                             
-                              case 0x205:
+                              case 517:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x06)wrongFlag =1;
@@ -796,7 +796,7 @@ namespace cyvenia
                             }
                             break;
                             
-                            case 0x206:
+                            case 518:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x06)wrongFlag =1;
@@ -812,7 +812,7 @@ namespace cyvenia
                             }
                             break;
                             
-                        case 0x1F9:
+                        case 505:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -828,7 +828,7 @@ namespace cyvenia
                         }
                          break;
                         
-                       case 0x259: //for 601
+                       case 601:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x03)wrongFlag =1;
@@ -892,7 +892,7 @@ namespace cyvenia
                             }
                         break;
                         
-                        case 0x259+4: //for 605
+                        case 605:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x03)wrongFlag =1;
@@ -940,7 +940,7 @@ namespace cyvenia
                             }
                         break;
                         
-                              case 0x263: //for 611
+                              case 611:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x06)wrongFlag =1;
@@ -954,7 +954,7 @@ namespace cyvenia
                                  DataRefreshFlag = "SerialWriteInstallSetting611_ok";
                             }
                             break;
-                            case 0x264: //for 612
+                            case 612:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x06)wrongFlag =1;
@@ -968,7 +968,7 @@ namespace cyvenia
                                  DataRefreshFlag = "SerialWriteInstallSetting612_ok";
                             }
                             break;
-                            case 0x265: //for 613
+                            case 613:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -984,7 +984,7 @@ namespace cyvenia
                             }
                             break;
                             
-                            case 0x266: //for 614
+                            case 614:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1000,7 +1000,7 @@ namespace cyvenia
                             }
                             break;
                             
-                           case 0x267: //for 615
+                           case 615:
                              wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                 if (byteArr[1] != 0x06)wrongFlag =1;
@@ -1014,7 +1014,7 @@ namespace cyvenia
                                  DataRefreshFlag = "SerialWriteInstallSetting615_ok";
                             }
                          break;
-                            case 0x268: //for 616
+                            case 616:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1030,7 +1030,7 @@ namespace cyvenia
                             }
                         break;
                         
-                                               	case 0xB3:
+                                               	case 179:
 					   wrongFlag = 0;
                             if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1046,7 +1046,7 @@ namespace cyvenia
                             }
                             break;
 					 
-						case 0xB5:
+						case 181:
 					   wrongFlag = 0;
                             if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1062,7 +1062,7 @@ namespace cyvenia
                             }
                             break;
 						
-						case 0xB7:
+						case 183:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1078,7 +1078,7 @@ namespace cyvenia
                         }
 						break;
 						
-						case 0xB9:
+						case 185:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1094,7 +1094,7 @@ namespace cyvenia
                             }
 						break;
 						
-						case 0xBB:
+						case 187:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1110,7 +1110,7 @@ namespace cyvenia
                             }
 						break;
 						
-						case 0xBD:
+						case 189:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1126,7 +1126,7 @@ namespace cyvenia
                             }
 						break;
 						
-                               case 0x2BD: //for 701
+                               case 701:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x03)wrongFlag =1;
@@ -1158,7 +1158,7 @@ namespace cyvenia
                                  DataRefreshFlag = "SerialReadParaCal701_ok";
                             }
                         break;
-                        case 0x2BE: //for 702
+                        case 702:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x03)wrongFlag =1;
@@ -1172,7 +1172,7 @@ namespace cyvenia
                             }
                         break;
                         
-                        case 0x2BF: //for 703
+                        case 703:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x03)wrongFlag =1;
@@ -1190,7 +1190,7 @@ namespace cyvenia
                                  DataRefreshFlag = "SerialReadParaCal703_ok";
                             }
                         break;
-                        case 0x2C7: //for 711
+                        case 711:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1206,7 +1206,7 @@ namespace cyvenia
                             }
                             break;
                             
-                            case 0x2C8: //for 712
+                            case 712:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1222,7 +1222,7 @@ namespace cyvenia
                             }
                             break;
                             
-                            case 0x2C9: //for 713
+                            case 713:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x06)wrongFlag =1;
@@ -1238,7 +1238,7 @@ namespace cyvenia
                             }
                             break;
                             
-                           case 0x321: //for 801
+                           case 801:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x03)wrongFlag =1;
@@ -1254,7 +1254,7 @@ namespace cyvenia
                                  DataRefreshFlag = "SerialReadFactoryPara801_ok";
                             }
                         break;
-                        case 0x322: //for 802
+                        case 802:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x03)wrongFlag =1;
@@ -1277,7 +1277,7 @@ namespace cyvenia
                                  DataRefreshFlag = "SerialReadFactoryPara802_ok";
                             }
                              break;
-                            case 0x323: //for 803
+                            case 803:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x03)wrongFlag =1;
@@ -1300,7 +1300,7 @@ namespace cyvenia
                                  DataRefreshFlag = "SerialReadFactoryPara803_ok";
                             }
                             break;
-                        	case 0x32B: //for 811
+                        	case 811:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x06)wrongFlag =1;
@@ -1314,7 +1314,7 @@ namespace cyvenia
                                  DataRefreshFlag = "SerialWriteFactoryPara811_ok";
                             }
                             break;
-                            case 0x32C: //for 812
+                            case 812:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1329,7 +1329,7 @@ namespace cyvenia
                                  DataRefreshFlag = "SerialWriteFactoryPara812_ok";
                             }
                             break;
-                            case 0x32D: //for 813
+                            case 813:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1345,7 +1345,7 @@ namespace cyvenia
                             }
                             break;
                             
-                            case 0x32E: //for 814
+                            case 814:
                                     wrongFlag = 0;
                                     if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                                     if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1674,7 +1674,7 @@ namespace cyvenia
                             }
 						break;
 						
-						case 0x64A:
+						case 1610:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1689,7 +1689,7 @@ namespace cyvenia
                                  DataRefreshFlag = "writeParaData1610_ok";
                             }
 						break;
-					case 0x64B:
+					case 1611:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1705,7 +1705,7 @@ namespace cyvenia
                             }
 						break;
 						
-						case 0x64C:
+						case 1612:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1721,7 +1721,7 @@ namespace cyvenia
                             }
 						break;
 						      
-						case 0x64D:
+						case 1613:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1737,7 +1737,7 @@ namespace cyvenia
                             }
 						break;
 						
-						case 0x64E:
+						case 1614:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1753,7 +1753,7 @@ namespace cyvenia
                             }
 						break;
 						
-						case 0x712:
+						case 1810:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1769,7 +1769,7 @@ namespace cyvenia
                             }
 						break;
 						
-						case 0x713:
+						case 1811:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1785,7 +1785,7 @@ namespace cyvenia
                             }
 						break;
 						
-						case 0x714:
+						case 1812:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
@@ -1801,7 +1801,7 @@ namespace cyvenia
                             }
 						break;
 						
-						case 0x715:
+						case 1813:
 					     wrongFlag = 0;
                                 if ((byteArr[0] != 0) && (byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
                             	if (byteArr[1] != 0x10)wrongFlag =1;
