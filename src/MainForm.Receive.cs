@@ -265,14 +265,14 @@ namespace cyvenia
                                 ocfmc.Voltage = HextoNum.HextoFloatData(doubleBuff, ocfmcpara.floatOrder);
                                 testString = "start555";
 
-                                ocfmc.MeterState = ((uint)byteArr[67] << 8) + (uint)byteArr[68];
-                                ocfmc.Alarm1State = ((uint)byteArr[69] << 8) + (uint)byteArr[70];
-                                ocfmc.Alarm2State = ((uint)byteArr[71] << 8) + (uint)byteArr[72];
-                                ocfmc.Alarm3State = ((uint)byteArr[73] << 8) + (uint)byteArr[74];
-                                ocfmc.Alarm4State = ((uint)byteArr[75] << 8) + (uint)byteArr[76];
-                                ocfmc.EquipmentSerialNumber = ((uint)byteArr[77] << 24) + ((uint)byteArr[78] << 16) + ((uint)byteArr[79] << 8) + (uint)byteArr[80];
-                                ocfmc.EquipmentModel = ((uint)byteArr[81] << 8) + (uint)byteArr[82];
-                                ocfmc.Editor = ((uint)byteArr[83] << 8) + (uint)byteArr[84];
+                                ocfmc.MeterState = ((uint)byteArr[67] << 8) + byteArr[68];
+                                ocfmc.Alarm1State = ((uint)byteArr[69] << 8) + byteArr[70];
+                                ocfmc.Alarm2State = ((uint)byteArr[71] << 8) + byteArr[72];
+                                ocfmc.Alarm3State = ((uint)byteArr[73] << 8) + byteArr[74];
+                                ocfmc.Alarm4State = ((uint)byteArr[75] << 8) + byteArr[76];
+                                ocfmc.EquipmentSerialNumber = ((uint)byteArr[77] << 24) + ((uint)byteArr[78] << 16) + ((uint)byteArr[79] << 8) + byteArr[80];
+                                ocfmc.EquipmentModel = ((uint)byteArr[81] << 8) + byteArr[82];
+                                ocfmc.Editor = ((uint)byteArr[83] << 8) + byteArr[84];
                                 testString = "start666";
                                 SendRevFailCount = 0;
                                 Send_TOT_Timer.Enabled = false;
