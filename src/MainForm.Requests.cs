@@ -154,7 +154,7 @@ namespace cyvenia
             byte[] recVal = new byte[2];
 
             Com1DataSendBufferArr[0] = (byte)address;
-            Com1DataSendBufferArr[1] = (byte)0x06;
+            Com1DataSendBufferArr[1] = 0x06;
             // Example: addr 0x0123 gives 0x01 here and 0x23 in the next byte.
             Com1DataSendBufferArr[2] = (byte)((addr & 0xff00) >> 8);
             Com1DataSendBufferArr[3] = (byte)(addr & 0xff);
@@ -209,7 +209,7 @@ namespace cyvenia
             Com1DataSendBufferArr[4] = 0x00;
             Com1DataSendBufferArr[5] = 0x01;
 
-            Com1DataSendBufferArr[6] = (byte)0x02;
+            Com1DataSendBufferArr[6] = 0x02;
             Com1DataSendBufferArr[7] = 0x00;
             Com1DataSendBufferArr[8] = (byte)num;
 
