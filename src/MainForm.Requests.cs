@@ -51,8 +51,6 @@ namespace cyvenia
             Com1DataSendBufferArr[15] = recVal[1];
 
             SendLength = 16;
-            // Any NetComSelFlag other than "com" or "net" sends nothing and starts no timer. The
-            // buffer is still filled.
             switch (NetComSelFlag)
             {
                 case "com":
@@ -155,7 +153,6 @@ namespace cyvenia
 
             Com1DataSendBufferArr[0] = (byte)address;
             Com1DataSendBufferArr[1] = 0x06;
-            // Example: addr 0x0123 gives 0x01 here and 0x23 in the next byte.
             Com1DataSendBufferArr[2] = (byte)((addr & 0xff00) >> 8);
             Com1DataSendBufferArr[3] = (byte)(addr & 0xff);
 
@@ -242,7 +239,7 @@ namespace cyvenia
 
         /// <summary>
         /// Writes two registers (4 bytes) from Arr[0..3] in the given order. Arr must hold at least
-        /// 4 bytes or the indexing throws.
+        /// 4 bytes.
         /// </summary>
         private void Writting_Four_Byte_To_Meter_Fun(ushort addr, byte[] Arr)
         {
@@ -464,8 +461,7 @@ namespace cyvenia
             Com1DataSendBufferArr[6] = 0x1C;
 
             Com1DataSendBufferArr[7] = 0x00;
-            // Single-byte settings go out as one register with a zero high byte. Casting to byte
-            // keeps only the low 8 bits, so a value of 256 is sent as 0.
+            // Single-byte settings go out as one register with a zero high byte.
             Com1DataSendBufferArr[8] = (byte)IntervalType;
 
             Com1DataSendBufferArr[9] = 0x00;
@@ -735,7 +731,6 @@ namespace cyvenia
 
             Com1DataSendBufferArr[6] = 0x30;
             // Each float takes the next 4-byte slot, at offsets 7, 11, 15 and so on up to 51.
-            // Reordering these blocks changes which register each value lands in.
             timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm1CloseValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
@@ -867,7 +862,6 @@ namespace cyvenia
             Com1DataSendBufferArr[12] = (byte)ocfmcpara.StdRectWeirBodyType;
 
             Com1DataSendBufferArr[13] = 0x00;
-            // The width is cast to byte, so only the low 8 bits reach the meter.
             Com1DataSendBufferArr[14] = (byte)ocfmcpara.StdRectWeirBodyWidth;
 
             SendLength = 15;
