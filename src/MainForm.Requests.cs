@@ -146,7 +146,7 @@ namespace cyvenia
         /// Writes one 16-bit register with function code 0x06. Both the register address and the
         /// value are sent high byte first.
         /// </summary>
-        private void Writting_Single_Byte_To_Meter_Fun(ushort addr, ushort num)
+        private void Writting_Single_Byte_To_Meter_Fun(ushort addr, ushort value)
         {
             LcrcCheck crcFun = new LcrcCheck();
             byte[] recVal = new byte[2];
@@ -156,8 +156,8 @@ namespace cyvenia
             Com1DataSendBufferArr[2] = (byte)((addr & 0xff00) >> 8);
             Com1DataSendBufferArr[3] = (byte)(addr & 0xff);
 
-            Com1DataSendBufferArr[4] = (byte)((num & 0xff00) >> 8);
-            Com1DataSendBufferArr[5] = (byte)(num & 0xff);
+            Com1DataSendBufferArr[4] = (byte)((value & 0xff00) >> 8);
+            Com1DataSendBufferArr[5] = (byte)(value & 0xff);
 
             SendLength = 6;
             // The CRC is computed over the 6 header and data bytes. It lands at offsets 6 and 7,
@@ -191,10 +191,10 @@ namespace cyvenia
 
         /// <summary>
         /// Writes one register (count 0x0001, byte count 2) with function code 0x10. The register's
-        /// high byte is always 0x00 and only the low byte of num is sent. Example: num 0x0105 goes
+        /// high byte is always 0x00 and only the low byte of value is sent. Example: value 0x0105 goes
         /// out as 00 05.
         /// </summary>
-        private void Writting_Two_Byte_To_Meter_Fun(ushort addr, ushort num)
+        private void Writting_Two_Byte_To_Meter_Fun(ushort addr, ushort value)
         {
             LcrcCheck crcFun = new LcrcCheck();
             byte[] recVal = new byte[2];
@@ -208,7 +208,7 @@ namespace cyvenia
 
             Com1DataSendBufferArr[6] = 0x02;
             Com1DataSendBufferArr[7] = 0x00;
-            Com1DataSendBufferArr[8] = (byte)num;
+            Com1DataSendBufferArr[8] = (byte)value;
 
             // 9 bytes precede the CRC: 7 header bytes plus the 2 data bytes. The whole frame is 11
             // bytes.
@@ -600,7 +600,7 @@ namespace cyvenia
         private void Send_Write_Current_Range_Data_To_Meter() //each 8b 4~20mA
         {
             byte[] recVal = new byte[2];
-            byte[] timeStamp = new byte[4];
+            byte[] floatBytes = new byte[4];
             LcrcCheck crcFun = new LcrcCheck();
             LconvNumType convDataTool = new LconvNumType();
 
@@ -614,16 +614,16 @@ namespace cyvenia
             Com1DataSendBufferArr[6] = 0x08;
             // floatOrder decides the byte order of each float. It must match what the meter
             // expects, or the value is read back scrambled.
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.currentOutputLowEnd, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.currentOutputLowEnd, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[7 + i] = timeStamp[i];
+                Com1DataSendBufferArr[7 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.currentOutputHighEnd, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.currentOutputHighEnd, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[11 + i] = timeStamp[i];
+                Com1DataSendBufferArr[11 + i] = floatBytes[i];
             }
 
             // 7 header bytes plus 8 float bytes come to 15. The CRC goes at offsets 15 and 16, for
@@ -718,7 +718,7 @@ namespace cyvenia
         private void Send_Write_Alarm_Value_To_Meter() //each 9b alarm set
         {
             byte[] recVal = new byte[2];
-            byte[] timeStamp = new byte[4];
+            byte[] floatBytes = new byte[4];
             LcrcCheck crcFun = new LcrcCheck();
             LconvNumType convDataTool = new LconvNumType();
 
@@ -731,76 +731,76 @@ namespace cyvenia
 
             Com1DataSendBufferArr[6] = 0x30;
             // Each float takes the next 4-byte slot, at offsets 7, 11, 15 and so on up to 51.
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm1CloseValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm1CloseValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[7 + i] = timeStamp[i];
+                Com1DataSendBufferArr[7 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm1BreakValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm1BreakValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[11 + i] = timeStamp[i];
+                Com1DataSendBufferArr[11 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm2CloseValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm2CloseValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[15 + i] = timeStamp[i];
+                Com1DataSendBufferArr[15 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm2BreakValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm2BreakValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[19 + i] = timeStamp[i];
+                Com1DataSendBufferArr[19 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm3CloseValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm3CloseValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[23 + i] = timeStamp[i];
+                Com1DataSendBufferArr[23 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm3BreakValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm3BreakValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[27 + i] = timeStamp[i];
+                Com1DataSendBufferArr[27 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm4CloseValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm4CloseValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[31 + i] = timeStamp[i];
+                Com1DataSendBufferArr[31 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm4BreakValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm4BreakValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[35 + i] = timeStamp[i];
+                Com1DataSendBufferArr[35 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm1AddOutSetValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm1AddOutSetValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[39 + i] = timeStamp[i];
+                Com1DataSendBufferArr[39 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm2AddOutSetValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm2AddOutSetValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[43 + i] = timeStamp[i];
+                Com1DataSendBufferArr[43 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm3AddOutSetValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm3AddOutSetValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[47 + i] = timeStamp[i];
+                Com1DataSendBufferArr[47 + i] = floatBytes[i];
             }
 
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.alarm4AddOutSetValue, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.alarm4AddOutSetValue, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[51 + i] = timeStamp[i];
+                Com1DataSendBufferArr[51 + i] = floatBytes[i];
             }
 
             // The body ends at offset 54, so the CRC sits at 55 and 56 and the frame is 57 bytes.
@@ -898,7 +898,7 @@ namespace cyvenia
         private void Send_Write_Install_Height_Data_To_Meter() //each 89 InstallHeight set
         {
             byte[] recVal = new byte[2];
-            byte[] timeStamp = new byte[4];
+            byte[] floatBytes = new byte[4];
             LcrcCheck crcFun = new LcrcCheck();
             LconvNumType convDataTool = new LconvNumType();
 
@@ -910,10 +910,10 @@ namespace cyvenia
             Com1DataSendBufferArr[5] = 0x02;
 
             Com1DataSendBufferArr[6] = 0x04;
-            timeStamp = convDataTool.FloattoHexData(ocfmcpara.InstallHeight, ocfmcpara.floatOrder);
+            floatBytes = convDataTool.FloattoHexData(ocfmcpara.InstallHeight, ocfmcpara.floatOrder);
             for (int i = 0; i < 4; i++)
             {
-                Com1DataSendBufferArr[7 + i] = timeStamp[i];
+                Com1DataSendBufferArr[7 + i] = floatBytes[i];
             }
 
             // 7 header bytes plus 4 float bytes come to 11. The CRC at 11 and 12 gives a 13-byte
