@@ -11,38 +11,17 @@ namespace cyvenia
 {
     public partial class 超声波明渠流量计数据采集 : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Const, so the version text is fixed at build time and changing it means rebuilding.
-        /// </summary>
         private const string CurrentVersion_ocfm = "V1.06";
-        /// <summary>
-        /// Const, so the access level is fixed at build time and switching to one of the other
-        /// levels listed here needs a rebuild. String comparison in C# is case-sensitive, so "User"
-        /// would not match "user".
-        /// </summary>
         private const string UserConfigStr = "user";    //user;admin(厂家用户);root(最高权限)
         private int iFormWidth;//窗体原始宽度
         private int iFormHeight;//窗体原始高度
-        /// <summary>
-        /// Double so a ratio keeps its fraction. For example, 1200 / 800.0 = 1.5, while dividing
-        /// two ints would give 1.
-        /// </summary>
         private double scaleX;//水平缩放比例
         private double scaleY;//垂直缩放比例
 
         private const int FAILURE_MAX_NUM = 6;   //重发通讯次数（丢包次数）
-        /// <summary>
-        /// These three are bare counts with no unit of their own. How many seconds they span
-        /// depends on the tick interval of whatever timer counts them, so the seconds in these
-        /// comments hold only for that interval.
-        /// </summary>
         private const int TIMER_MAX_TIME = 100;       // TIME=1秒(主报警命令帧)
         private const int TIMER_MAX_TIME_1200 = 1200;       // TIME=1秒(主报警命令帧)
         private const int TIMER_OTO_MAX_TIME = 4000;       // TIME=40秒(主报警命令帧)
-        /// <summary>
-        /// 68000 fits an int but not a ushort, whose maximum is 65535. Cast to ushort, 68000 wraps
-        /// to 2464 (68000 - 65536).
-        /// </summary>
         private const int RECORD_MAX_LENGTH = 68000;       // 记录仪器68000条数据
 
 
@@ -50,14 +29,7 @@ namespace cyvenia
 
         /***********当设置通讯不正常时弹出提示框**************/
         private const int NORMAL = 0x00; // 正常状态
-        /// <summary>
-        /// Shares the value 0x00 with NORMAL, so a test against either one matches the same state.
-        /// </summary>
         private const int COM_NORMAL = 0x00;                      // 通讯正常
-        /// <summary>
-        /// Codes 0x01 to 0x09 are the error values. Together with COM_NORMAL they span 0x00 to
-        /// 0x09.
-        /// </summary>
         private const int COM_START_ADDRESS_ERROR = 0x01;         // 返回起始地址错误
         private const int COM_DATA_NUMBER_ERROR = 0x02;           // 返回数据个数错误
         private const int COM_BYTE_NUMBER_ERROR = 0x03;           // 返回字节数错误
@@ -67,33 +39,17 @@ namespace cyvenia
         private const int COM_RTC_CLOCK_ERROR = 0x07;             // RTC实时时钟错误
         private const int COM_FLASH_ERROR = 0x08;                 // FLASH永久存储器错误
         private const int COM_ELSE_ERROR = 0x09;                  // 其类错误
-        /// <summary>
-        /// 0xFF (255) lies outside 0x00–0x09, so a lost packet is never confused with a status code
-        /// the meter returns.
-        /// </summary>
         private const int COMFAILURE = 0xFF;                      // 丢包错误
         /****************************************************/
         private const int SINGLE_READ = 11;                       // 读取功能码单个读
-        /// <summary>
-        /// Has the same value, 21, as READ_ALARM_RECORD. C# rejects two case labels with equal
-        /// values in one switch, so these two cannot both be case labels of the same switch, and an
-        /// equality test cannot tell them apart.
-        /// </summary>
         private const int SINGLE_WRITE = 21;                      // 回复功能码单个写
         private const int SERIAL_READ = 12;                       // 读取功能码连续读
         private const int SERIAL_READ_OK = 22;                    // 回复功能码连续读
         private const int SERIAL_READ_ALARM = 13;                 // 读取功能码连续读报警记录仪
         private const int SERIAL_READ_ALARM_OK = 23;              // 回复功能码连续读报警记录仪
 
-        /// <summary>
-        /// In this group the request and reply codes differ by 20: 20 and 40, 21 and 41, 30 and 50,
-        /// 31 and 51.
-        /// </summary>
         private const int READ_ALARM_STATE = 20;              // 读取报警状态
         private const int READ_ALARM_STATE_OK = 40;           // 报警状态读取成功
-        /// <summary>
-        /// Same value, 21, as SINGLE_WRITE.
-        /// </summary>
         private const int READ_ALARM_RECORD = 21;             // 读取报警记录
         private const int READ_ALARM_RECORD_OK = 41;          // 报警记录读取成功
         private const int READ_SIGNAL_STATE = 30;             // 读取信号状态
@@ -101,30 +57,17 @@ namespace cyvenia
         private const int READ_SIGNAL_RECORD = 31;            // 读取信号记录
         private const int READ_SIGNAL_RECORD_OK = 51;         // 信号记录读取成功
 
-        /// <summary>
-        /// Follows the step of 10: 14 is the request and 24 the success reply.
-        /// </summary>
         private const int SERIAL_READ_TEMP_AND_DAMP = 14;             // 读取温湿记录
         private const int SERIAL_READ_TEMP_AND_DAMP_OK = 24;          // 温湿记录读取成功
-        /// <summary>
-        /// Same value, 25, as READ_MEASURE_OK, so an equality test on one also matches the other.
-        /// </summary>
         private const int SERIAL_READ_TEMP_AND_DAMP_ERROR = 25;       // 温湿记录读取失败
 
         private const int SERIAL_WRITE = 15;                      // 回复功能码连续写
 
         private const int READ_MEASURE_OK = 25;
 
-        /// <summary>
-        /// Request 16, success 26, again a step of 10.
-        /// </summary>
         private const int SINGLE_WRITE_ADDR = 16;                 // 回复功能码单个写地址
         private const int SINGLE_WRITE_ADDR_OK = 26;              // 回复功能码单个写地址成功
 
-        /// <summary>
-        /// 82 to 84 lie above every request and reply code in this list (11 to 51), so they cannot
-        /// collide with them.
-        /// </summary>
         private const int READ_WRITE_ERROR = 82;                  // 读写参数错误
         private const int NO_STATE = 83;                          // 没有报警记录或信号记录
         private const int NO_RECORD = 84;                         // 没有数据可以记录
@@ -132,12 +75,6 @@ namespace cyvenia
         /****************************************************************/
 
         private const string DOT0 = @"#0";
-        /// <summary>
-        /// These are .NET custom numeric format strings. Each 0 after the point forces a digit: 7
-        /// with DOT2 gives "7.00", and 12.3456 with DOT3 gives "12.346", because extra digits are
-        /// rounded, not cut off. The 0 before the point keeps a leading zero, so 0.5 with DOT1
-        /// gives "0.5", not ".5".
-        /// </summary>
         private const string DOT1 = @"#0.0";
         private const string DOT2 = @"#0.00";
         private const string DOT3 = @"#0.000";
@@ -151,17 +88,9 @@ namespace cyvenia
         private int MainStep = 0, MainStepBuff = 0;
         private string testString;
 
-        /// <summary>
-        /// Holds one of the function-code constants above and starts as SINGLE_READ. The Buff copy
-        /// starts at the same value, so the two are equal before anything changes either one.
-        /// </summary>
         private int ReadWriteFlag = SINGLE_READ,
                     ReadWriteFlagBuff = SINGLE_READ;	// 控制主读写周期的标志
 
-        /// <summary>
-        /// Flags in this class are strings compared by value. String equality in C# is ordinal and
-        /// case-sensitive, so only the exact literal "yes" or "no" matches.
-        /// </summary>
         private string MeterParaReadFlag = "no";    // 标记--正在读取主表参数
         private string radioBoxClickFlag = "no";    // 标记--是否点击了RadioButton
 
@@ -169,9 +98,6 @@ namespace cyvenia
         private int ReadStep, WriteStep, RealTimeCount;		// 主循环步骤
         private string ReadComDataFlag = "no";		// 通信数据读取标志
 
-        /// <summary>
-        /// Starts as COMFAILURE, so the link reads as failed until a status code is stored here.
-        /// </summary>
         private int ComState = COMFAILURE;		  	// RTU的状态
         private string ComWord;
         private string DisplayStateString;
@@ -190,10 +116,6 @@ namespace cyvenia
         // 数据有改变
         private string ValueChangeFlag = "no";
         private string TextChangeFlag = "no";
-        /// <summary>
-        /// This group starts at "none" rather than "no". A test written for "no" will not match the
-        /// starting value.
-        /// </summary>
         private string AlarmSerialReadFlag = "none"; // 连续读标志：是否进行连续读，或读取的是什么记录
         private string SignalSerialReadFlag = "none";
         private string TrafficSerialReadFlag = "none";
@@ -208,7 +130,7 @@ namespace cyvenia
         private int AlarmPageCount = 1;   // 报警记录下载页数（每页58条）
 
         /******通讯参数相关******/
-        private ushort address, add_buff;                       // ushort : unsigned 16-bit integer
+        private ushort address, add_buff;
         private ushort baud, baud_buff;
         private ushort checkbit, checkbit_buff;                        // 校验方式
 
@@ -236,10 +158,6 @@ namespace cyvenia
         private int RecMeasureRecordTotal;
         // 上一次通讯时，两个历史记录数量总和
         private int LastRRocordTotal;
-        /// <summary>
-        /// An int flag, unlike the string flags around it, so it is compared with 1 or 0, not with
-        /// "yes" or "no".
-        /// </summary>
         private int TempAndDampTransFlag = 0; // 数据传输标志，1表示历史传输，0表示非历史传输（湿度处使用）
         private int TempAndDampTotal;         // 每次温湿度通讯条数
         private byte IntervalH;
@@ -277,17 +195,10 @@ namespace cyvenia
         private int alarm_type;
         private int IntervalType, IntervalTypeH, IntervalTypeL;
         private int TempUnit;
-        /// <summary>
-        /// A short holds -32768 to 32767. An unchecked cast from a larger value wraps. For example,
-        /// 40000 becomes -25536.
-        /// </summary>
         private short TempAlarmValue1 = 0, TempAlarmValue2 = 0;
         private short DampAlarmValue1 = 0, DampAlarmValue2 = 0;
         private short TempShiftValue, DampShiftValue;
         private int AlarmOutput1Value, AlarmOutput2Value;
-        /// <summary>
-        /// Starts at "yes", the opposite of most flags here, so refreshing is on before any action.
-        /// </summary>
         private string DataRefreshFlag = "yes";
         private int DynamicCount;
 
@@ -302,16 +213,7 @@ namespace cyvenia
 
         // 仪表连接通讯
         private int ReadTimeCount;
-        /// <summary>
-        /// These string fields have no initializer and start as null. Comparing one with == against
-        /// a literal just gives false, but calling a method on it, such as Equals, throws
-        /// NullReferenceException.
-        /// </summary>
         private string StopReadTimeFlag;
-        /// <summary>
-        /// Starts as "USB", while NetComSelFlag starts as "COM". Each is matched by its exact
-        /// literal.
-        /// </summary>
         private string ComToken = "USB";
         private string CRCcheckFlag;
         private string PrioritySendFlag;

@@ -12,16 +12,8 @@ namespace cyvenia
     {
         #region 数据类型
 
-        /// <summary>
-        /// Being a struct, assigning or passing this copies every field, so changing a copy does
-        /// not change the stored reading.
-        /// </summary>
         public struct MULTIMETER2//测量数据中包含的信息
         {
-            /// <summary>
-            /// Held as double, not float like the rate fields, so large running totals keep more
-            /// significant digits.
-            /// </summary>
             public double TotalFlow;
             public double AccumulatedWaterVolume;//累计流量
             public float InsFlowRate;  //瞬时流量
@@ -41,10 +33,6 @@ namespace cyvenia
             public uint Alarm2State;  //警告2状态
             public uint Alarm3State;  //警告3状态
             public uint Alarm4State;  //警告4状态
-            /// <summary>
-            /// Existing comment gives the values 0 and 1; the uint type itself does not limit it to
-            /// those.
-            /// </summary>
             public uint Editor;       //仪表的状态：0正常 1修改参数
             public uint EquipmentSerialNumber;//仪器序号
             public uint EquipmentModel;//仪器型号
@@ -64,16 +52,9 @@ namespace cyvenia
             public uint baud;              //波特率
             public uint checkbit;          //校验方式
             public uint floatConfWord;        //测量数据格式字（float）
-            /// <summary>
-            /// Byte order is kept as text, not as a number, unlike the other configuration fields.
-            /// </summary>
             public string floatOrder;//浮点数高低字节顺序
             public string doubleOrder;//长整数高低字节顺序
             public uint measureMode;        //测量方式
-            /// <summary>
-            /// Kept beside measureMode so a pending choice can be held apart from the current
-            /// value.
-            /// </summary>
             public uint measureModeBuff;    //测量方式的暂存值
             public uint alarm1Type;         //警告1的类型
             public uint alarm2Type;         //警告2的类型
@@ -91,9 +72,6 @@ namespace cyvenia
             public uint StdRectWeirBodyWidth;
             public uint IntervalTime;
             public uint DataClearType;
-            /// <summary>
-            /// Unsigned 64-bit, matching the ulong meter stamps in the record structs.
-            /// </summary>
             public ulong timeStamp;//记录时间戳
             public float MeasureMaxScope;     //量程上限
             public float BlindSpots;				        //换能器盲区
@@ -124,10 +102,6 @@ namespace cyvenia
             public float TrapezoidalWeirLadderSillWidth;//梯形堰量水堰板厚度
             public float BasherGroRepCoeff;     //重复性系数
             public float ParshallFlume; //直壁堰的量堰参数
-            /// <summary>
-            /// Double like the totals in MULTIMETER2, so a preset total keeps the same precision as
-            /// the totals it sets.
-            /// </summary>
             public double PreSetWaterVolume; //初设累计流量
             public uint unit;   //累计计量单位
             public uint tempType;  //测温类型
@@ -137,10 +111,6 @@ namespace cyvenia
             public float measureDistanceShift; // 测量距离支持
         }
 
-        /// <summary>
-        /// Same fields as TRAFFICRECORD but a separate type, so a value of one cannot be passed
-        /// where the other is expected.
-        /// </summary>
         public struct SIGNALRECORD//记录速度
         {
             public int errCode;//错误码
@@ -153,21 +123,10 @@ namespace cyvenia
             public int StartRecord;
             public DateTime startStampQuery;//记录起始时间
             public DateTime stopStampQuery;//记录终止时间
-            /// <summary>
-            /// Copying this struct copies only the array reference, so both copies share one
-            /// buffer.
-            /// </summary>
             public byte[,] DataArr;//时间、液位、累计流量、瞬时流量
-            /// <summary>
-            /// The used length is kept apart from the array bounds, so readers should go by this
-            /// count, not by GetLength.
-            /// </summary>
             public int DataArrLength;
             public string[,] DataStrArr;
             public byte[,] DataStrArrLength;
-            /// <summary>
-            /// The spelling currnetPage is the real field name and must be used as written.
-            /// </summary>
             public int pageTotal;//流量记录页数
             public int currnetPage;//当前流量记录页数
 
@@ -185,9 +144,6 @@ namespace cyvenia
             public int StartRecord;
             public DateTime startStampQuery;//记录起始时间
             public DateTime stopStampQuery;//记录终止时间
-            /// <summary>
-            /// Shared by reference between copies, as in SIGNALRECORD.
-            /// </summary>
             public byte[,] DataArr;//时间、液位、累计流量、瞬时流量
             public int DataArrLength;
             public string[,] DataStrArr;
@@ -197,10 +153,6 @@ namespace cyvenia
 
         }
 
-        /// <summary>
-        /// Each field is one byte, so each part holds 0 to 255; a four-digit year does not fit and
-        /// must be stored in a shorter form.
-        /// </summary>
         private struct DATE_AND_TIME//年月日时分秒
         {
             public byte year;
@@ -216,18 +168,12 @@ namespace cyvenia
             public int errCode;//错误码
             public int errType;//错误类型
             public int Total;
-            /// <summary>
-            /// Separate from Total, so the number asked for and the number on record can differ.
-            /// </summary>
             public int QueryAlarmTotal;//查询的报警总数
             public int CurrentPtr;//当前指针
             public int OneFrameRecordCount;
             public byte[,] DataArr;//时间、液位、累计流量、瞬时流量
             public int DataArrLength;
             public string[,] DataStrArr;
-            /// <summary>
-            /// An int here, where the two flow record structs use a byte[,] under the same name.
-            /// </summary>
             public int DataStrArrLength;
         }
 
@@ -244,9 +190,6 @@ namespace cyvenia
             public int PagePtr;//页码指针
             public int PageTotal;//总的页码
             public int ReadProcessPercent;
-            /// <summary>
-            /// A string rather than a bool, so it can hold more than two states.
-            /// </summary>
             public string AssignFlag;//设置标志
         }
 
@@ -254,18 +197,12 @@ namespace cyvenia
         {
             public int AlarmTotal;
             public int CurrentAlarmCount;
-            /// <summary>
-            /// The spelling AleadyAlarmTotal is the real field name.
-            /// </summary>
             public int AleadyAlarmTotal;
             public int AlarmErrCode;
             public int AlarmErrType;
             public string AssignFlag;
         }
 
-        /// <summary>
-        /// Each flag is a string, so null and empty are both possible and are different values.
-        /// </summary>
         public struct COMREAD//读写端口标志
         {
             public string PartOfParaFlag;//查询参数
@@ -277,10 +214,6 @@ namespace cyvenia
 
         #endregion
         #region  变量定义
-        /// <summary>
-        /// Takes one string, so any method with a single string parameter and no return value can
-        /// be wrapped in it.
-        /// </summary>
         protected delegate void UpdateDisplayDelegate(string text);//自定义带参委托类型
         private delegate void PrintRecvMssgDelegate(string s);
         #endregion
