@@ -35,8 +35,6 @@ namespace cyvenia
                         /**以下检测数据表的高度与选择计算机配置通信方式有关系**/
                         if (NetComSelFlag == "com")
                         {
-                            // The grid is taller in serial mode than in network mode (550 versus
-                            // 430), matching the different panel heights set in Column1DisplayFun.
                             dataGridView1.Height = (550);
                         }
                         else
@@ -122,8 +120,6 @@ namespace cyvenia
         {
                 int totalseconds = 12345;
                 int lastsec;
-                // Worked split: 12345 s gives 3 h, then 12345 % 3600 = 1545 s, which is 25 min and
-                // 45 s.
                 int ho = totalseconds/3600;
                 lastsec = totalseconds % 3600;
                 int mi = lastsec/60;
@@ -696,7 +692,7 @@ namespace cyvenia
 
                     label61.Left = (2);
                     // The network rows are placed relative to comboBox51. Each octet box is 45
-                    // pixels right of the previous one, for example 77, 122, 167 and 212.
+                    // pixels right of the previous one.
                     label61.Top = (comboBox51.Top + 45);
                     label63.Left = (110);
                     label63.Top = (label61.Top - 3);
@@ -731,7 +727,7 @@ namespace cyvenia
                     break;
             }
             // The status labels are placed after the layout change so they follow the new
-            // tabControl1 height: top = tabControl1.Top + 730 + 10.
+            // tabControl1 height.
             label25.Left = tabControl1.Left + 5;
             label31.Left = label25.Left + label25.Width;
             label25.Top = tabControl1.Top + tabControl1.Height+10;
