@@ -773,7 +773,7 @@ namespace cyvenia
                    // These assignments reset the polling state machine for a fresh run: the state
                    // goes back to 0, the failure count is cleared, and the first command is the
                    // measurement read.
-                   ComState = 0;
+                   ComState = COM_NORMAL;
                    label31.Text = "正在连接...";
                    label31.ForeColor = Color.Blue;
                    TempScrip = 201;
@@ -808,7 +808,7 @@ namespace cyvenia
                    button6.Text = "  Stop";
                    button6.ForeColor = Color.Black;
                    button6.Font = new Font("宋体", 20, FontStyle.Regular);
-                   ComState = 0;
+                   ComState = COM_NORMAL;
                    label31.Text = "Connecting...";
                    label31.ForeColor = Color.Blue;
                    TempScrip = 201;
