@@ -167,11 +167,11 @@ namespace cyvenia
 
         private void comboBox14_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -181,11 +181,11 @@ namespace cyvenia
 
         private void comboBox15_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -195,11 +195,11 @@ namespace cyvenia
 
         private void comboBox6001_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -208,11 +208,11 @@ namespace cyvenia
 
         private void comboBox21_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -221,11 +221,11 @@ namespace cyvenia
 
         private void comboBox23_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -234,11 +234,11 @@ namespace cyvenia
 
         private void comboBox24_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -247,11 +247,11 @@ namespace cyvenia
 
         private void comboBox25_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -260,11 +260,11 @@ namespace cyvenia
 
         private void comboBox26_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -273,11 +273,11 @@ namespace cyvenia
 
         private void comboBox27_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -286,11 +286,11 @@ namespace cyvenia
 
         private void comboBox4101_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -299,11 +299,11 @@ namespace cyvenia
 
         private void comboBox18_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -312,11 +312,11 @@ namespace cyvenia
 
         private void comboBox19_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -325,11 +325,11 @@ namespace cyvenia
 
         private void comboBox20_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -338,11 +338,11 @@ namespace cyvenia
 
         private void comboBox22_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
@@ -351,11 +351,11 @@ namespace cyvenia
 
         private void comboBox13_MouseLeave(object sender, EventArgs e)
         {
-            if ((sender.GetType() == typeof(ComboBox)))
+            if (sender.GetType() == typeof(ComboBox))
             {
                 ComboBox box = (ComboBox)sender;
 
-                if ((box.Parent != null))
+                if (box.Parent != null)
                 {
                     box.Parent.Focus();
                 }
