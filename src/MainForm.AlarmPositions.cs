@@ -8,9 +8,9 @@ namespace cyvenia {
             if(textBox8005.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) textBox8005.Text = "";
             if(e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0) return;
             if(e.KeyChar > ' ') {
-                int n = ((TextBox)sender).Text.IndexOf(".");
-                int t = ((TextBox)sender).Text.Length;
-                if(!(n==-1) & (t-n > 6)) e.KeyChar = '\0';
+                int pos = ((TextBox)sender).Text.IndexOf(".");
+                int len = ((TextBox)sender).Text.Length;
+                if(!(pos==-1) & (len-pos > 6)) e.KeyChar = '\0';
                 try {
                     double.Parse(((TextBox)sender).Text + e.KeyChar.ToString());
                 } catch {
@@ -25,9 +25,9 @@ namespace cyvenia {
             if(textBox8006.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) textBox8006.Text = "";
             if(e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0) return;
             if(e.KeyChar > ' ') {
-                int n = ((TextBox)sender).Text.IndexOf(".");
-                int t = ((TextBox)sender).Text.Length;
-                if(!(n==-1) & (t-n > 6)) e.KeyChar = '\0';
+                int pos = ((TextBox)sender).Text.IndexOf(".");
+                int len = ((TextBox)sender).Text.Length;
+                if(!(pos==-1) & (len-pos > 6)) e.KeyChar = '\0';
                 try {
                     double.Parse(((TextBox)sender).Text + e.KeyChar.ToString());
                 } catch {
@@ -43,9 +43,9 @@ namespace cyvenia {
             if(textBox8007.SelectedText != "" && (e.KeyChar == '-' || (e.KeyChar >= '0' && e.KeyChar <= '9'))) textBox8007.Text = "";
             if(e.KeyChar == '-' && ((TextBox)sender).Text.Length == 0) return;
             if(e.KeyChar > ' ') {
-                int n = ((TextBox)sender).Text.IndexOf(".");
-                int t = ((TextBox)sender).Text.Length;
-                if(!(n==-1) & (t-n > 3)) e.KeyChar = '\0';
+                int pos = ((TextBox)sender).Text.IndexOf(".");
+                int len = ((TextBox)sender).Text.Length;
+                if(!(pos==-1) & (len-pos > 3)) e.KeyChar = '\0';
                 try {
                     double.Parse(((TextBox)sender).Text + e.KeyChar.ToString());
                 } catch {
@@ -59,22 +59,22 @@ namespace cyvenia {
             //检查输入为空
             if(String.IsNullOrEmpty(textBox7106.Text)) return;
             if(ValueChangeFlag == "ProhibitChanges") return;
-            float buffer;
-            if(!float.TryParse(textBox7106.Text, out buffer)) {
-                buffer = 0.0f;
+            float tempErrorValue;
+            if(!float.TryParse(textBox7106.Text, out tempErrorValue)) {
+                tempErrorValue = 0.0f;
             }
-            ocfmcpara.tempErrorValue = buffer;
+            ocfmcpara.tempErrorValue = tempErrorValue;
         }
 
         private void textBox7108_TextChanged(Object sender, EventArgs e) {
             //检查输入为空
             if(String.IsNullOrEmpty(textBox7108.Text)) return;
             if(ValueChangeFlag == "ProhibitChanges") return;
-            float buffer;
-            if(!float.TryParse(textBox7108.Text, out buffer)) {
-                buffer = 0.0f;
+            float benchCalValue;
+            if(!float.TryParse(textBox7108.Text, out benchCalValue)) {
+                benchCalValue = 0.0f;
             }
-            ocfmcpara.BenchCalValue = buffer;
+            ocfmcpara.BenchCalValue = benchCalValue;
         }
 
         private void Alarm1PositionDisplayFun(string Type) {
