@@ -253,9 +253,9 @@ namespace cyvenia
           result = int.TryParse(textBox15.Text, out number);
           if (result)
           {
-              // Values above COMFAILURE are forced to "255". Setting Text re-fires this handler
-              // once, and 255 then passes the check if COMFAILURE is at least 255.
-              if (number > COMFAILURE)
+              // Values above 255 are forced to "255". Setting Text re-fires this handler once,
+              // and 255 then passes the check.
+              if (number > 255)
               {
                   textBox15.Text = "255";
               }
@@ -269,7 +269,7 @@ namespace cyvenia
           result = int.TryParse(textBox16.Text, out number);
           if (result)
           {
-              if (number > COMFAILURE)
+              if (number > 255)
               {
                   textBox16.Text = "255";
               }
@@ -283,7 +283,7 @@ namespace cyvenia
           result = int.TryParse(textBox17.Text, out number);
           if (result)
           {
-              if (number > COMFAILURE)
+              if (number > 255)
               {
                   textBox17.Text = "255";
               }
@@ -296,7 +296,7 @@ namespace cyvenia
           result = int.TryParse(textBox18.Text, out number);
           if (result)
           {
-              if (number > COMFAILURE)
+              if (number > 255)
               {
                   textBox18.Text = "255";
               }
@@ -641,7 +641,7 @@ namespace cyvenia
                     label51.Left = (3);
                     // Every serial-mode row is placed relative to label51, 35 pixels apart, and
                     // each combo box sits 3 pixels above its label.
-                    label51.Top = (READ_SIGNAL_STATE);
+                    label51.Top = (30);
                     label52.Left = (30);
                     label52.Top = (label51.Top + 35);
                     label53.Left = (20);
@@ -661,7 +661,7 @@ namespace cyvenia
                     groupBox1.Visible = true;
                     groupBox1.BringToFront();
                     groupBox1.Left = 10;
-                    groupBox1.Top = (READ_SIGNAL_STATE_OK);
+                    groupBox1.Top = (50);
                     groupBox1.Width = (265);
                     groupBox1.Height = (180);
                     tabControl1.Height = (730);
@@ -717,7 +717,7 @@ namespace cyvenia
                     groupBox1.Visible = true;
                     groupBox1.BringToFront();
                     groupBox1.Left = 10;
-                    groupBox1.Top = (READ_SIGNAL_STATE_OK);
+                    groupBox1.Top = (50);
                     groupBox1.Width = (265);
                     groupBox1.Height = (160);
                     tabControl1.Height = (730);
