@@ -35,8 +35,6 @@ namespace cyvenia
                         /**以下检测数据表的高度与选择计算机配置通信方式有关系**/
                         if (NetComSelFlag == "com")
                         {
-                            // The grid is taller in serial mode than in network mode (550 versus
-                            // 430), matching the different panel heights set in Column1DisplayFun.
                             dataGridView1.Height = (550);
                         }
                         else
@@ -122,8 +120,6 @@ namespace cyvenia
         {
                 int totalseconds = 12345;
                 int lastsec;
-                // Worked split: 12345 s gives 3 h, then 12345 % 3600 = 1545 s, which is 25 min and
-                // 45 s.
                 int ho = totalseconds/3600;
                 lastsec = totalseconds % 3600;
                 int mi = lastsec/60;
@@ -257,9 +253,9 @@ namespace cyvenia
           result = int.TryParse(textBox15.Text, out number);
           if (result)
           {
-              // Values above COMFAILURE are forced to "255". Setting Text re-fires this handler
-              // once, and 255 then passes the check if COMFAILURE is at least 255.
-              if (number > COMFAILURE)
+              // Values above 255 are forced to "255". Setting Text re-fires this handler once,
+              // and 255 then passes the check.
+              if (number > 255)
               {
                   textBox15.Text = "255";
               }
@@ -273,7 +269,7 @@ namespace cyvenia
           result = int.TryParse(textBox16.Text, out number);
           if (result)
           {
-              if (number > COMFAILURE)
+              if (number > 255)
               {
                   textBox16.Text = "255";
               }
@@ -287,7 +283,7 @@ namespace cyvenia
           result = int.TryParse(textBox17.Text, out number);
           if (result)
           {
-              if (number > COMFAILURE)
+              if (number > 255)
               {
                   textBox17.Text = "255";
               }
@@ -300,7 +296,7 @@ namespace cyvenia
           result = int.TryParse(textBox18.Text, out number);
           if (result)
           {
-              if (number > COMFAILURE)
+              if (number > 255)
               {
                   textBox18.Text = "255";
               }
@@ -645,7 +641,7 @@ namespace cyvenia
                     label51.Left = (3);
                     // Every serial-mode row is placed relative to label51, 35 pixels apart, and
                     // each combo box sits 3 pixels above its label.
-                    label51.Top = (READ_SIGNAL_STATE);
+                    label51.Top = (30);
                     label52.Left = (30);
                     label52.Top = (label51.Top + 35);
                     label53.Left = (20);
@@ -665,7 +661,7 @@ namespace cyvenia
                     groupBox1.Visible = true;
                     groupBox1.BringToFront();
                     groupBox1.Left = 10;
-                    groupBox1.Top = (READ_SIGNAL_STATE_OK);
+                    groupBox1.Top = (50);
                     groupBox1.Width = (265);
                     groupBox1.Height = (180);
                     tabControl1.Height = (730);
@@ -696,7 +692,7 @@ namespace cyvenia
 
                     label61.Left = (2);
                     // The network rows are placed relative to comboBox51. Each octet box is 45
-                    // pixels right of the previous one, for example 77, 122, 167 and 212.
+                    // pixels right of the previous one.
                     label61.Top = (comboBox51.Top + 45);
                     label63.Left = (110);
                     label63.Top = (label61.Top - 3);
@@ -721,7 +717,7 @@ namespace cyvenia
                     groupBox1.Visible = true;
                     groupBox1.BringToFront();
                     groupBox1.Left = 10;
-                    groupBox1.Top = (READ_SIGNAL_STATE_OK);
+                    groupBox1.Top = (50);
                     groupBox1.Width = (265);
                     groupBox1.Height = (160);
                     tabControl1.Height = (730);
@@ -731,7 +727,7 @@ namespace cyvenia
                     break;
             }
             // The status labels are placed after the layout change so they follow the new
-            // tabControl1 height: top = tabControl1.Top + 730 + 10.
+            // tabControl1 height.
             label25.Left = tabControl1.Left + 5;
             label31.Left = label25.Left + label25.Width;
             label25.Top = tabControl1.Top + tabControl1.Height+10;
@@ -777,7 +773,7 @@ namespace cyvenia
                    // These assignments reset the polling state machine for a fresh run: the state
                    // goes back to 0, the failure count is cleared, and the first command is the
                    // measurement read.
-                   ComState = 0;
+                   ComState = COM_NORMAL;
                    label31.Text = "正在连接...";
                    label31.ForeColor = Color.Blue;
                    TempScrip = 201;
@@ -812,7 +808,7 @@ namespace cyvenia
                    button6.Text = "  Stop";
                    button6.ForeColor = Color.Black;
                    button6.Font = new Font("宋体", 20, FontStyle.Regular);
-                   ComState = 0;
+                   ComState = COM_NORMAL;
                    label31.Text = "Connecting...";
                    label31.ForeColor = Color.Blue;
                    TempScrip = 201;
