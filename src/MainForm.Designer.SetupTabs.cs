@@ -18,8 +18,7 @@ namespace cyvenia
     public partial class 超声波明渠流量计数据采集 : Form
     {
         /// <summary>
-        /// Builds the installation, calibration, factory and record-clearing tabs; every handler
-        /// wired here must exist.
+        /// Builds the installation, calibration, factory and record-clearing tabs.
         /// </summary>
         private void InitializeComponentPart4()
         {

@@ -11,7 +11,7 @@ namespace cyvenia
     {
         #region 类结构
         /// <summary>
-        /// Serial link settings, each kept as text rather than a parsed number or enum.
+        /// Serial link settings.
         /// </summary>
         public struct FormInfo
         {
@@ -85,17 +85,11 @@ namespace cyvenia
             public int P2;//继电器方式 
             public int C2;// 远控继电器相关 
         }
-        /// <summary>
-        /// ALARM_MODE stays null until an array is assigned.
-        /// </summary>
         public struct AlarmModeInfo
         {
             public string ADRESS;
             public string [] ALARM_MODE;
         }  
-        /// <summary>
-        /// TIME and POSITION stay null until arrays are assigned. Check them before indexing.
-        /// </summary>
         public struct AlarmRecordInfo
         {
             public string ADRESS;
@@ -112,16 +106,8 @@ namespace cyvenia
         #region 类初值参数
         //帧收发缓冲区1、通用(监控、控制写参数.....)、2为报警、3为记录
         public static byte[] frameSend = new byte[105], frameRec = new byte[105];
-        /// <summary>
-        /// These buffers are static, like the pair above, so all instances of this form share them.
-        /// Any frame built or received in them must fit in 105 bytes.
-        /// </summary>
         public static byte[] frameSend2 = new byte[105], frameRec2 = new byte[105];
         public static byte[] frameSend3 = new byte[105], frameRec3 = new byte[105];
-        /// <summary>
-        /// These are value-type fields created with new(), so their strings and arrays start as
-        /// null and their ints as 0 until filled in.
-        /// </summary>
         FormInfo SerialPortInfo = new FormInfo();
         FilterInfo AnalogInfo_fi = new FilterInfo();
         AnalogInfo AnalogInfo_an = new AnalogInfo();
