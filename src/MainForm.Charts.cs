@@ -123,14 +123,14 @@ namespace cyvenia
                 this.chart2.ChartAreas[0].AxisX.ScaleView.MinSizeType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Minutes;	//最小放大单位：分钟
                 this.chart2.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSize = 1;
                 this.chart2.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSizeType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Seconds;	//显示单位：秒
-                // With fewer than READ_SIGNAL_STATE_OK points the view spans the whole record.
-                // Otherwise it spans READ_ALARM_STATE_OK points' worth of time, assuming even
+                // With fewer than 50 points the view spans the whole record.
+                // Otherwise it spans 40 points' worth of time, assuming even
                 // spacing. Multiplying before dividing keeps integer precision. Example: 3600 s
                 // over 1200 points with a factor of 100 gives 100 * 3600 / 1200 = 300 s.
-                if (SignalRecord.CurrentPtr < READ_SIGNAL_STATE_OK)
+                if (SignalRecord.CurrentPtr < 50)
                     tmp = seconds;
                 else
-                    tmp = READ_ALARM_STATE_OK * seconds / SignalRecord.CurrentPtr;
+                    tmp = 40 * seconds / SignalRecord.CurrentPtr;
 
                 this.chart2.ChartAreas[0].AxisX.ScaleView.Size = tmp * 1.0;	//时间跨度为tmp,
                 // The computed view size is kept in this field along with the chart setting.
@@ -300,10 +300,10 @@ namespace cyvenia
                 this.chart3.ChartAreas[0].AxisX.ScaleView.MinSizeType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Minutes;	//最小放大单位：分钟
                 this.chart3.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSize = 1;
                 this.chart3.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSizeType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Seconds;	//显示单位：秒
-                if (TrafficRecord.CurrentPtr < READ_SIGNAL_STATE_OK)
+                if (TrafficRecord.CurrentPtr < 50)
                     tmp = seconds;
                 else
-                    tmp = READ_ALARM_STATE_OK * seconds / TrafficRecord.CurrentPtr;
+                    tmp = 40 * seconds / TrafficRecord.CurrentPtr;
 
                 this.chart3.ChartAreas[0].AxisX.ScaleView.Size = tmp * 1.0;	//时间跨度为tmp,
                 chart3ScaleViewSize = tmp;
@@ -385,9 +385,9 @@ namespace cyvenia
                     ((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size *= 0.5;
 
                 // Convert.ToInt32 rounds the span to the nearest integer before comparing. Below
-                // READ_ALARM_STATE the tick step resets to the first deltas entry; otherwise it
+                // 20 the tick step resets to the first deltas entry; otherwise it
                 // moves one entry back.
-                if (Convert.ToInt32(((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size) < READ_ALARM_STATE)
+                if (Convert.ToInt32(((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size) < 20)
                 {
                     // IntervalNow1 indexes deltas, and only the seconds field of each parsed entry
                     // is used as the interval.
@@ -442,8 +442,8 @@ namespace cyvenia
                     ((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size *= 0.5;
 
                 // Convert.ToInt32 rounds the span to the nearest integer before comparing with
-                // READ_ALARM_STATE.
-                if (Convert.ToInt32(((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size) < READ_ALARM_STATE)
+                // 20.
+                if (Convert.ToInt32(((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size) < 20)
                 {
                     IntervalNow2 = 0;
                     ((Chart)sender).ChartAreas[0].AxisX.Interval = System.DateTime.Parse(deltas[IntervalNow2]).Second;

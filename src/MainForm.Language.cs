@@ -59,13 +59,13 @@ namespace cyvenia
                             groupBox1.Left = 10;
                             // groupBox1 is 220 high in serial mode, against 160 in network mode,
                             // to fit the extra baud, parity and address rows.
-                            groupBox1.Top = READ_SIGNAL_STATE_OK;
+                            groupBox1.Top = 50;
                             groupBox1.Width = 270;
                             groupBox1.Height = 220;
 
                             label51.Text = "通讯方式:";
                             label51.Left = 3;
-                            label51.Top = READ_SIGNAL_STATE;
+                            label51.Top = 30;
 
                             comboBox51.Visible = true;
                             comboBox51.Left = 95;
@@ -87,7 +87,7 @@ namespace cyvenia
                             comboBox51.Text = comboBox51.Items[iData].ToString();
 
                             label52.Text = "串  口:";
-                            label52.Left = READ_ALARM_STATE;
+                            label52.Left = 20;
                             label52.Top = label51.Top + 35;
 
                             comboBox52.Left = comboBox51.Left;
@@ -102,23 +102,23 @@ namespace cyvenia
                             button11.Text = button11.Text.Replace("Open", "打开");
 
                             label53.Text = "波特率:";
-                            label53.Left = READ_ALARM_STATE;
+                            label53.Left = 20;
                             label53.Top = label51.Top + 70;
 
                             comboBox53.Left = comboBox51.Left;
                             comboBox53.Top = label53.Top - 3;
 
                             label157.Text = "校验位:";
-                            label157.Left = READ_ALARM_STATE;
+                            label157.Left = 20;
                             label157.Top = label51.Top + 105;
 
                             comboBox54.Left = comboBox51.Left;
                             comboBox54.Top = label157.Top - 3;
-                            comboBox54.Width = NO_STATE;
+                            comboBox54.Width = 83;
 
 
                             label54.Text = "地  址:";
-                            label54.Left = READ_ALARM_STATE;
+                            label54.Left = 20;
                             label54.Top = label51.Top + 145;
 
                             // Hard-coded position in the Chinese serial layout. The English serial
@@ -164,13 +164,13 @@ namespace cyvenia
                     /***********groupBox12选择项布局***********************/
                             groupBox1.Visible = true;
                             groupBox1.Left = 10;
-                            groupBox1.Top = READ_SIGNAL_STATE_OK;
+                            groupBox1.Top = 50;
                             groupBox1.Width = 270;
                             groupBox1.Height = 160;
 
                             label51.Text = "通讯方式:";
                             label51.Left = 3;
-                            label51.Top = READ_SIGNAL_STATE;
+                            label51.Top = 30;
 
                             comboBox51.Visible = true;
                             comboBox51.Left = 95;
@@ -232,7 +232,7 @@ namespace cyvenia
                     // Chinese size first, as the places below follow it.
                     tabControl1.Width = 1050;
                     tabControl1.Height = 730;
-                    label25.Left = tabControl1.Left - SERIAL_WRITE;
+                    label25.Left = tabControl1.Left - 15;
                     label25.Top = tabControl1.Top + tabControl1.Height + 5;
 
                     label31.Text = "待命";
@@ -257,20 +257,20 @@ namespace cyvenia
                     // Chinese width of 270 that gives 10 + 270 + 10 = 290.
                     tabControl1.Left = groupBox1.Left + groupBox1.Width + 10;
 
-                    dataGridView2.Left = SERIAL_WRITE;
+                    dataGridView2.Left = 15;
                     dataGridView2.Top = 140;
                     dataGridView2.Width = 870;
                     dataGridView2.Height = 560;
 
                     button5.Text = button5.Text.Replace("Start", "启动");
                     // button5 is right-aligned inside the tab control, inset by its own width plus
-                    // READ_SIGNAL_STATE_OK.
-                    button5.Left = tabControl1.Width - button5.Width - READ_SIGNAL_STATE_OK;
+                    // 50.
+                    button5.Left = tabControl1.Width - button5.Width - 50;
                     button5.Top = 205;
 
                     button6.Text = button6.Text.Replace("Stop", "停止");
                     button6.Left = button5.Left;
-                    button6.Top = button5.Top + button5.Height + READ_SIGNAL_STATE_OK;
+                    button6.Top = button5.Top + button5.Height + 50;
 
 
                     // Row pitch of the live-value column. Row n is placed at label1001.Top + n *
@@ -282,7 +282,7 @@ namespace cyvenia
                     // Each caption ends at x = 300 (Left = 300 - Width), so the colons line up
                     // whatever the caption length. The value label starts 5 px after the caption.
                     label1001.Left = iPos1_X - label1001.Width;
-                    label1001.Top = READ_ALARM_STATE;
+                    label1001.Top = 20;
 
                     label1101.Left = label1001.Left + label1001.Width + 5;
                     label1101.Top = label1001.Top;
@@ -421,16 +421,14 @@ namespace cyvenia
 
                     label1012.Text = "探头温度:";
                     label1012.Left = iPos1_X - label1012.Width;
-                    // SINGLE_READ and SERIAL_READ serve here only as row multipliers for the last
-                    // two rows, after the literal multipliers 0 to 10.
-                    label1012.Top = label1001.Top + SINGLE_READ * iIntevel;
+                    label1012.Top = label1001.Top + 11 * iIntevel;
 
                     label1112.Left = label1012.Left + label1012.Width + 5;
                     label1112.Top = label1012.Top;
 
                     label1013.Text = "声速:";
                     label1013.Left = iPos1_X - label1013.Width;
-                    label1013.Top = label1001.Top + SERIAL_READ * iIntevel;
+                    label1013.Top = label1001.Top + 12 * iIntevel;
 
                     label1113.Left = label1013.Left + label1013.Width + 5;
                     label1113.Top = label1013.Top;
@@ -530,7 +528,7 @@ namespace cyvenia
                     /***********报警记录查询文字***********************/
                     label310.Text = "起始记录:";
                     label310.Left = 5;
-                    label310.Top = SERIAL_WRITE;
+                    label310.Top = 15;
 
                     textBox3.Left = label310.Left + label310.Width + 5;
                     textBox3.Top = label310.Top - 3;
@@ -544,7 +542,7 @@ namespace cyvenia
 
                     label312.Text = "报警通道:";
                     label312.Left = 220;
-                    label312.Top = SERIAL_WRITE;
+                    label312.Top = 15;
                     comboBox31.Left = label312.Left + label312.Width;
                     comboBox31.Width = 210;
 
@@ -594,10 +592,10 @@ namespace cyvenia
                     label149.Text = "0 条";
 
                     label152.Left = 588;
-                    label152.Top = SERIAL_WRITE;
+                    label152.Top = 15;
 
                     label151.Left = label152.Left + label152.Width;
-                    label151.Top = SERIAL_WRITE;
+                    label151.Top = 15;
 
                     label150.Left = 588;
                     label150.Top = 47;
@@ -635,7 +633,7 @@ namespace cyvenia
                     button35.Visible = false;
 
                     /***************表格显示***********************/
-                    dataGridView1.Left = SERIAL_WRITE;
+                    dataGridView1.Left = 15;
                     dataGridView1.Top = 125;
                     dataGridView1.Width = 870;
                     dataGridView1.Height = 560;
@@ -670,10 +668,10 @@ namespace cyvenia
                     checkBox1.Top = 135;
 
                     checkBox2.Left = checkBox1.Left;
-                    checkBox2.Top = checkBox1.Top + SERIAL_WRITE;
+                    checkBox2.Top = checkBox1.Top + 15;
 
                     checkBox3.Left = checkBox1.Left;
-                    checkBox3.Top = checkBox1.Top + READ_SIGNAL_STATE;
+                    checkBox3.Top = checkBox1.Top + 30;
 
                     checkBox4.Left = checkBox1.Left;
                     checkBox4.Top = checkBox1.Top + 45;
@@ -705,10 +703,10 @@ namespace cyvenia
                     button41.Left = 345;
 
                     label412.Left = 588;
-                    label412.Top = SERIAL_WRITE;
+                    label412.Top = 15;
 
                     label414.Left = label412.Left + label412.Width;
-                    label414.Top = SERIAL_WRITE;
+                    label414.Top = 15;
 
                     label413.Left = 588;
                     label413.Top = 47;
@@ -739,14 +737,13 @@ namespace cyvenia
                     button45.Left = 605;
 
                     /***************表格显示***********************/
-                    dataGridView2.Left = SERIAL_WRITE;
+                    dataGridView2.Left = 15;
                     dataGridView2.Top = 125;
                     dataGridView2.Width = 870;
                     dataGridView2.Height = 560;
 
                     dataGridView2.Columns[0].HeaderText = "地址";
-                    // TIMER_MAX_TIME is used here as a column width.
-                    dataGridView2.Columns[0].Width = TIMER_MAX_TIME;
+                    dataGridView2.Columns[0].Width = 100;
                     dataGridView2.Columns[1].HeaderText = "测量时间";
                     dataGridView2.Columns[1].Width = 240;
 
@@ -805,10 +802,10 @@ namespace cyvenia
                     button51.Left = 345;
 
                     label512.Left = 588;
-                    label512.Top = SERIAL_WRITE;
+                    label512.Top = 15;
 
                     label514.Left = label512.Left + label512.Width;
-                    label514.Top = SERIAL_WRITE;
+                    label514.Top = 15;
 
                     label513.Left = 588;
                     label513.Top = 47;
@@ -839,13 +836,13 @@ namespace cyvenia
                     button55.Left = 605;
 
                     /***************表格显示***********************/
-                    dataGridView3.Left = SERIAL_WRITE;
+                    dataGridView3.Left = 15;
                     dataGridView3.Top = 125;
                     dataGridView3.Width = 870;
                     dataGridView3.Height = 560;
 
                     dataGridView3.Columns[0].HeaderText = "地址";
-                    dataGridView3.Columns[0].Width = TIMER_MAX_TIME;
+                    dataGridView3.Columns[0].Width = 100;
                     dataGridView3.Columns[1].HeaderText = "时间";
                     dataGridView3.Columns[1].Width = 240;
                     dataGridView3.Columns[2].HeaderText = "流量值";
@@ -879,19 +876,18 @@ namespace cyvenia
                     /***************通讯设置****************************************/
                     // 按钮布局
                     button15.Left = 210;
-                    // The three communication-page buttons are spaced TIMER_MAX_TIME px apart,
+                    // The three communication-page buttons are spaced 100 px apart,
                     // starting at x = 210.
-                    button16.Left = button15.Left + button15.Width + TIMER_MAX_TIME;
-                    button17.Left = button16.Left + button16.Width + TIMER_MAX_TIME;
+                    button16.Left = button15.Left + button15.Width + 100;
+                    button17.Left = button16.Left + button16.Width + 100;
                     button15.Top = 550;
                     button16.Top = button15.Top;
                     button17.Top = button15.Top;
 
                     // 设备语言布局
                     int iP1_X = 420;
-                    // The settings column is right-aligned to x = 420 and starts at y =
-                    // READ_ALARM_STATE_OK.
-                    int iP1_Y = READ_ALARM_STATE_OK;
+                    // The settings column is right-aligned to x = 420 and starts at y = 40.
+                    int iP1_Y = 40;
                     iIntevel = 37;
 
                     label5001.Text = "仪表语言:";
@@ -1037,7 +1033,7 @@ namespace cyvenia
                     // button6001 is placed using textBox5010's width before that width is set to
                     // 165 two lines below, so the button's x uses the previous width. The same
                     // order is repeated for button6002 and button6003.
-                    button6001.Left = textBox5010.Left + textBox5010.Width + READ_ALARM_STATE;
+                    button6001.Left = textBox5010.Left + textBox5010.Width + 20;
                     button6001.Top = textBox5010.Top;
                     textBox5010.Width = comboBox5001.Width;
                     label5107.Left = button6001.Left + button6001.Width + 5;
@@ -1048,7 +1044,7 @@ namespace cyvenia
                     label5011.Top = iP1_Y + 10 * iIntevel;
                     comboBox5011.Left = label5011.Left + label5011.Width + 5;
                     comboBox5011.Top = label5011.Top - 3;
-                    button6002.Left = comboBox5011.Left + comboBox5011.Width + READ_ALARM_STATE;
+                    button6002.Left = comboBox5011.Left + comboBox5011.Width + 20;
                     button6002.Top = comboBox5011.Top;
                     comboBox5011.Width = comboBox5001.Width;
                     iData = comboBox5011.SelectedIndex;
@@ -1066,12 +1062,10 @@ namespace cyvenia
 
                     label5012.Text = "校验位:";
                     label5012.Left = iP1_X - label5012.Width;
-                    // SINGLE_READ, SERIAL_READ, SERIAL_READ_ALARM and SERIAL_READ_TEMP_AND_DAMP
-                    // serve as row multipliers 11 to 14 in this column.
-                    label5012.Top = iP1_Y + SINGLE_READ * iIntevel;
+                    label5012.Top = iP1_Y + 11 * iIntevel;
                     comboBox5012.Left = label5012.Left + label5012.Width + 5;
                     comboBox5012.Top = label5012.Top - 3;
-                    button6003.Left = comboBox5012.Left + comboBox5012.Width + READ_ALARM_STATE;
+                    button6003.Left = comboBox5012.Left + comboBox5012.Width + 20;
                     button6003.Top = comboBox5012.Top;
                     comboBox5012.Width = comboBox5001.Width;
                     iData = comboBox5012.SelectedIndex;
@@ -1086,23 +1080,23 @@ namespace cyvenia
 
                     label5013.Text = "仪表时间:";
                     label5013.Left = iP1_X - label5013.Width;
-                    label5013.Top = iP1_Y + SERIAL_READ * iIntevel;
+                    label5013.Top = iP1_Y + 12 * iIntevel;
                     textBox5013.Left = label5013.Left + label5013.Width + 5;
                     textBox5013.Top = label5013.Top - 3;
                     textBox5013.Width = 330;
 
                     label5014.Text = "计算机时间:";
                     label5014.Left = iP1_X - label5014.Width;
-                    label5014.Top = iP1_Y + SERIAL_READ_ALARM * iIntevel;
+                    label5014.Top = iP1_Y + 13 * iIntevel;
                     textBox5014.Left = label5014.Left + label5014.Width + 5;
                     textBox5014.Top = label5014.Top - 3;
                     textBox5014.Width = textBox5013.Width;
-                    button5012.Left = textBox5014.Left + textBox5014.Width + READ_ALARM_STATE;
+                    button5012.Left = textBox5014.Left + textBox5014.Width + 20;
                     button5012.Top = textBox5014.Top - 3;
 
                     label5015.Text = "浮点数字节序:";
                     label5015.Left = iP1_X - label5015.Width;
-                    label5015.Top = iP1_Y + SERIAL_READ_TEMP_AND_DAMP * iIntevel;
+                    label5015.Top = iP1_Y + 14 * iIntevel;
                     comboBox5015.Left = label5015.Left + label5015.Width + 5;
                     comboBox5015.Top = label5015.Top - 3;
                     comboBox5015.Width = textBox5013.Width;
@@ -1113,11 +1107,11 @@ namespace cyvenia
                     button8.Top = 600;
 
                     button9.Text = "写入";
-                    button9.Left = button8.Left + button8.Width + TIMER_MAX_TIME;
+                    button9.Left = button8.Left + button8.Width + 100;
                     button9.Top = button8.Top;
 
                     button10.Text = "默认";
-                    button10.Left = button9.Left + button9.Width + TIMER_MAX_TIME;
+                    button10.Left = button9.Left + button9.Width + 100;
                     button10.Top = button8.Top;
 
 
@@ -1129,16 +1123,16 @@ namespace cyvenia
                     button18.Top = 600;
 
                     button19.Text = "写入";
-                    button19.Left = button18.Left + button18.Width + TIMER_MAX_TIME;
+                    button19.Left = button18.Left + button18.Width + 100;
                     button19.Top = button18.Top;
 
                     button20.Top = button18.Top;
                     button20.Text = "默认";
-                    button20.Left = button19.Left + button19.Width + TIMER_MAX_TIME;
+                    button20.Left = button19.Left + button19.Width + 100;
 
                     /*****************安装设置的文本框布局********************/
                     iP1_X = 420;
-                    iP1_Y = READ_ALARM_STATE_OK;
+                    iP1_Y = 40;
                     // The installation page uses a wider pitch of 42.
                     iIntevel = 42;
 
@@ -1186,8 +1180,7 @@ namespace cyvenia
                     label6004.Text = "阻尼时间:";
                     label6004.Left = iP1_X - label6004.Width;
                     // This row is based on label5001.Top rather than iP1_Y. The two are equal
-                    // because label5001.Top was set from the same READ_ALARM_STATE_OK, so the row
-                    // lands at iP1_Y + 3 * 42 = iP1_Y + 126.
+                    // because label5001.Top was set from iP1_Y when it also held 40.
                     label6004.Top = label5001.Top + 3 * iIntevel;
                     textBox6004.Left = label6004.Left + label6004.Width + 5;
                     textBox6004.Top = label6004.Top - 3;
@@ -1222,11 +1215,11 @@ namespace cyvenia
                     button23.Left = 200;
 
                     button24.Text = "写入";
-                    button24.Left = button23.Left + button23.Width + TIMER_MAX_TIME;
+                    button24.Left = button23.Left + button23.Width + 100;
                     button24.Top = button23.Top;
 
                     button25.Text = "默认";
-                    button25.Left = button24.Left + button24.Width + TIMER_MAX_TIME;
+                    button25.Left = button24.Left + button24.Width + 100;
                     button25.Top = button23.Top;
 
                     // 数据文本框布局
@@ -1301,8 +1294,8 @@ namespace cyvenia
                     button26.Left = 200;
                     // The probe-page buttons are spaced by the widths of button23 and button24,
                     // not by their own widths.
-                    button27.Left = button26.Left + button23.Width + TIMER_MAX_TIME;
-                    button28.Left = button27.Left + button24.Width + TIMER_MAX_TIME;
+                    button27.Left = button26.Left + button23.Width + 100;
+                    button28.Left = button27.Left + button24.Width + 100;
                     button26.Top = 600;
                     button27.Top = button26.Top;
                     button28.Top = button26.Top;
@@ -1449,7 +1442,7 @@ namespace cyvenia
                     WriteIn_Tags(this);
                     this.Width = iFormWidth;
                     this.Height = iFormHeight;
-                    comboBox13.Left = this.Width - comboBox13.Width - SERIAL_WRITE;
+                    comboBox13.Left = this.Width - comboBox13.Width - 15;
 
                     break;
 
@@ -1489,7 +1482,7 @@ namespace cyvenia
                     /***********groupBox12 Layout COM***********************/
                             groupBox1.Visible = true;
                             groupBox1.Left = 10;
-                            groupBox1.Top = READ_SIGNAL_STATE_OK;
+                            groupBox1.Top = 50;
                             // The English captions are longer, so groupBox1 is 305 wide instead of
                             // 270. Its controls are placed relative to the caption widths instead
                             // of at fixed x values.
@@ -1498,7 +1491,7 @@ namespace cyvenia
 
                             label51.Text = "COM Mode:";
                             label51.Left = 5;
-                            label51.Top = READ_SIGNAL_STATE;
+                            label51.Top = 30;
 
                             comboBox51.Visible = true;
                             comboBox51.Left = label51.Left + label51.Width + 5;
@@ -1536,7 +1529,7 @@ namespace cyvenia
                             comboBox53.Top = label53.Top - 3;
 
                             label157.Text = "Check bit:";
-                            label157.Left = READ_ALARM_STATE;
+                            label157.Left = 20;
                             label157.Top = label51.Top + 105;
 
                             // In the English layout the parity list is rebuilt here with the same
@@ -1555,7 +1548,7 @@ namespace cyvenia
 
                             comboBox54.Left = label157.Left + label157.Width + 5;
                             comboBox54.Top = label157.Top - 3;
-                            comboBox54.Width = NO_STATE;
+                            comboBox54.Width = 83;
 
 
                             label54.Text = "Address:";
@@ -1604,13 +1597,13 @@ namespace cyvenia
                     /***********groupBox12 Layout net***********************/
                             groupBox1.Visible = true;
                             groupBox1.Left = 10;
-                            groupBox1.Top = READ_SIGNAL_STATE_OK;
+                            groupBox1.Top = 50;
                             groupBox1.Width = 305;
                             groupBox1.Height = 160;
 
                             label51.Text = "COM Mode:";
                             label51.Left = 5;
-                            label51.Top = READ_SIGNAL_STATE;
+                            label51.Top = 30;
 
                             comboBox51.Visible = true;
                             comboBox51.Left = label51.Left + label51.Width + 5;
@@ -1677,8 +1670,8 @@ namespace cyvenia
                     /***********State Layout***********************/
                     label25.Text = "State:";
                     // The English status row starts just right of the tab control's left edge. The
-                    // Chinese one starts SERIAL_WRITE px left of it.
-                    label25.Left = tabControl1.Left + READ_ALARM_STATE;
+                    // Chinese one starts 15 px left of it.
+                    label25.Left = tabControl1.Left + 20;
                     label25.Top = tabControl1.Top + tabControl1.Height + 5;
 
                     label31.Text = "Standy";
@@ -1707,12 +1700,12 @@ namespace cyvenia
                     tabControl1.Left = groupBox1.Left + groupBox1.Width + 10;
 
                     /***********datagridview Layout***********************/
-                    dataGridView1.Left = SERIAL_WRITE;
+                    dataGridView1.Left = 15;
                     dataGridView1.Top = 140;
                     dataGridView1.Width = 1070;
                     dataGridView1.Height = 560;
 
-                    dataGridView2.Left = SERIAL_WRITE;
+                    dataGridView2.Left = 15;
                     dataGridView2.Top = 140;
                     dataGridView2.Width = 1070;
                     dataGridView2.Height = 560;
@@ -1815,21 +1808,21 @@ namespace cyvenia
 
                     label1031.Text = "Alarm Channel 2:";
                     label1031.Left = label1002.Left;
-                    label1031.Top = label1002.Top + SINGLE_READ * iIntevel;
+                    label1031.Top = label1002.Top + 11 * iIntevel;
 
                     label1131.Left = label1130.Left;
                     label1131.Top = label1031.Top;
 
                     label1032.Text = "Alarm Channel 3:";
                     label1032.Left = label1002.Left;
-                    label1032.Top = label1002.Top + SERIAL_READ * iIntevel;
+                    label1032.Top = label1002.Top + 12 * iIntevel;
 
                     label1132.Left = label1130.Left;
                     label1132.Top = label1032.Top;
 
                     label1033.Text = "Alarm Channel 4:";
                     label1033.Left = label1002.Left;
-                    label1033.Top = label1002.Top + SERIAL_READ_ALARM * iIntevel;
+                    label1033.Top = label1002.Top + 13 * iIntevel;
 
                     label1133.Left = label1130.Left;
                     label1133.Top = label1033.Top;
@@ -1837,7 +1830,7 @@ namespace cyvenia
                     /***********Report To Inquire Layout***********************/
                     label310.Text = "Start Record:";
                     label310.Left = 5;
-                    label310.Top = SERIAL_WRITE;
+                    label310.Top = 15;
 
                     textBox3.Left = label310.Left + label310.Width + 5;
                     textBox3.Top = label310.Top - 3;
@@ -1850,8 +1843,8 @@ namespace cyvenia
                     textBox4.Top = label311.Top - 3;
 
                     button31.Text = "Read Records";
-                    button31.Left = textBox3.Left + textBox3.Width + READ_ALARM_STATE;
-                    button31.Top = SERIAL_WRITE;
+                    button31.Left = textBox3.Left + textBox3.Width + 20;
+                    button31.Top = 15;
 
                     label152.Text = "Total Number Of Record:";
                     label151.Text = "0 records";
@@ -1859,7 +1852,7 @@ namespace cyvenia
                     label149.Text = "0 records";
 
                     label152.Left = 588;
-                    label152.Top = SERIAL_WRITE;
+                    label152.Top = 15;
 
                     label151.Left = label152.Left + label152.Width;
                     label151.Top = label152.Top;
@@ -1875,13 +1868,13 @@ namespace cyvenia
                     radioButton31.Text = "Table Dispaly";
                     radioButton32.Text = "Chart Display";
                     radioButton31.Left = 10;
-                    radioButton32.Left = radioButton31.Left + radioButton31.Width + READ_ALARM_STATE;
+                    radioButton32.Left = radioButton31.Left + radioButton31.Width + 20;
 
                     button32.Text = "Previous";
                     button32.Left = radioButton32.Left + radioButton32.Width + 10;
                     button32.Width = 86;
 
-                    textBox31.Left = button32.Left + button32.Width + SERIAL_WRITE;
+                    textBox31.Left = button32.Left + button32.Width + 15;
 
                     label316.Left = textBox31.Left + textBox31.Width;
 
@@ -1889,13 +1882,13 @@ namespace cyvenia
                     button33.Left = label316.Left + label316.Width + 5;
 
                     button34.Text = "Save";
-                    button34.Left = button33.Left + button33.Width + READ_ALARM_STATE;
+                    button34.Left = button33.Left + button33.Width + 20;
 
                     button35.Text = "Import";
                     button35.Left = button34.Left + button34.Width;
 
                     /***********Data sheet display Layout***********************/
-                    dataGridView1.Left = SERIAL_WRITE;
+                    dataGridView1.Left = 15;
                     dataGridView1.Top = 125;
                     dataGridView1.Width = 1100;
                     dataGridView1.Height = 560;
@@ -1927,10 +1920,10 @@ namespace cyvenia
                     checkBox1.Top = 135;
 
                     checkBox2.Left = checkBox1.Left;
-                    checkBox2.Top = checkBox1.Top + SERIAL_WRITE;
+                    checkBox2.Top = checkBox1.Top + 15;
 
                     checkBox3.Left = checkBox1.Left;
-                    checkBox3.Top = checkBox1.Top + READ_SIGNAL_STATE;
+                    checkBox3.Top = checkBox1.Top + 30;
 
                     checkBox4.Left = checkBox1.Left;
                     checkBox4.Top = checkBox1.Top + 45;
@@ -1952,7 +1945,7 @@ namespace cyvenia
                     dateTimePicker4.Left = label411.Left + label411.Width + 5;
 
                     button41.Text = "Read Records";
-                    button41.Left = dateTimePicker4.Left + dateTimePicker4.Width + READ_ALARM_STATE;
+                    button41.Left = dateTimePicker4.Left + dateTimePicker4.Width + 20;
 
                     label412.Text = "Total Number Of Record:";
                     label414.Text = "0 records";
@@ -1960,7 +1953,7 @@ namespace cyvenia
                     label415.Text = "0 records";
 
                     label412.Left = 588;
-                    label412.Top = SERIAL_WRITE;
+                    label412.Top = 15;
 
                     label414.Left = label412.Left + label412.Width;
                     label414.Top = label412.Top;
@@ -1976,31 +1969,31 @@ namespace cyvenia
                     radioButton41.Left = 10;
 
                     radioButton42.Text = "Chart Display";
-                    radioButton42.Left = radioButton41.Left + radioButton41.Width + READ_ALARM_STATE;
+                    radioButton42.Left = radioButton41.Left + radioButton41.Width + 20;
 
                     button42.Text = "Previous";
                     button42.Left = radioButton42.Left + radioButton42.Width + 10;
                     button42.Width = 86;
-                    textBox41.Left = button42.Left + button42.Width + SERIAL_WRITE;
+                    textBox41.Left = button42.Left + button42.Width + 15;
                     label416.Left = textBox41.Left + textBox41.Width;
 
                     button43.Text = "Next";
                     button43.Left = label416.Left + label416.Width + 5;
 
                     button44.Text = "Save";
-                    button44.Left = button43.Left + button43.Width + READ_ALARM_STATE;
+                    button44.Left = button43.Left + button43.Width + 20;
 
                     button45.Text = "Import";
                     button45.Left = button44.Left + button44.Width;
 
                     /***************Level/Distance data display table***********************/
-                    dataGridView2.Left = SERIAL_WRITE;
+                    dataGridView2.Left = 15;
                     dataGridView2.Top = 125;
                     dataGridView2.Width = 1100;
                     dataGridView2.Height = 560;
 
                     dataGridView2.Columns[0].HeaderText = "Address";
-                    dataGridView2.Columns[0].Width = TIMER_MAX_TIME;
+                    dataGridView2.Columns[0].Width = 100;
                     dataGridView2.Columns[1].HeaderText = "Date And Time";
                     dataGridView2.Columns[1].Width = 240;
                     dataGridView2.Columns[2].HeaderText = "Distance/Material Level（m）";
@@ -2094,9 +2087,9 @@ namespace cyvenia
                     label5013.Text = "Instrument Time:";
                     label5013.Left = iP1_X - label5013.Width;
                     label5013.Top = iP1_Y + 5 * iIntevel;
-                    // The instrument time box is pulled TIMER_MAX_TIME px left of the unit combo
+                    // The instrument time box is pulled 100 px left of the unit combo
                     // boxes and dropped one row below its caption.
-                    textBox5013.Left = comboBox5002.Left - TIMER_MAX_TIME;
+                    textBox5013.Left = comboBox5002.Left - 100;
                     textBox5013.Top = label5013.Top + iIntevel - 3;
 
                     label5004.Text = "Water Level Unit:";
@@ -2133,7 +2126,7 @@ namespace cyvenia
                     // Alarm send
 
                     iP1_X = 920;
-                    iP1_Y = READ_ALARM_STATE;
+                    iP1_Y = 20;
                     iIntevel = 37;
 
                     label4101.Text = "Alarm Channel 1:";
@@ -2165,10 +2158,10 @@ namespace cyvenia
                     textBox4103.Left = iP1_X + 10;
                     textBox4103.Top = label4103.Top - 3;
 
-                    // Each alarm channel block adds READ_SIGNAL_STATE to iP1_Y, on top of its
+                    // Each alarm channel block adds 30 to iP1_Y, on top of its
                     // three rows of 37 px, so there is a gap between channels. The row multipliers
                     // keep counting (3, 6, 9) instead of restarting.
-                    iP1_Y = iP1_Y + READ_SIGNAL_STATE;
+                    iP1_Y = iP1_Y + 30;
 
                     label4201.Text = "Alarm Channel 2:";
                     label4201.Left = iP1_X - label4201.Width;
@@ -2199,7 +2192,7 @@ namespace cyvenia
                     textBox4203.Left = iP1_X + 10;
                     textBox4203.Top = label4203.Top - 3;
 
-                    iP1_Y = iP1_Y + READ_SIGNAL_STATE;
+                    iP1_Y = iP1_Y + 30;
 
                     label4301.Text = "Alarm Channel 3:";
                     label4301.Left = iP1_X - label4301.Width;
@@ -2230,7 +2223,7 @@ namespace cyvenia
                     textBox4303.Left = iP1_X + 10;
                     textBox4303.Top = label4303.Top - 3;
 
-                    iP1_Y = iP1_Y + READ_SIGNAL_STATE;
+                    iP1_Y = iP1_Y + 30;
 
                     label4401.Text = "Alarm Channel 4:";
                     label4401.Left = iP1_X - label4401.Width;
@@ -2257,8 +2250,7 @@ namespace cyvenia
 
                     label4403.Text = "Alarm Channel 4 Disconnection Value:";
                     label4403.Left = iP1_X - label4403.Width;
-                    // SINGLE_READ is the row multiplier for the last alarm row, one after 10.
-                    label4403.Top = iP1_Y + SINGLE_READ * iIntevel;
+                    label4403.Top = iP1_Y + 11 * iIntevel;
                     textBox4403.Left = iP1_X + 10;
                     textBox4403.Top = label4403.Top - 3;
 
@@ -2266,8 +2258,8 @@ namespace cyvenia
                     button16.Text = "Write";
                     button17.Text = "Default";
                     button15.Left = 300;
-                    button16.Left = button15.Left + button15.Width + TIMER_MAX_TIME;
-                    button17.Left = button16.Left + button16.Width + TIMER_MAX_TIME;
+                    button16.Left = button15.Left + button15.Width + 100;
+                    button17.Left = button16.Left + button16.Width + 100;
                     button15.Top = 600;
                     button16.Top = button15.Top;
                     button17.Top = button15.Top;
@@ -2337,8 +2329,8 @@ namespace cyvenia
                     button9.Text = "Write";
                     button10.Text = "Default";
                     button8.Left = 300;
-                    button9.Left = button8.Left + button8.Width + TIMER_MAX_TIME;
-                    button10.Left = button9.Left + button9.Width + TIMER_MAX_TIME;
+                    button9.Left = button8.Left + button8.Width + 100;
+                    button10.Left = button9.Left + button9.Width + 100;
                     button8.Top = 600;
                     button9.Top = button8.Top;
                     button10.Top = button8.Top;
@@ -2355,7 +2347,7 @@ namespace cyvenia
                     textBox6003.Width = 150;
                     label6103.Text = "m";
                     label6103.Left = textBox6003.Left + textBox6003.Width;
-                    label6103.Top = label6003.Top - SERIAL_WRITE;
+                    label6103.Top = label6003.Top - 15;
 
                     label6201.Text = "Weir/Flume Type:";
                     label6201.Left = iP1_X - label6201.Width;
@@ -2419,8 +2411,8 @@ namespace cyvenia
                     button19.Text = "Write";
                     button20.Text = "Default";
                     button18.Left = 300;
-                    button19.Left = button18.Left + button18.Width + TIMER_MAX_TIME;
-                    button20.Left = button19.Left + button19.Width + TIMER_MAX_TIME;
+                    button19.Left = button18.Left + button18.Width + 100;
+                    button20.Left = button19.Left + button19.Width + 100;
                     button18.Top = 600;
                     button19.Top = button18.Top;
                     button20.Top = button18.Top;
@@ -2453,8 +2445,8 @@ namespace cyvenia
                     button24.Text = "Write";
                     button25.Text = "Default";
                     button23.Left = 300;
-                    button24.Left = button23.Left + button23.Width + TIMER_MAX_TIME;
-                    button25.Left = button24.Left + button24.Width + TIMER_MAX_TIME;
+                    button24.Left = button23.Left + button23.Width + 100;
+                    button25.Left = button24.Left + button24.Width + 100;
                     button23.Top = 600;
                     button24.Top = button23.Top;
                     button25.Top = button23.Top;
@@ -2479,7 +2471,7 @@ namespace cyvenia
                     textBox8002.Top = label80021.Top - 3;
                     label8102.Text = "m";
                     label8102.Left = textBox8002.Left + textBox8002.Width;
-                    label8102.Top = label80021.Top - SERIAL_WRITE;
+                    label8102.Top = label80021.Top - 15;
 
                     label8003.Text = "Far Threshold:";
                     label8003.Left = iP1_X - label8003.Width;
@@ -2504,8 +2496,8 @@ namespace cyvenia
                     button28.Text = "Default";
 
                     button26.Left = 300;
-                    button27.Left = button26.Left + button23.Width + TIMER_MAX_TIME;
-                    button28.Left = button27.Left + button24.Width + TIMER_MAX_TIME;
+                    button27.Left = button26.Left + button23.Width + 100;
+                    button28.Left = button27.Left + button24.Width + 100;
                     button26.Top = 600;
                     button27.Top = button26.Top;
                     button28.Top = button26.Top;
@@ -2577,7 +2569,7 @@ namespace cyvenia
                     WriteIn_Tags(this);
                     this.Width = tabControl1.Width + 340;
                     this.Height = tabControl1.Height + 130;
-                    comboBox13.Left = this.Width - comboBox13.Width - SERIAL_WRITE;
+                    comboBox13.Left = this.Width - comboBox13.Width - 15;
 
                     break;
 
