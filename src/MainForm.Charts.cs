@@ -15,14 +15,14 @@ namespace cyvenia
         {
             // The button text shows the read state. While it reads "Stop Read", the chart is not
             // redrawn.
-            if ((System.String)(this.button41.Text) == "停止读" || (System.String)(this.button41.Text) == "Stop Read")
+            if (this.button41.Text == "停止读" || this.button41.Text == "Stop Read")
             {
                 return;
             }
 
             int i;
 
-            float floattemp;
+            float value;
             float DataMin, DataMax;
 
             // Points are cleared first so that a redraw does not add to the previous plot.
@@ -71,12 +71,12 @@ namespace cyvenia
             DataMax = 0.00f; DataMin = 0.00f;
             for (i = 0; i < SignalRecord.Total; i++)
             {
-                if (Single.TryParse(SignalRecord.DataStrArr[i, 2], out floattemp) == false)
+                if (Single.TryParse(SignalRecord.DataStrArr[i, 2], out value) == false)
                     break;
-                if (floattemp < DataMin)
-                    DataMin = floattemp;
-                if (floattemp > DataMax)
-                    DataMax = floattemp;
+                if (value < DataMin)
+                    DataMin = value;
+                if (value > DataMax)
+                    DataMax = value;
             }
 
             // A flat record is widened by 1 on each side so the Y range is never zero height, as
@@ -110,12 +110,11 @@ namespace cyvenia
                 // Any value other than "NoAmplify" becomes "MustAmplify", so a zoomed view is
                 // always applied on redraw.
                 AmplifyFlag2 = "MustAmplify";
-                int tmp;
+                int viewSeconds;
                 DateTime Time0 = System.DateTime.Parse(SignalRecord.DataStrArr[0, 1]);
                 DateTime Time1 = System.DateTime.Parse(SignalRecord.DataStrArr[SignalRecord.CurrentPtr - 1, 1]);
                 TimeSpan span = Time1 - Time0;
                 // This adds up the span's parts to get whole seconds, and any fraction is dropped.
-                // Example: 1 day 2 h 3 min 4 s gives 86400 + 7200 + 180 + 4 = 93784.
                 int seconds = span.Seconds + span.Minutes * 60 + span.Hours * 3600 + span.Days * 24 * 3600;
 
                 // The minimum zoom is 1 minute, while scrolling moves in steps of 1 second.
@@ -123,18 +122,15 @@ namespace cyvenia
                 this.chart2.ChartAreas[0].AxisX.ScaleView.MinSizeType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Minutes;	//最小放大单位：分钟
                 this.chart2.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSize = 1;
                 this.chart2.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSizeType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Seconds;	//显示单位：秒
-                // With fewer than 50 points the view spans the whole record.
-                // Otherwise it spans 40 points' worth of time, assuming even
-                // spacing. Multiplying before dividing keeps integer precision. Example: 3600 s
-                // over 1200 points with a factor of 100 gives 100 * 3600 / 1200 = 300 s.
+                // With fewer than 50 points the view spans the whole record. Otherwise it spans
+                // 40 points' worth of time, assuming even spacing.
                 if (SignalRecord.CurrentPtr < 50)
-                    tmp = seconds;
+                    viewSeconds = seconds;
                 else
-                    tmp = 40 * seconds / SignalRecord.CurrentPtr;
+                    viewSeconds = 40 * seconds / SignalRecord.CurrentPtr;
 
-                this.chart2.ChartAreas[0].AxisX.ScaleView.Size = tmp * 1.0;	//时间跨度为tmp,
-                // The computed view size is kept in this field along with the chart setting.
-                chart2ScaleViewSize = tmp;
+                this.chart2.ChartAreas[0].AxisX.ScaleView.Size = viewSeconds * 1.0;	//时间跨度为viewSeconds,
+                chart2ScaleViewSize = viewSeconds;
                 this.chart2.ChartAreas[0].AxisX.ScaleView.SizeType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Seconds;	//显示单位：秒
 
                 // DateTime.Parse("00:01:00").Second reads only the seconds field of one minute,
@@ -154,25 +150,23 @@ namespace cyvenia
             switch (ChineseEnglishFlag)
             {
                 case "chinese":
-                    string chieseValueType = ocfmcpara.measureMode == 0 ? "水位" : "距离";
+                    string seriesName = ocfmcpara.measureMode == 0 ? "水位" : "距离";
 
                     // The Chinese series name follows measureMode, matching the Y axis title set
                     // above. float.Parse throws on an unparseable value here.
-                    chart2.Series[chieseValueType].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;//值类型为DateTime  必须要设置
-                    chart2.Series[chieseValueType].XValueType = ChartValueType.DateTime;
-                    chart2.Series[chieseValueType].IsValueShownAsLabel = false;   //是否在数据点上显示值
-                    chart2.Series[chieseValueType].MarkerStyle = MarkerStyle.Circle;  //数据样式
-                    chart2.Series[chieseValueType].Color = Color.Blue;
-                    chart2.Series[chieseValueType].BorderWidth = 1;
+                    chart2.Series[seriesName].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;//值类型为DateTime  必须要设置
+                    chart2.Series[seriesName].XValueType = ChartValueType.DateTime;
+                    chart2.Series[seriesName].IsValueShownAsLabel = false;   //是否在数据点上显示值
+                    chart2.Series[seriesName].MarkerStyle = MarkerStyle.Circle;  //数据样式
+                    chart2.Series[seriesName].Color = Color.Blue;
+                    chart2.Series[seriesName].BorderWidth = 1;
 
                     // Only rows below CurrentPtr are plotted, even though the min/max scan above
                     // covered Total rows.
                     for (i = 0; i < SignalRecord.CurrentPtr; i++)
                     {
                         dtp = System.DateTime.Parse(SignalRecord.DataStrArr[i, 1]);
-                        String tmp = SignalRecord.DataStrArr[i, 2];
-                        float fpara = float.Parse(tmp);
-                        chart2.Series[chieseValueType].Points.AddXY(dtp, fpara);
+                        chart2.Series[seriesName].Points.AddXY(dtp, float.Parse(SignalRecord.DataStrArr[i, 2]));
                     }
 
                     break;
@@ -189,8 +183,8 @@ namespace cyvenia
                         dtp = System.DateTime.Parse(SignalRecord.DataStrArr[i, 1]);
                         // Unlike the Chinese branch, a value that does not parse is plotted as 0
                         // instead of throwing.
-                        if (Single.TryParse(SignalRecord.DataStrArr[i, 2], out floattemp) == false) floattemp = 0;
-                        chart2.Series["Distance"].Points.AddXY(dtp, floattemp);
+                        if (Single.TryParse(SignalRecord.DataStrArr[i, 2], out value) == false) value = 0;
+                        chart2.Series["Distance"].Points.AddXY(dtp, value);
                     }
                     break;
                 default:
@@ -202,13 +196,13 @@ namespace cyvenia
         {
             // The button text shows the read state. While it reads "Stop Read", the chart is not
             // redrawn.
-            if ((System.String)(this.button51.Text) == "停止读" || (System.String)(this.button51.Text) == "Stop Read")
+            if (this.button51.Text == "停止读" || this.button51.Text == "Stop Read")
             {
                 return;
             }
 
             int i;
-            float floattemp;
+            float value;
             float DataMin, DataMax;
 
             this.chart3.Series[0].Points.Clear();
@@ -251,16 +245,15 @@ namespace cyvenia
             DataMax = 0.00f; DataMin = 0.00f;
             for (i = 0; i < TrafficRecord.Total; i++)
             {
-                if (Single.TryParse(TrafficRecord.DataStrArr[i, 2], out floattemp) == false)
+                if (Single.TryParse(TrafficRecord.DataStrArr[i, 2], out value) == false)
                     break;
-                if (floattemp < DataMin)
-                    DataMin = floattemp;
-                if (floattemp > DataMax)
-                    DataMax = floattemp;
+                if (value < DataMin)
+                    DataMin = value;
+                if (value > DataMax)
+                    DataMax = value;
             }
 
             // A flat record is widened by 1 on each side so the Y range is never zero height.
-            // Example: all 0 gives a range of -1 * 1.1 = -1.1 to 1 * 1.1 = 1.1.
             if (DataMin == DataMax)
             {
                 DataMin--;
@@ -290,7 +283,7 @@ namespace cyvenia
                 // Any value other than "NoAmplify" becomes "MustAmplify", so a zoomed view is
                 // always applied on redraw.
                 AmplifyFlag2 = "MustAmplify";
-                int tmp;
+                int viewSeconds;
                 DateTime Time0 = System.DateTime.Parse(TrafficRecord.DataStrArr[0, 1]);
                 DateTime Time1 = System.DateTime.Parse(TrafficRecord.DataStrArr[TrafficRecord.CurrentPtr - 1, 1]);
                 TimeSpan span = Time1 - Time0;
@@ -301,12 +294,12 @@ namespace cyvenia
                 this.chart3.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSize = 1;
                 this.chart3.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSizeType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Seconds;	//显示单位：秒
                 if (TrafficRecord.CurrentPtr < 50)
-                    tmp = seconds;
+                    viewSeconds = seconds;
                 else
-                    tmp = 40 * seconds / TrafficRecord.CurrentPtr;
+                    viewSeconds = 40 * seconds / TrafficRecord.CurrentPtr;
 
-                this.chart3.ChartAreas[0].AxisX.ScaleView.Size = tmp * 1.0;	//时间跨度为tmp,
-                chart3ScaleViewSize = tmp;
+                this.chart3.ChartAreas[0].AxisX.ScaleView.Size = viewSeconds * 1.0;	//时间跨度为viewSeconds,
+                chart3ScaleViewSize = viewSeconds;
                 this.chart3.ChartAreas[0].AxisX.ScaleView.SizeType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Seconds;	//显示单位：秒
 
                 this.chart3.ChartAreas[0].AxisX.Interval = System.DateTime.Parse("00:01:00").Second;
@@ -333,11 +326,9 @@ namespace cyvenia
                     for (i = 0; i < TrafficRecord.CurrentPtr; i++)
                     {
                         dtp = System.DateTime.Parse(TrafficRecord.DataStrArr[i, 1]);
-                        String tmp = TrafficRecord.DataStrArr[i, 2];
                         // float.Parse throws on an unparseable value. The English branch below
                         // plots such a value as 0 instead.
-                        float fpara = float.Parse(tmp);
-                        chart3.Series["流量"].Points.AddXY(dtp, fpara);
+                        chart3.Series["流量"].Points.AddXY(dtp, float.Parse(TrafficRecord.DataStrArr[i, 2]));
                     }
 
                     break;
@@ -354,8 +345,8 @@ namespace cyvenia
                         dtp = System.DateTime.Parse(TrafficRecord.DataStrArr[i, 1]);
                         // Unlike the Chinese branch, a value that does not parse is plotted as 0
                         // instead of throwing.
-                        if (Single.TryParse(TrafficRecord.DataStrArr[i, 2], out floattemp) == false) floattemp = 0;
-                        chart3.Series["Traffic"].Points.AddXY(dtp, floattemp);
+                        if (Single.TryParse(TrafficRecord.DataStrArr[i, 2], out value) == false) value = 0;
+                        chart3.Series["Traffic"].Points.AddXY(dtp, value);
                     }
                     break;
                 default:
@@ -385,8 +376,8 @@ namespace cyvenia
                     ((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size *= 0.5;
 
                 // Convert.ToInt32 rounds the span to the nearest integer before comparing. Below
-                // 20 the tick step resets to the first deltas entry; otherwise it
-                // moves one entry back.
+                // 20 the tick step resets to the first deltas entry; otherwise it moves one entry
+                // back.
                 if (Convert.ToInt32(((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size) < 20)
                 {
                     // IntervalNow1 indexes deltas, and only the seconds field of each parsed entry
@@ -441,8 +432,7 @@ namespace cyvenia
                 if (((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size >= 0.5)
                     ((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size *= 0.5;
 
-                // Convert.ToInt32 rounds the span to the nearest integer before comparing with
-                // 20.
+                // Convert.ToInt32 rounds the span to the nearest integer before comparing with 20.
                 if (Convert.ToInt32(((Chart)sender).ChartAreas[0].AxisX.ScaleView.Size) < 20)
                 {
                     IntervalNow2 = 0;
