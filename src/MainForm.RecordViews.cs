@@ -307,9 +307,9 @@ namespace cyvenia
 
         private void Chart1_Display_Fun()
         {
-            int i, j, PointsCount, temp1, temp2, temp3, temp4, temp5;
-            float fTemp1, fTemp2, fTemp3, fTemp5, fTemp6;
-            string StringTemp;
+            int i, j, PointsCount, temp1, temp2, temp3, temp4, recordsPresent;
+            float fTemp1, dataMin, value, spanSeconds, alarmValue;
+            string channelText;
             string[,] DataTable = new string[200, 4];     //总共读入200组4个数据
 
             // No chart is drawn while reading is in progress, going by the button caption in
@@ -385,15 +385,15 @@ namespace cyvenia
                             {
                                 // Cells[1].Value must not be null for any row counted, or ToString
                                 // throws.
-                                StringTemp = dataGridView1.Rows[i].Cells[1].Value.ToString();
+                                channelText = dataGridView1.Rows[i].Cells[1].Value.ToString();
 
-                                if (StringTemp.IndexOf("1") != -1)
+                                if (channelText.IndexOf("1") != -1)
                                 { temp1 = 1; }
-                                if (StringTemp.IndexOf("2") != -1)
+                                if (channelText.IndexOf("2") != -1)
                                 { temp2 = 1; }
-                                if (StringTemp.IndexOf("3") != -1)
+                                if (channelText.IndexOf("3") != -1)
                                 { temp3 = 1; }
-                                if (StringTemp.IndexOf("4") != -1)
+                                if (channelText.IndexOf("4") != -1)
                                 { temp4 = 1; }
                             }
 
@@ -485,16 +485,16 @@ namespace cyvenia
                 { temp4 = 0; }
 
                 if (AlarmRecord.Total != 0)
-                { temp5 = 1; }
+                { recordsPresent = 1; }
                 else
-                { temp5 = 0; }
+                { recordsPresent = 0; }
 
                 // temp2 is reused to hold the count of ticked channels, so its earlier meaning as
                 // the channel-2 flag no longer applies.
                 temp2 = temp1 + temp2 + temp3 + temp4;
                 // With no channel ticked or no records, a single zero point at the current time is
                 // drawn so the chart is not left empty.
-                if ((temp2 == 0) || (temp5 == 0) || (AlarmRecord.Total == 0))
+                if ((temp2 == 0) || (recordsPresent == 0) || (AlarmRecord.Total == 0))
                 {
                     chart1.Series[0].Points.AddXY(time, 0);
 
@@ -502,29 +502,28 @@ namespace cyvenia
                 else//此时将数据组赋值
                 {//设定显示区域参数
                     fTemp1 = 0.0f;
-                    fTemp2 = 0.0f;
+                    dataMin = 0.0f;
                     for (i = 0; i < AlarmRecord.DataStrArrLength; i++)
                     {
-                        if (float.TryParse(AlarmRecord.DataStrArr[i, 3], out fTemp3) == false)
+                        if (float.TryParse(AlarmRecord.DataStrArr[i, 3], out value) == false)
                         {
                             // The scan stops at the first value that does not parse, so records
                             // after it do not affect the Y range.
                             break;
                         }
-                        if (fTemp3 < fTemp2)
+                        if (value < dataMin)
                         {
-                            fTemp2 = fTemp3;
+                            dataMin = value;
                         }
-                        if (fTemp3 > fTemp1)
+                        if (value > fTemp1)
                         {
-                            fTemp1 = fTemp3;
+                            fTemp1 = value;
                         }
                     }
-                    // The Y range is the data range widened by 10% on each side; with minimum -2
-                    // and maximum 5 it runs from -2.2 to 5.5. Both ends start at 0, so the range
-                    // always includes zero and the minimum is never above zero.
-                    chart1.ChartAreas["ChartArea1"].AxisY.Minimum = (double)(fTemp2 * 1.1f);
-                    chart1.ChartAreas["ChartArea1"].AxisY.Maximum = (double)(fTemp1 * 1.1f);
+                    // The Y range is the data range widened by 10% on each side. Both ends start
+                    // at 0, so the range always includes zero and the minimum is never above zero.
+                    chart1.ChartAreas["ChartArea1"].AxisY.Minimum = dataMin * 1.1f;
+                    chart1.ChartAreas["ChartArea1"].AxisY.Maximum = fTemp1 * 1.1f;
 
                     time = System.DateTime.Parse(AlarmRecord.DataStrArr[0, 2]);
                     // The X axis spans from the timestamp in column 2 of the first row to that of
@@ -553,21 +552,19 @@ namespace cyvenia
                         timeA = System.DateTime.Parse(AlarmRecord.DataStrArr[0, 2].ToString());
                         timeB = System.DateTime.Parse(AlarmRecord.DataStrArr[AlarmRecord.DataStrArrLength - 1, 2].ToString());
                         ts = timeB - timeA;
-                        // This is the whole span between first and last record in seconds; for
-                        // example 1 day 2 h 3 min 4 s gives 4 + 180 + 7200 + 86400 = 93784.
-                        fTemp5 = ts.Seconds + 60 * ts.Minutes + 3600 * ts.Hours + 86400 * ts.Days;     //此数据代表ts对应的秒数
+                        // This is the whole span between first and last record in seconds.
+                        spanSeconds = ts.Seconds + 60 * ts.Minutes + 3600 * ts.Hours + 86400 * ts.Days;     //此数据代表ts对应的秒数
                         chart1.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSize = 1;
                         chart1.ChartAreas[0].AxisX.ScaleView.SmallScrollMinSizeType = DateTimeIntervalType.Minutes;
                         if (AlarmRecord.DataStrArrLength < 200)
                         {
-                            fTemp1 = fTemp5;
+                            fTemp1 = spanSeconds;
                         }
                         else
                         {
                             // With 200 or more records the visible window is scaled to roughly 200
-                            // records' worth of time; for example 93784 s over 400 records gives
-                            // 200 * 93784 / 400 = 46892 s shown at once.
-                            fTemp1 = 200 * fTemp5 / AlarmRecord.DataStrArrLength;
+                            // records' worth of time.
+                            fTemp1 = 200 * spanSeconds / AlarmRecord.DataStrArrLength;
                             //fTemp1 设置要显示的ScaleView范围   
                         }
                         chart1.ChartAreas[0].AxisX.ScaleView.MinSize = 1;
@@ -631,34 +628,34 @@ namespace cyvenia
                                 chart1.Series["报警通道4"].MarkerStyle = MarkerStyle.Circle;
                                 chart1.Series["报警通道4"].Color = Color.Blue;
                                 chart1.Series["报警通道4"].BorderWidth = 1;
-                                fTemp6 = 0f;
+                                alarmValue = 0f;
 
                                 for (i = 0; i < AlarmRecord.DataStrArrLength; i++)
                                 {
                                     time = System.DateTime.Parse(AlarmRecord.DataStrArr[i, 2]);
                                     // A value that does not parse is plotted as 0, as in the
                                     // English branch.
-                                    if (float.TryParse(AlarmRecord.DataStrArr[i, 3], out fTemp6) == false)
+                                    if (float.TryParse(AlarmRecord.DataStrArr[i, 3], out alarmValue) == false)
                                     {
-                                        fTemp6 = 0.0f;
+                                        alarmValue = 0.0f;
                                     }
                                     // Here a record goes to a channel when column 1 holds the
                                     // channel name, as in the English branch.
                                     if (checkBox1.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("报警通道1") != -1))
                                     {
-                                        chart1.Series["报警通道1"].Points.AddXY(time, fTemp6);
+                                        chart1.Series["报警通道1"].Points.AddXY(time, alarmValue);
                                     }
                                     if (checkBox2.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("报警通道2") != -1))
                                     {
-                                        chart1.Series["报警通道2"].Points.AddXY(time, fTemp6);
+                                        chart1.Series["报警通道2"].Points.AddXY(time, alarmValue);
                                     }
                                     if (checkBox3.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("报警通道3") != -1))
                                     {
-                                        chart1.Series["报警通道3"].Points.AddXY(time, fTemp6);
+                                        chart1.Series["报警通道3"].Points.AddXY(time, alarmValue);
                                     }
                                     if (checkBox4.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("报警通道4") != -1))
                                     {
-                                        chart1.Series["报警通道4"].Points.AddXY(time, fTemp6);
+                                        chart1.Series["报警通道4"].Points.AddXY(time, alarmValue);
                                     }
                                 }
                                 break;
@@ -697,25 +694,25 @@ namespace cyvenia
                                 for (i = 0; i < AlarmRecord.DataStrArrLength; i++)
                                 {
                                     time = System.DateTime.Parse(AlarmRecord.DataStrArr[i, 2]);
-                                    if (float.TryParse(AlarmRecord.DataStrArr[i, 3], out fTemp6) == false)
+                                    if (float.TryParse(AlarmRecord.DataStrArr[i, 3], out alarmValue) == false)
                                     {
-                                        fTemp6 = 0.0f;
+                                        alarmValue = 0.0f;
                                     }
                                     if (checkBox1.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("Channel 1") != -1))
                                     {
-                                        chart1.Series["Alarm Channel 1"].Points.AddXY(time, fTemp6);
+                                        chart1.Series["Alarm Channel 1"].Points.AddXY(time, alarmValue);
                                     }
                                     if (checkBox2.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("Channel 2") != -1))
                                     {
-                                        chart1.Series["Alarm Channel 2"].Points.AddXY(time, fTemp6);
+                                        chart1.Series["Alarm Channel 2"].Points.AddXY(time, alarmValue);
                                     }
                                     if (checkBox3.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("Channel 3") != -1))
                                     {
-                                        chart1.Series["Alarm Channel 3"].Points.AddXY(time, fTemp6);
+                                        chart1.Series["Alarm Channel 3"].Points.AddXY(time, alarmValue);
                                     }
                                     if (checkBox4.Checked & (AlarmRecord.DataStrArr[i, 1].IndexOf("Channel 4") != -1))
                                     {
-                                        chart1.Series["Alarm Channel 4"].Points.AddXY(time, fTemp6);
+                                        chart1.Series["Alarm Channel 4"].Points.AddXY(time, alarmValue);
                                     }
                                 }
                                 break;
