@@ -14,7 +14,7 @@ namespace cyvenia
         /// </summary>
         private void SurfaceFillWithFun(String LanguageType)
         {
-            int iData;
+            int savedIndex;
             /***********窗体表面布局语言***********************/
             switch (LanguageType)
             {
@@ -75,16 +75,16 @@ namespace cyvenia
                             // The selection is read before Items.Clear(), because clearing the
                             // list drops the selected item. The saved index is then used to
                             // reselect the same entry by position in the new language.
-                            iData = comboBox51.SelectedIndex;
+                            savedIndex = comboBox51.SelectedIndex;
                             comboBox51.Items.Clear();
                             comboBox51.Items.Add("串口");
                             comboBox51.Items.Add("以太网");
                             // 如果选择项超过索引，则进行防错处理
-                            if ((iData != 0) && (iData != 1))
+                            if ((savedIndex != 0) && (savedIndex != 1))
                             {
-                                iData = 0;
+                                savedIndex = 0;
                             }
-                            comboBox51.Text = comboBox51.Items[iData].ToString();
+                            comboBox51.Text = comboBox51.Items[savedIndex].ToString();
 
                             label52.Text = "串  口:";
                             label52.Left = 20;
@@ -177,8 +177,8 @@ namespace cyvenia
                             comboBox51.Top = label51.Top - 3;
                             comboBox51.Width = 79;
 
-                            // The four address boxes are 45 px apart: 77, 122, 167 and 212.
-                            // label63 to label65 sit between them at 110, 155 and 200.
+                            // The four address boxes are 45 px apart, with label63 to label65
+                            // between them.
                             label61.Text = "目标IP:";
                             label61.Left = 5;
                             label61.Top = comboBox51.Top + 45;
@@ -209,8 +209,8 @@ namespace cyvenia
                             label62.Top = label61.Top + 45;
 
                             textBox19.Left = 95;
-                            // textBox19 sits 3 px above its label (45 - 3 = 42), the same 3 px
-                            // lift used for the other input boxes.
+                            // textBox19 sits 3 px above its label, the same 3 px lift used for
+                            // the other input boxes.
                             textBox19.Top = label61.Top + 42;
 
                             button2.Text = button2.Text.Replace("Connect", "连接").Replace("Break", "断开");
@@ -253,8 +253,7 @@ namespace cyvenia
                     // TabPages[4] is the page left at index 4 after the removals above.
                     tabControl1.TabPages[4].Text = "数据记录清零？";   
 
-                    // The tab control starts 10 px to the right of the connection box. With the
-                    // Chinese width of 270 that gives 10 + 270 + 10 = 290.
+                    // The tab control starts 10 px to the right of the connection box.
                     tabControl1.Left = groupBox1.Left + groupBox1.Width + 10;
 
                     dataGridView2.Left = 15;
@@ -264,7 +263,7 @@ namespace cyvenia
 
                     button5.Text = button5.Text.Replace("Start", "启动");
                     // button5 is right-aligned inside the tab control, inset by its own width plus
-                    // 50.
+                    // 50 px.
                     button5.Left = tabControl1.Width - button5.Width - 50;
                     button5.Top = 205;
 
@@ -274,7 +273,7 @@ namespace cyvenia
 
 
                     // Row pitch of the live-value column. Row n is placed at label1001.Top + n *
-                    // 37, so the fourth row down sits 148 px below the first.
+                    // 37.
                     int iIntevel = 37;
 
                     int iPos1_X = 300;
@@ -448,7 +447,6 @@ namespace cyvenia
 
                     label1031.Text = "报警通道2:";
                     label1031.Left = iPos2_X - label1031.Width;
-                    // Rows 2 to 4 of this column are offset from row 1.
                     label1031.Top = label1030.Top + iIntevel;
 
                     label1131.Left = label1130.Left;
@@ -546,16 +544,16 @@ namespace cyvenia
                     comboBox31.Left = label312.Left + label312.Width;
                     comboBox31.Width = 210;
 
-                    iData = comboBox31.SelectedIndex;
+                    savedIndex = comboBox31.SelectedIndex;
                     comboBox31.Items.Clear();
                     comboBox31.Items.Add("所有通道");
                     comboBox31.Items.Add("通道一");
                     comboBox31.Items.Add("通道二");
                     comboBox31.Items.Add("通道三");
                     comboBox31.Items.Add("通道四");
-                    if ((iData >= 0) && (iData < 5))
+                    if ((savedIndex >= 0) && (savedIndex < 5))
                     {
-                        comboBox31.Text = comboBox31.Items[iData].ToString();
+                        comboBox31.Text = comboBox31.Items[savedIndex].ToString();
                     };
 
                     label313.Text = "报警类型:";
@@ -563,7 +561,7 @@ namespace cyvenia
                     label313.Top = 47;
                     comboBox32.Left = label313.Left + label313.Width;
                     comboBox32.Width = comboBox31.Width;
-                    iData = comboBox32.SelectedIndex;
+                    savedIndex = comboBox32.SelectedIndex;
                     comboBox32.Items.Clear();
                     comboBox32.Items.Add("所有类型");
                     comboBox32.Items.Add("水位低报警动作");
@@ -576,9 +574,9 @@ namespace cyvenia
                     comboBox32.Items.Add("流量高报警返回");
                     comboBox32.Items.Add("累积流量高报警动作");
                     comboBox32.Items.Add("累积流量高报警返回");
-                    if ((iData >= 0) && (iData < 11))
+                    if ((savedIndex >= 0) && (savedIndex < 11))
                     {
-                        comboBox32.Text = comboBox32.Items[iData].ToString();
+                        comboBox32.Text = comboBox32.Items[savedIndex].ToString();
                     };
 
                     button31.Text = "读报警";
@@ -876,8 +874,8 @@ namespace cyvenia
                     /***************通讯设置****************************************/
                     // 按钮布局
                     button15.Left = 210;
-                    // The three communication-page buttons are spaced 100 px apart,
-                    // starting at x = 210.
+                    // The three communication-page buttons are spaced 100 px apart, starting at
+                    // x = 210.
                     button16.Left = button15.Left + button15.Width + 100;
                     button17.Left = button16.Left + button16.Width + 100;
                     button15.Top = 550;
@@ -896,16 +894,16 @@ namespace cyvenia
                     comboBox5001.Left = label5001.Left + label5001.Width + 5;
                     comboBox5001.Top = label5001.Top - 3;
                     comboBox5001.Width = 165;
-                    iData = comboBox5001.SelectedIndex;
+                    savedIndex = comboBox5001.SelectedIndex;
                     comboBox5001.Items.Clear();
                     comboBox5001.Items.Add("中文");
                     comboBox5001.Items.Add("English");
 
                     // Unlike comboBox51, an out-of-range or -1 saved index is not replaced with 0
                     // here. The list is simply left without a selection.
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5001.Text = comboBox5001.Items[iData].ToString();
+                        comboBox5001.Text = comboBox5001.Items[savedIndex].ToString();
                     };
 
                     label5002.Text = "流量显示单位:";
@@ -914,14 +912,14 @@ namespace cyvenia
                     comboBox5002.Left = label5002.Left + label5002.Width + 5;
                     comboBox5002.Top = label5002.Top - 3;
                     comboBox5002.Width = comboBox5001.Width;
-                    iData = comboBox5002.SelectedIndex;
+                    savedIndex = comboBox5002.SelectedIndex;
                     comboBox5002.Items.Clear();
                     comboBox5002.Items.Add("m3/h");
                     comboBox5002.Items.Add("L/s");
                     comboBox5002.Items.Add("m3/s");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox5002.Text = comboBox5002.Items[iData].ToString();
+                        comboBox5002.Text = comboBox5002.Items[savedIndex].ToString();
                     };
 
                     label5003.Text = "累加水量显示单位:";
@@ -930,13 +928,13 @@ namespace cyvenia
                     comboBox5003.Left = label5003.Left + label5003.Width + 5;
                     comboBox5003.Top = label5003.Top - 3;
                     comboBox5003.Width = comboBox5001.Width;
-                    iData = comboBox5003.SelectedIndex;
+                    savedIndex = comboBox5003.SelectedIndex;
                     comboBox5003.Items.Clear();
                     comboBox5003.Items.Add("m3");
                     comboBox5003.Items.Add("L");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5003.Text = comboBox5003.Items[iData].ToString();
+                        comboBox5003.Text = comboBox5003.Items[savedIndex].ToString();
                     };
 
                     label5004.Text = "水位显示单位:";
@@ -945,14 +943,14 @@ namespace cyvenia
                     comboBox5004.Left = label5004.Left + label5004.Width + 5;
                     comboBox5004.Top = label5004.Top - 3;
                     comboBox5004.Width = comboBox5001.Width;
-                    iData = comboBox5004.SelectedIndex;
+                    savedIndex = comboBox5004.SelectedIndex;
                     comboBox5004.Items.Clear();
                     comboBox5004.Items.Add("m");
                     comboBox5004.Items.Add("cm");
                     comboBox5004.Items.Add("mm");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox5004.Text = comboBox5004.Items[iData].ToString();
+                        comboBox5004.Text = comboBox5004.Items[savedIndex].ToString();
                     };
 
                     label5005.Text = "温度显示单位:";
@@ -961,13 +959,13 @@ namespace cyvenia
                     comboBox5005.Left = label5005.Left + label5005.Width + 5;
                     comboBox5005.Top = label5005.Top - 3;
                     comboBox5005.Width = comboBox5001.Width;
-                    iData = comboBox5005.SelectedIndex;
+                    savedIndex = comboBox5005.SelectedIndex;
                     comboBox5005.Items.Clear();
                     comboBox5005.Items.Add("℃");
                     comboBox5005.Items.Add("℉");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5005.Text = comboBox5005.Items[iData].ToString();
+                        comboBox5005.Text = comboBox5005.Items[savedIndex].ToString();
                     };
 
                     label50061.Text = "电流输出跟随方式:";
@@ -976,13 +974,13 @@ namespace cyvenia
                     comboBox5006.Left = label50061.Left + label50061.Width + 5;
                     comboBox5006.Top = label50061.Top - 3;
                     comboBox5006.Width = comboBox5001.Width;
-                    iData = comboBox5006.SelectedIndex;
+                    savedIndex = comboBox5006.SelectedIndex;
                     comboBox5006.Items.Clear();
                     comboBox5006.Items.Add("水位/距离");
                     comboBox5006.Items.Add("流量");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5006.Text = comboBox5006.Items[iData].ToString();
+                        comboBox5006.Text = comboBox5006.Items[savedIndex].ToString();
                     };
 
                     label50071.Text = "电流输出量程下限:";
@@ -1011,7 +1009,7 @@ namespace cyvenia
                     comboBox5009.Left = label50091.Left + label50091.Width + 5;
                     comboBox5009.Top = label50091.Top - 3;
                     comboBox5009.Width = comboBox5001.Width;
-                    iData = comboBox5009.SelectedIndex;
+                    savedIndex = comboBox5009.SelectedIndex;
                     comboBox5009.Items.Clear();
                     comboBox5009.Items.Add("无此功能");
                     comboBox5009.Items.Add("1分钟");
@@ -1020,9 +1018,9 @@ namespace cyvenia
                     comboBox5009.Items.Add("30分钟");
                     comboBox5009.Items.Add("1小时");
                     comboBox5009.Items.Add("24小时");
-                    if ((iData >= 0) && (iData < 7))
+                    if ((savedIndex >= 0) && (savedIndex < 7))
                     {
-                        comboBox5009.Text = comboBox5009.Items[iData].ToString();
+                        comboBox5009.Text = comboBox5009.Items[savedIndex].ToString();
                     };
 
                     label5010.Text = "地  址:";
@@ -1047,7 +1045,7 @@ namespace cyvenia
                     button6002.Left = comboBox5011.Left + comboBox5011.Width + 20;
                     button6002.Top = comboBox5011.Top;
                     comboBox5011.Width = comboBox5001.Width;
-                    iData = comboBox5011.SelectedIndex;
+                    savedIndex = comboBox5011.SelectedIndex;
                     comboBox5011.Items.Clear();
                     comboBox5011.Items.Add("1200");
                     comboBox5011.Items.Add("2400");
@@ -1055,9 +1053,9 @@ namespace cyvenia
                     comboBox5011.Items.Add("9600");
                     comboBox5011.Items.Add("19200");
                     comboBox5011.Items.Add("38400");
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox5011.Text = comboBox5011.Items[iData].ToString();
+                        comboBox5011.Text = comboBox5011.Items[savedIndex].ToString();
                     };
 
                     label5012.Text = "校验位:";
@@ -1068,14 +1066,14 @@ namespace cyvenia
                     button6003.Left = comboBox5012.Left + comboBox5012.Width + 20;
                     button6003.Top = comboBox5012.Top;
                     comboBox5012.Width = comboBox5001.Width;
-                    iData = comboBox5012.SelectedIndex;
+                    savedIndex = comboBox5012.SelectedIndex;
                     comboBox5012.Items.Clear();
                     comboBox5012.Items.Add("无校验");
                     comboBox5012.Items.Add("奇校验");
                     comboBox5012.Items.Add("偶校验");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox5012.Text = comboBox5012.Items[iData].ToString();
+                        comboBox5012.Text = comboBox5012.Items[savedIndex].ToString();
                     };
 
                     label5013.Text = "仪表时间:";
@@ -1133,7 +1131,6 @@ namespace cyvenia
                     /*****************安装设置的文本框布局********************/
                     iP1_X = 420;
                     iP1_Y = 40;
-                    // The installation page uses a wider pitch of 42.
                     iIntevel = 42;
 
                     label6001.Text = "测量模式:";
@@ -1142,13 +1139,13 @@ namespace cyvenia
                     comboBox6001.Left = label6001.Left + label6001.Width + 5;
                     comboBox6001.Top = label6001.Top - 3;
                     comboBox6001.Width = 150;
-                    iData = comboBox6001.SelectedIndex;
+                    savedIndex = comboBox6001.SelectedIndex;
                     comboBox6001.Items.Clear();
                     comboBox6001.Items.Add("水位测量");
                     comboBox6001.Items.Add("距离测量");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox6001.Text = comboBox6001.Items[iData].ToString();
+                        comboBox6001.Text = comboBox6001.Items[savedIndex].ToString();
                     };
 
                     label6002.Text = "失效状态变送输出选择:";
@@ -1157,14 +1154,14 @@ namespace cyvenia
                     comboBox6002.Left = label6002.Left + label6002.Width + 5;
                     comboBox6002.Top = label6002.Top - 3;
                     comboBox6002.Width = comboBox6001.Width;
-                    iData = comboBox6002.SelectedIndex;
+                    savedIndex = comboBox6002.SelectedIndex;
                     comboBox6002.Items.Clear();
                     comboBox6002.Items.Add("保持");
                     comboBox6002.Items.Add("22mA");
                     comboBox6002.Items.Add("3.6mA");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox6002.Text = comboBox6002.Items[iData].ToString();
+                        comboBox6002.Text = comboBox6002.Items[savedIndex].ToString();
                     };
 
                     label6003.Text = "安装高度:";
@@ -1200,8 +1197,8 @@ namespace cyvenia
                     label6106.Top = label6105.Top + 2;
 
                     // The start point for the dynamically built installation rows is converted
-                    // with scaleX and scaleY. For example, 420 at a scale of 1.25 becomes 525. It
-                    // sits one row below the last fixed row (5 * 42 below iP1_Y).
+                    // with scaleX and scaleY. It sits one row below the last fixed row (5 * 42
+                    // below iP1_Y).
                     InstallSettingposX = (int)(iP1_X * scaleX);
                     InstallSettingposY = (int)((iP1_Y + 5 * iIntevel) * scaleY);
 
@@ -1225,7 +1222,6 @@ namespace cyvenia
                     // 数据文本框布局
                     iP1_X = 420;
                     iP1_Y = 60;
-                    // The calibration page uses a pitch of 47 and starts at y = 60.
                     iIntevel = 47;
                     label7001.Text = "满度电流:";
                     label7001.Left = iP1_X - label7001.Width;
@@ -1311,7 +1307,7 @@ namespace cyvenia
                     comboBox8001.Left = label8001.Left + label8001.Width + 5;
                     comboBox8001.Top = label8001.Top - 3;
                     comboBox8001.Width = 200;
-                    iData = comboBox8001.SelectedIndex;
+                    savedIndex = comboBox8001.SelectedIndex;
                     comboBox8001.Items.Clear();
                     // The frequency texts are padded with leading spaces so the entries line up in
                     // the list. The selection is restored by index, so the order of these nine
@@ -1325,9 +1321,9 @@ namespace cyvenia
                     comboBox8001.Items.Add(" 64kHz( 5m)");
                     comboBox8001.Items.Add("100kHz( 2m)");
                     comboBox8001.Items.Add("200kHz(1.5m)");
-                    if ((iData >= 0) && (iData < 9))
+                    if ((savedIndex >= 0) && (savedIndex < 9))
                     {
-                        comboBox8001.Text = comboBox8001.Items[iData].ToString();
+                        comboBox8001.Text = comboBox8001.Items[savedIndex].ToString();
                     };
 
                     label80021.Text = "设置盲区:";
@@ -1432,8 +1428,7 @@ namespace cyvenia
 
                     /***********窗体标题及尺寸***********************/
                     this.Text = "超声波明渠流量计数据采集软件 V1.06U 用户版";
-                    // The form size follows the tab control: 1050 + 300 = 1350 wide and 730 + 130 =
-                    // 860 high.
+                    // The form size follows the tab control.
                     tabControl1.Width = 1050;
                     label1.Text = "超声波明渠流量计数据采集软件";
                     tabControl1.Height = 730;
@@ -1497,16 +1492,16 @@ namespace cyvenia
                             comboBox51.Left = label51.Left + label51.Width + 5;
                             comboBox51.Width = 185;
                             comboBox51.Top = label51.Top - 3;
-                            iData = comboBox51.SelectedIndex;
+                            savedIndex = comboBox51.SelectedIndex;
                             comboBox51.Items.Clear();
                             comboBox51.Items.Add("Serial Port");
                             comboBox51.Items.Add("Ethernet");
                             // 如果选择项超过索引，则进行防错处理
-                            if ((iData != 0) && (iData != 1))
+                            if ((savedIndex != 0) && (savedIndex != 1))
                             {
-                                iData = 0;
+                                savedIndex = 0;
                             }
-                            comboBox51.Text = comboBox51.Items[iData].ToString();
+                            comboBox51.Text = comboBox51.Items[savedIndex].ToString();
 
                             label52.Text = "Serial Port:";
                             label52.Left = 5;
@@ -1534,17 +1529,17 @@ namespace cyvenia
 
                             // In the English layout the parity list is rebuilt here with the same
                             // index fallback as the mode list: anything outside 0 to 2 becomes 0.
-                            iData = comboBox54.SelectedIndex;
+                            savedIndex = comboBox54.SelectedIndex;
                             comboBox54.Items.Clear();
                             comboBox54.Items.Add("No");
                             comboBox54.Items.Add("Odd");
                             comboBox54.Items.Add("Even");
                             // 如果选择项超过索引，则进行防错处理
-                            if ((iData < 0) || (iData > 2))
+                            if ((savedIndex < 0) || (savedIndex > 2))
                             {
-                                iData = 0;
+                                savedIndex = 0;
                             }
-                            comboBox54.Text = comboBox54.Items[iData].ToString();
+                            comboBox54.Text = comboBox54.Items[savedIndex].ToString();
 
                             comboBox54.Left = label157.Left + label157.Width + 5;
                             comboBox54.Top = label157.Top - 3;
@@ -1609,16 +1604,16 @@ namespace cyvenia
                             comboBox51.Left = label51.Left + label51.Width + 5;
                             comboBox51.Width = 170;
                             comboBox51.Top = label51.Top - 3;
-                            iData = comboBox51.SelectedIndex;
+                            savedIndex = comboBox51.SelectedIndex;
                             comboBox51.Items.Clear();
                             comboBox51.Items.Add("Serial Port");
                             comboBox51.Items.Add("Ethernet");
                             // 如果选择项超过索引，则进行防错处理
-                            if ((iData != 0) && (iData != 1))
+                            if ((savedIndex != 0) && (savedIndex != 1))
                             {
-                                iData = 0;
+                                savedIndex = 0;
                             }
-                            comboBox51.Text = comboBox51.Items[iData].ToString();
+                            comboBox51.Text = comboBox51.Items[savedIndex].ToString();
 
                             label61.Text = "Targe IP:";
                             label61.Left = 5;
@@ -2023,14 +2018,14 @@ namespace cyvenia
                     comboBox5002.Left = iP1_X + 10;
                     comboBox5002.Top = iP1_Y - 3;
                     comboBox5002.Width = 105;
-                    iData = comboBox5002.SelectedIndex;
+                    savedIndex = comboBox5002.SelectedIndex;
                     comboBox5002.Items.Clear();
                     comboBox5002.Items.Add("m3/h");
                     comboBox5002.Items.Add("L/s");
                     comboBox5002.Items.Add("m3/s");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox5002.Text = comboBox5002.Items[iData].ToString();
+                        comboBox5002.Text = comboBox5002.Items[savedIndex].ToString();
                     };
 
                     label5003.Text = "Total Volume Unit:";
@@ -2039,13 +2034,13 @@ namespace cyvenia
                     comboBox5003.Left = iP1_X + 10;
                     comboBox5003.Top = label5003.Top - 3;
                     comboBox5003.Width = 105;
-                    iData = comboBox5003.SelectedIndex;
+                    savedIndex = comboBox5003.SelectedIndex;
                     comboBox5003.Items.Clear();
                     comboBox5003.Items.Add("m3");
                     comboBox5003.Items.Add("L");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5003.Text = comboBox5003.Items[iData].ToString();
+                        comboBox5003.Text = comboBox5003.Items[savedIndex].ToString();
                     };
 
                     label50091.Text = "Record Interval Time:";
@@ -2054,7 +2049,7 @@ namespace cyvenia
                     comboBox5009.Left = iP1_X + 10;
                     comboBox5009.Top = label50091.Top - 3;
                     comboBox5009.Width = 105;
-                    iData = comboBox5009.SelectedIndex;
+                    savedIndex = comboBox5009.SelectedIndex;
                     comboBox5009.Items.Clear();
                     comboBox5009.Items.Add("NO");
                     comboBox5009.Items.Add("1min");
@@ -2063,9 +2058,9 @@ namespace cyvenia
                     comboBox5009.Items.Add("30min");
                     comboBox5009.Items.Add("1hour");
                     comboBox5009.Items.Add("24hour");
-                    if ((iData >= 0) && (iData < 7))
+                    if ((savedIndex >= 0) && (savedIndex < 7))
                     {
-                        comboBox5009.Text = comboBox5009.Items[iData].ToString();
+                        comboBox5009.Text = comboBox5009.Items[savedIndex].ToString();
                     };
 
                     label50071.Text = "Lower limit of current output range:";
@@ -2087,8 +2082,8 @@ namespace cyvenia
                     label5013.Text = "Instrument Time:";
                     label5013.Left = iP1_X - label5013.Width;
                     label5013.Top = iP1_Y + 5 * iIntevel;
-                    // The instrument time box is pulled 100 px left of the unit combo
-                    // boxes and dropped one row below its caption.
+                    // The instrument time box is pulled 100 px left of the unit combo boxes and
+                    // dropped one row below its caption.
                     textBox5013.Left = comboBox5002.Left - 100;
                     textBox5013.Top = label5013.Top + iIntevel - 3;
 
@@ -2112,13 +2107,13 @@ namespace cyvenia
                     comboBox5006.Left = iP1_X + 10;
                     comboBox5006.Top = label50061.Top - 3;
                     comboBox5006.Width = 200;
-                    iData = comboBox5006.SelectedIndex;
+                    savedIndex = comboBox5006.SelectedIndex;
                     comboBox5006.Items.Clear();
                     comboBox5006.Items.Add("Level/Distance");
                     comboBox5006.Items.Add("Flow");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5006.Text = comboBox5006.Items[iData].ToString();
+                        comboBox5006.Text = comboBox5006.Items[savedIndex].ToString();
                     };
 
                     /***********Alarm output following***********************/
@@ -2135,15 +2130,15 @@ namespace cyvenia
                     comboBox4101.Left = iP1_X + 10;
                     comboBox4101.Top = label4101.Top - 3;
                     comboBox4101.Width = 105;
-                    iData = comboBox4101.SelectedIndex;
+                    savedIndex = comboBox4101.SelectedIndex;
                     comboBox4101.Items.Clear();
                     comboBox4101.Items.Add("NO");
                     comboBox4101.Items.Add("LOW");
                     comboBox4101.Items.Add("HIGH");
                     comboBox4101.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox4101.Text = comboBox4101.Items[iData].ToString();
+                        comboBox4101.Text = comboBox4101.Items[savedIndex].ToString();
                     };
 
                     label4102.Text = "Alarm Channel 1 Closed Value:";
@@ -2158,9 +2153,9 @@ namespace cyvenia
                     textBox4103.Left = iP1_X + 10;
                     textBox4103.Top = label4103.Top - 3;
 
-                    // Each alarm channel block adds 30 to iP1_Y, on top of its
-                    // three rows of 37 px, so there is a gap between channels. The row multipliers
-                    // keep counting (3, 6, 9) instead of restarting.
+                    // Each alarm channel block adds 30 to iP1_Y, on top of its three rows of 37
+                    // px, so there is a gap between channels. The row multipliers keep counting
+                    // (3, 6, 9) instead of restarting.
                     iP1_Y = iP1_Y + 30;
 
                     label4201.Text = "Alarm Channel 2:";
@@ -2169,15 +2164,15 @@ namespace cyvenia
                     comboBox4201.Left = iP1_X + 10;
                     comboBox4201.Top = label4201.Top - 3;
                     comboBox4201.Width = 105;
-                    iData = comboBox4201.SelectedIndex;
+                    savedIndex = comboBox4201.SelectedIndex;
                     comboBox4201.Items.Clear();
                     comboBox4201.Items.Add("NO");
                     comboBox4201.Items.Add("LOW");
                     comboBox4201.Items.Add("HIGH");
                     comboBox4201.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox4201.Text = comboBox4201.Items[iData].ToString();
+                        comboBox4201.Text = comboBox4201.Items[savedIndex].ToString();
                     };
 
                     label4202.Text = "Alarm Channel 2 Closed Value:";
@@ -2200,15 +2195,15 @@ namespace cyvenia
                     comboBox4301.Left = iP1_X + 10;
                     comboBox4301.Top = label4301.Top - 3;
                     comboBox4301.Width = 105;
-                    iData = comboBox4301.SelectedIndex;
+                    savedIndex = comboBox4301.SelectedIndex;
                     comboBox4301.Items.Clear();
                     comboBox4301.Items.Add("NO");
                     comboBox4301.Items.Add("LOW");
                     comboBox4301.Items.Add("HIGH");
                     comboBox4301.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox4301.Text = comboBox4301.Items[iData].ToString();
+                        comboBox4301.Text = comboBox4301.Items[savedIndex].ToString();
                     };
 
                     label4302.Text = "Alarm Channel 3 Closed Value:";
@@ -2231,15 +2226,15 @@ namespace cyvenia
                     comboBox4401.Left = iP1_X + 10;
                     comboBox4401.Top = label4401.Top - 3;
                     comboBox4401.Width = 105;
-                    iData = comboBox4401.SelectedIndex;
+                    savedIndex = comboBox4401.SelectedIndex;
                     comboBox4401.Items.Clear();
                     comboBox4401.Items.Add("NO");
                     comboBox4401.Items.Add("LOW");
                     comboBox4401.Items.Add("HIGH");
                     comboBox4401.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox4401.Text = comboBox4401.Items[iData].ToString();
+                        comboBox4401.Text = comboBox4401.Items[savedIndex].ToString();
                     };
 
                     label4402.Text = "Alarm Channel 4 Closed Value:";
@@ -2278,7 +2273,7 @@ namespace cyvenia
                     comboBox5011.Left = iP1_X + 10;
                     comboBox5011.Top = label5011.Top - 3;
                     comboBox5011.Width = 105;
-                    iData = comboBox5011.SelectedIndex;
+                    savedIndex = comboBox5011.SelectedIndex;
                     comboBox5011.Items.Clear();
                     comboBox5011.Items.Add("1200");
                     comboBox5011.Items.Add("2400");
@@ -2286,9 +2281,9 @@ namespace cyvenia
                     comboBox5011.Items.Add("9600");
                     comboBox5011.Items.Add("19200");
                     comboBox5011.Items.Add("38400");
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox5011.Text = comboBox5011.Items[iData].ToString();
+                        comboBox5011.Text = comboBox5011.Items[savedIndex].ToString();
                     };
 
                     label5012.Text = "Check Bit:";
@@ -2297,14 +2292,14 @@ namespace cyvenia
                     comboBox5012.Left = iP1_X + 10;
                     comboBox5012.Top = label5012.Top - 3;
                     comboBox5012.Width = 105;
-                    iData = comboBox5012.SelectedIndex;
+                    savedIndex = comboBox5012.SelectedIndex;
                     comboBox5012.Items.Clear();
                     comboBox5012.Items.Add("NO");
                     comboBox5012.Items.Add("ODD");
                     comboBox5012.Items.Add("EVEN");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox5012.Text = comboBox5012.Items[iData].ToString();
+                        comboBox5012.Text = comboBox5012.Items[savedIndex].ToString();
                     };
 
                     label5010.Text = "Address:";
@@ -2340,7 +2335,7 @@ namespace cyvenia
                     label6003.Text = "Mounting Height:";
                     label6003.Left = iP1_X - label6003.Width;
                     // Mounting height reuses the communication column's iP1_Y and iIntevel (60 and
-                    // 42), so it sits at 60 + 84 = 144.
+                    // 42).
                     label6003.Top = iP1_Y + 2 * iIntevel;
                     textBox6003.Left = iP1_X + 10;
                     textBox6003.Top = label6003.Top - 3;
@@ -2357,15 +2352,15 @@ namespace cyvenia
                     // The English installation combo boxes take their width from comboBox6001,
                     // which the Chinese layout sets to 150.
                     comboBox6201.Width = comboBox6001.Width;
-                    iData = comboBox6201.SelectedIndex;
+                    savedIndex = comboBox6201.SelectedIndex;
                     comboBox6201.Items.Clear();
                     comboBox6201.Items.Add("Triangular");
                     comboBox6201.Items.Add("Rectangular");
                     comboBox6201.Items.Add("Trapezoidal");
                     comboBox6201.Items.Add("Parshall");
-                    if ((iData >= 0) && (iData < 4))
+                    if ((savedIndex >= 0) && (savedIndex < 4))
                     {
-                        comboBox6201.Text = comboBox6201.Items[iData].ToString();
+                        comboBox6201.Text = comboBox6201.Items[savedIndex].ToString();
                     };
 
                     label6210.Text = "Triangular Weir Angle:";
@@ -2374,15 +2369,15 @@ namespace cyvenia
                     comboBox6210.Left = iP1_X + 10;
                     comboBox6210.Top = label6210.Top - 3;
                     comboBox6210.Width = comboBox6001.Width;
-                    iData = comboBox6210.SelectedIndex;
+                    savedIndex = comboBox6210.SelectedIndex;
                     comboBox6210.Items.Clear();
                     comboBox6210.Items.Add("90°");
                     comboBox6210.Items.Add("60°");
                     comboBox6210.Items.Add("45°");
                     comboBox6210.Items.Add("30°");
-                    if ((iData >= 0) && (iData < 4))
+                    if ((savedIndex >= 0) && (savedIndex < 4))
                     {
-                        comboBox6210.Text = comboBox6210.Items[iData].ToString();
+                        comboBox6210.Text = comboBox6210.Items[savedIndex].ToString();
                     };
 
                     label6202.Text = "Weir Body Type:";
@@ -2391,13 +2386,13 @@ namespace cyvenia
                     comboBox6202.Left = iP1_X + 10;
                     comboBox6202.Top = label6202.Top - 3;
                     comboBox6202.Width = comboBox6001.Width;
-                    iData = comboBox6202.SelectedIndex;
+                    savedIndex = comboBox6202.SelectedIndex;
                     comboBox6202.Items.Clear();
                     comboBox6202.Items.Add("Standard");
                     comboBox6202.Items.Add("Non-standard");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox6202.Text = comboBox6202.Items[iData].ToString();
+                        comboBox6202.Text = comboBox6202.Items[savedIndex].ToString();
                     };
 
                     label6002.Text = "Failure State Output:";
@@ -2559,9 +2554,8 @@ namespace cyvenia
 
 
                     tabControl1.Height = 730;
-                    // The form is sized from the final tab control: 1170 + 340 = 1510 wide and 730
-                    // + 130 = 860 high. comboBox13 is aligned to the new width only after the
-                    // resize.
+                    // The form is sized from the final tab control. comboBox13 is aligned to the
+                    // new width only after the resize.
                     // As in the Chinese layout, this layout and size are the base that a resize
                     // scales from; they are stored before the resize below, which scales by them.
                     iFormWidth = tabControl1.Width + 340;
