@@ -14,7 +14,7 @@ namespace cyvenia
         /// </summary>
         private void SurfaceFillWithFun(String LanguageType)
         {
-            int iData;
+            int savedIndex;
             /***********窗体表面布局语言***********************/
             switch (LanguageType)
             {
@@ -59,13 +59,13 @@ namespace cyvenia
                             groupBox1.Left = 10;
                             // groupBox1 is 220 high in serial mode, against 160 in network mode,
                             // to fit the extra baud, parity and address rows.
-                            groupBox1.Top = READ_SIGNAL_STATE_OK;
+                            groupBox1.Top = 50;
                             groupBox1.Width = 270;
                             groupBox1.Height = 220;
 
                             label51.Text = "通讯方式:";
                             label51.Left = 3;
-                            label51.Top = READ_SIGNAL_STATE;
+                            label51.Top = 30;
 
                             comboBox51.Visible = true;
                             comboBox51.Left = 95;
@@ -75,19 +75,19 @@ namespace cyvenia
                             // The selection is read before Items.Clear(), because clearing the
                             // list drops the selected item. The saved index is then used to
                             // reselect the same entry by position in the new language.
-                            iData = comboBox51.SelectedIndex;
+                            savedIndex = comboBox51.SelectedIndex;
                             comboBox51.Items.Clear();
                             comboBox51.Items.Add("串口");
                             comboBox51.Items.Add("以太网");
                             // 如果选择项超过索引，则进行防错处理
-                            if ((iData != 0) && (iData != 1))
+                            if ((savedIndex != 0) && (savedIndex != 1))
                             {
-                                iData = 0;
+                                savedIndex = 0;
                             }
-                            comboBox51.Text = comboBox51.Items[iData].ToString();
+                            comboBox51.Text = comboBox51.Items[savedIndex].ToString();
 
                             label52.Text = "串  口:";
-                            label52.Left = READ_ALARM_STATE;
+                            label52.Left = 20;
                             label52.Top = label51.Top + 35;
 
                             comboBox52.Left = comboBox51.Left;
@@ -102,23 +102,23 @@ namespace cyvenia
                             button11.Text = button11.Text.Replace("Open", "打开");
 
                             label53.Text = "波特率:";
-                            label53.Left = READ_ALARM_STATE;
+                            label53.Left = 20;
                             label53.Top = label51.Top + 70;
 
                             comboBox53.Left = comboBox51.Left;
                             comboBox53.Top = label53.Top - 3;
 
                             label157.Text = "校验位:";
-                            label157.Left = READ_ALARM_STATE;
+                            label157.Left = 20;
                             label157.Top = label51.Top + 105;
 
                             comboBox54.Left = comboBox51.Left;
                             comboBox54.Top = label157.Top - 3;
-                            comboBox54.Width = NO_STATE;
+                            comboBox54.Width = 83;
 
 
                             label54.Text = "地  址:";
-                            label54.Left = READ_ALARM_STATE;
+                            label54.Left = 20;
                             label54.Top = label51.Top + 145;
 
                             // Hard-coded position in the Chinese serial layout. The English serial
@@ -164,21 +164,21 @@ namespace cyvenia
                     /***********groupBox12选择项布局***********************/
                             groupBox1.Visible = true;
                             groupBox1.Left = 10;
-                            groupBox1.Top = READ_SIGNAL_STATE_OK;
+                            groupBox1.Top = 50;
                             groupBox1.Width = 270;
                             groupBox1.Height = 160;
 
                             label51.Text = "通讯方式:";
                             label51.Left = 3;
-                            label51.Top = READ_SIGNAL_STATE;
+                            label51.Top = 30;
 
                             comboBox51.Visible = true;
                             comboBox51.Left = 95;
                             comboBox51.Top = label51.Top - 3;
                             comboBox51.Width = 79;
 
-                            // The four address boxes are 45 px apart: 77, 122, 167 and 212.
-                            // label63 to label65 sit between them at 110, 155 and 200.
+                            // The four address boxes are 45 px apart, with label63 to label65
+                            // between them.
                             label61.Text = "目标IP:";
                             label61.Left = 5;
                             label61.Top = comboBox51.Top + 45;
@@ -209,8 +209,8 @@ namespace cyvenia
                             label62.Top = label61.Top + 45;
 
                             textBox19.Left = 95;
-                            // textBox19 sits 3 px above its label (45 - 3 = 42), the same 3 px
-                            // lift used for the other input boxes.
+                            // textBox19 sits 3 px above its label, the same 3 px lift used for
+                            // the other input boxes.
                             textBox19.Top = label61.Top + 42;
 
                             button2.Text = button2.Text.Replace("Connect", "连接").Replace("Break", "断开");
@@ -232,7 +232,7 @@ namespace cyvenia
                     // Chinese size first, as the places below follow it.
                     tabControl1.Width = 1050;
                     tabControl1.Height = 730;
-                    label25.Left = tabControl1.Left - SERIAL_WRITE;
+                    label25.Left = tabControl1.Left - 15;
                     label25.Top = tabControl1.Top + tabControl1.Height + 5;
 
                     label31.Text = "待命";
@@ -253,28 +253,27 @@ namespace cyvenia
                     // TabPages[4] is the page left at index 4 after the removals above.
                     tabControl1.TabPages[4].Text = "数据记录清零？";   
 
-                    // The tab control starts 10 px to the right of the connection box. With the
-                    // Chinese width of 270 that gives 10 + 270 + 10 = 290.
+                    // The tab control starts 10 px to the right of the connection box.
                     tabControl1.Left = groupBox1.Left + groupBox1.Width + 10;
 
-                    dataGridView2.Left = SERIAL_WRITE;
+                    dataGridView2.Left = 15;
                     dataGridView2.Top = 140;
                     dataGridView2.Width = 870;
                     dataGridView2.Height = 560;
 
                     button5.Text = button5.Text.Replace("Start", "启动");
                     // button5 is right-aligned inside the tab control, inset by its own width plus
-                    // READ_SIGNAL_STATE_OK.
-                    button5.Left = tabControl1.Width - button5.Width - READ_SIGNAL_STATE_OK;
+                    // 50 px.
+                    button5.Left = tabControl1.Width - button5.Width - 50;
                     button5.Top = 205;
 
                     button6.Text = button6.Text.Replace("Stop", "停止");
                     button6.Left = button5.Left;
-                    button6.Top = button5.Top + button5.Height + READ_SIGNAL_STATE_OK;
+                    button6.Top = button5.Top + button5.Height + 50;
 
 
                     // Row pitch of the live-value column. Row n is placed at label1001.Top + n *
-                    // 37, so the fourth row down sits 148 px below the first.
+                    // 37.
                     int iIntevel = 37;
 
                     int iPos1_X = 300;
@@ -282,7 +281,7 @@ namespace cyvenia
                     // Each caption ends at x = 300 (Left = 300 - Width), so the colons line up
                     // whatever the caption length. The value label starts 5 px after the caption.
                     label1001.Left = iPos1_X - label1001.Width;
-                    label1001.Top = READ_ALARM_STATE;
+                    label1001.Top = 20;
 
                     label1101.Left = label1001.Left + label1001.Width + 5;
                     label1101.Top = label1001.Top;
@@ -421,16 +420,14 @@ namespace cyvenia
 
                     label1012.Text = "探头温度:";
                     label1012.Left = iPos1_X - label1012.Width;
-                    // SINGLE_READ and SERIAL_READ serve here only as row multipliers for the last
-                    // two rows, after the literal multipliers 0 to 10.
-                    label1012.Top = label1001.Top + SINGLE_READ * iIntevel;
+                    label1012.Top = label1001.Top + 11 * iIntevel;
 
                     label1112.Left = label1012.Left + label1012.Width + 5;
                     label1112.Top = label1012.Top;
 
                     label1013.Text = "声速:";
                     label1013.Left = iPos1_X - label1013.Width;
-                    label1013.Top = label1001.Top + SERIAL_READ * iIntevel;
+                    label1013.Top = label1001.Top + 12 * iIntevel;
 
                     label1113.Left = label1013.Left + label1013.Width + 5;
                     label1113.Top = label1013.Top;
@@ -450,7 +447,6 @@ namespace cyvenia
 
                     label1031.Text = "报警通道2:";
                     label1031.Left = iPos2_X - label1031.Width;
-                    // Rows 2 to 4 of this column are offset from row 1.
                     label1031.Top = label1030.Top + iIntevel;
 
                     label1131.Left = label1130.Left;
@@ -530,7 +526,7 @@ namespace cyvenia
                     /***********报警记录查询文字***********************/
                     label310.Text = "起始记录:";
                     label310.Left = 5;
-                    label310.Top = SERIAL_WRITE;
+                    label310.Top = 15;
 
                     textBox3.Left = label310.Left + label310.Width + 5;
                     textBox3.Top = label310.Top - 3;
@@ -544,20 +540,20 @@ namespace cyvenia
 
                     label312.Text = "报警通道:";
                     label312.Left = 220;
-                    label312.Top = SERIAL_WRITE;
+                    label312.Top = 15;
                     comboBox31.Left = label312.Left + label312.Width;
                     comboBox31.Width = 210;
 
-                    iData = comboBox31.SelectedIndex;
+                    savedIndex = comboBox31.SelectedIndex;
                     comboBox31.Items.Clear();
                     comboBox31.Items.Add("所有通道");
                     comboBox31.Items.Add("通道一");
                     comboBox31.Items.Add("通道二");
                     comboBox31.Items.Add("通道三");
                     comboBox31.Items.Add("通道四");
-                    if ((iData >= 0) && (iData < 5))
+                    if ((savedIndex >= 0) && (savedIndex < 5))
                     {
-                        comboBox31.Text = comboBox31.Items[iData].ToString();
+                        comboBox31.Text = comboBox31.Items[savedIndex].ToString();
                     };
 
                     label313.Text = "报警类型:";
@@ -565,7 +561,7 @@ namespace cyvenia
                     label313.Top = 47;
                     comboBox32.Left = label313.Left + label313.Width;
                     comboBox32.Width = comboBox31.Width;
-                    iData = comboBox32.SelectedIndex;
+                    savedIndex = comboBox32.SelectedIndex;
                     comboBox32.Items.Clear();
                     comboBox32.Items.Add("所有类型");
                     comboBox32.Items.Add("水位低报警动作");
@@ -578,9 +574,9 @@ namespace cyvenia
                     comboBox32.Items.Add("流量高报警返回");
                     comboBox32.Items.Add("累积流量高报警动作");
                     comboBox32.Items.Add("累积流量高报警返回");
-                    if ((iData >= 0) && (iData < 11))
+                    if ((savedIndex >= 0) && (savedIndex < 11))
                     {
-                        comboBox32.Text = comboBox32.Items[iData].ToString();
+                        comboBox32.Text = comboBox32.Items[savedIndex].ToString();
                     };
 
                     button31.Text = "读报警";
@@ -594,10 +590,10 @@ namespace cyvenia
                     label149.Text = "0 条";
 
                     label152.Left = 588;
-                    label152.Top = SERIAL_WRITE;
+                    label152.Top = 15;
 
                     label151.Left = label152.Left + label152.Width;
-                    label151.Top = SERIAL_WRITE;
+                    label151.Top = 15;
 
                     label150.Left = 588;
                     label150.Top = 47;
@@ -635,7 +631,7 @@ namespace cyvenia
                     button35.Visible = false;
 
                     /***************表格显示***********************/
-                    dataGridView1.Left = SERIAL_WRITE;
+                    dataGridView1.Left = 15;
                     dataGridView1.Top = 125;
                     dataGridView1.Width = 870;
                     dataGridView1.Height = 560;
@@ -670,10 +666,10 @@ namespace cyvenia
                     checkBox1.Top = 135;
 
                     checkBox2.Left = checkBox1.Left;
-                    checkBox2.Top = checkBox1.Top + SERIAL_WRITE;
+                    checkBox2.Top = checkBox1.Top + 15;
 
                     checkBox3.Left = checkBox1.Left;
-                    checkBox3.Top = checkBox1.Top + READ_SIGNAL_STATE;
+                    checkBox3.Top = checkBox1.Top + 30;
 
                     checkBox4.Left = checkBox1.Left;
                     checkBox4.Top = checkBox1.Top + 45;
@@ -705,10 +701,10 @@ namespace cyvenia
                     button41.Left = 345;
 
                     label412.Left = 588;
-                    label412.Top = SERIAL_WRITE;
+                    label412.Top = 15;
 
                     label414.Left = label412.Left + label412.Width;
-                    label414.Top = SERIAL_WRITE;
+                    label414.Top = 15;
 
                     label413.Left = 588;
                     label413.Top = 47;
@@ -739,14 +735,13 @@ namespace cyvenia
                     button45.Left = 605;
 
                     /***************表格显示***********************/
-                    dataGridView2.Left = SERIAL_WRITE;
+                    dataGridView2.Left = 15;
                     dataGridView2.Top = 125;
                     dataGridView2.Width = 870;
                     dataGridView2.Height = 560;
 
                     dataGridView2.Columns[0].HeaderText = "地址";
-                    // TIMER_MAX_TIME is used here as a column width.
-                    dataGridView2.Columns[0].Width = TIMER_MAX_TIME;
+                    dataGridView2.Columns[0].Width = 100;
                     dataGridView2.Columns[1].HeaderText = "测量时间";
                     dataGridView2.Columns[1].Width = 240;
 
@@ -805,10 +800,10 @@ namespace cyvenia
                     button51.Left = 345;
 
                     label512.Left = 588;
-                    label512.Top = SERIAL_WRITE;
+                    label512.Top = 15;
 
                     label514.Left = label512.Left + label512.Width;
-                    label514.Top = SERIAL_WRITE;
+                    label514.Top = 15;
 
                     label513.Left = 588;
                     label513.Top = 47;
@@ -839,13 +834,13 @@ namespace cyvenia
                     button55.Left = 605;
 
                     /***************表格显示***********************/
-                    dataGridView3.Left = SERIAL_WRITE;
+                    dataGridView3.Left = 15;
                     dataGridView3.Top = 125;
                     dataGridView3.Width = 870;
                     dataGridView3.Height = 560;
 
                     dataGridView3.Columns[0].HeaderText = "地址";
-                    dataGridView3.Columns[0].Width = TIMER_MAX_TIME;
+                    dataGridView3.Columns[0].Width = 100;
                     dataGridView3.Columns[1].HeaderText = "时间";
                     dataGridView3.Columns[1].Width = 240;
                     dataGridView3.Columns[2].HeaderText = "流量值";
@@ -879,19 +874,18 @@ namespace cyvenia
                     /***************通讯设置****************************************/
                     // 按钮布局
                     button15.Left = 210;
-                    // The three communication-page buttons are spaced TIMER_MAX_TIME px apart,
-                    // starting at x = 210.
-                    button16.Left = button15.Left + button15.Width + TIMER_MAX_TIME;
-                    button17.Left = button16.Left + button16.Width + TIMER_MAX_TIME;
+                    // The three communication-page buttons are spaced 100 px apart, starting at
+                    // x = 210.
+                    button16.Left = button15.Left + button15.Width + 100;
+                    button17.Left = button16.Left + button16.Width + 100;
                     button15.Top = 550;
                     button16.Top = button15.Top;
                     button17.Top = button15.Top;
 
                     // 设备语言布局
                     int iP1_X = 420;
-                    // The settings column is right-aligned to x = 420 and starts at y =
-                    // READ_ALARM_STATE_OK.
-                    int iP1_Y = READ_ALARM_STATE_OK;
+                    // The settings column is right-aligned to x = 420 and starts at y = 40.
+                    int iP1_Y = 40;
                     iIntevel = 37;
 
                     label5001.Text = "仪表语言:";
@@ -900,16 +894,16 @@ namespace cyvenia
                     comboBox5001.Left = label5001.Left + label5001.Width + 5;
                     comboBox5001.Top = label5001.Top - 3;
                     comboBox5001.Width = 165;
-                    iData = comboBox5001.SelectedIndex;
+                    savedIndex = comboBox5001.SelectedIndex;
                     comboBox5001.Items.Clear();
                     comboBox5001.Items.Add("中文");
                     comboBox5001.Items.Add("English");
 
                     // Unlike comboBox51, an out-of-range or -1 saved index is not replaced with 0
                     // here. The list is simply left without a selection.
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5001.Text = comboBox5001.Items[iData].ToString();
+                        comboBox5001.Text = comboBox5001.Items[savedIndex].ToString();
                     };
 
                     label5002.Text = "流量显示单位:";
@@ -918,14 +912,14 @@ namespace cyvenia
                     comboBox5002.Left = label5002.Left + label5002.Width + 5;
                     comboBox5002.Top = label5002.Top - 3;
                     comboBox5002.Width = comboBox5001.Width;
-                    iData = comboBox5002.SelectedIndex;
+                    savedIndex = comboBox5002.SelectedIndex;
                     comboBox5002.Items.Clear();
                     comboBox5002.Items.Add("m3/h");
                     comboBox5002.Items.Add("L/s");
                     comboBox5002.Items.Add("m3/s");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox5002.Text = comboBox5002.Items[iData].ToString();
+                        comboBox5002.Text = comboBox5002.Items[savedIndex].ToString();
                     };
 
                     label5003.Text = "累加水量显示单位:";
@@ -934,13 +928,13 @@ namespace cyvenia
                     comboBox5003.Left = label5003.Left + label5003.Width + 5;
                     comboBox5003.Top = label5003.Top - 3;
                     comboBox5003.Width = comboBox5001.Width;
-                    iData = comboBox5003.SelectedIndex;
+                    savedIndex = comboBox5003.SelectedIndex;
                     comboBox5003.Items.Clear();
                     comboBox5003.Items.Add("m3");
                     comboBox5003.Items.Add("L");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5003.Text = comboBox5003.Items[iData].ToString();
+                        comboBox5003.Text = comboBox5003.Items[savedIndex].ToString();
                     };
 
                     label5004.Text = "水位显示单位:";
@@ -949,14 +943,14 @@ namespace cyvenia
                     comboBox5004.Left = label5004.Left + label5004.Width + 5;
                     comboBox5004.Top = label5004.Top - 3;
                     comboBox5004.Width = comboBox5001.Width;
-                    iData = comboBox5004.SelectedIndex;
+                    savedIndex = comboBox5004.SelectedIndex;
                     comboBox5004.Items.Clear();
                     comboBox5004.Items.Add("m");
                     comboBox5004.Items.Add("cm");
                     comboBox5004.Items.Add("mm");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox5004.Text = comboBox5004.Items[iData].ToString();
+                        comboBox5004.Text = comboBox5004.Items[savedIndex].ToString();
                     };
 
                     label5005.Text = "温度显示单位:";
@@ -965,13 +959,13 @@ namespace cyvenia
                     comboBox5005.Left = label5005.Left + label5005.Width + 5;
                     comboBox5005.Top = label5005.Top - 3;
                     comboBox5005.Width = comboBox5001.Width;
-                    iData = comboBox5005.SelectedIndex;
+                    savedIndex = comboBox5005.SelectedIndex;
                     comboBox5005.Items.Clear();
                     comboBox5005.Items.Add("℃");
                     comboBox5005.Items.Add("℉");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5005.Text = comboBox5005.Items[iData].ToString();
+                        comboBox5005.Text = comboBox5005.Items[savedIndex].ToString();
                     };
 
                     label50061.Text = "电流输出跟随方式:";
@@ -980,13 +974,13 @@ namespace cyvenia
                     comboBox5006.Left = label50061.Left + label50061.Width + 5;
                     comboBox5006.Top = label50061.Top - 3;
                     comboBox5006.Width = comboBox5001.Width;
-                    iData = comboBox5006.SelectedIndex;
+                    savedIndex = comboBox5006.SelectedIndex;
                     comboBox5006.Items.Clear();
                     comboBox5006.Items.Add("水位/距离");
                     comboBox5006.Items.Add("流量");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5006.Text = comboBox5006.Items[iData].ToString();
+                        comboBox5006.Text = comboBox5006.Items[savedIndex].ToString();
                     };
 
                     label50071.Text = "电流输出量程下限:";
@@ -1015,7 +1009,7 @@ namespace cyvenia
                     comboBox5009.Left = label50091.Left + label50091.Width + 5;
                     comboBox5009.Top = label50091.Top - 3;
                     comboBox5009.Width = comboBox5001.Width;
-                    iData = comboBox5009.SelectedIndex;
+                    savedIndex = comboBox5009.SelectedIndex;
                     comboBox5009.Items.Clear();
                     comboBox5009.Items.Add("无此功能");
                     comboBox5009.Items.Add("1分钟");
@@ -1024,9 +1018,9 @@ namespace cyvenia
                     comboBox5009.Items.Add("30分钟");
                     comboBox5009.Items.Add("1小时");
                     comboBox5009.Items.Add("24小时");
-                    if ((iData >= 0) && (iData < 7))
+                    if ((savedIndex >= 0) && (savedIndex < 7))
                     {
-                        comboBox5009.Text = comboBox5009.Items[iData].ToString();
+                        comboBox5009.Text = comboBox5009.Items[savedIndex].ToString();
                     };
 
                     label5010.Text = "地  址:";
@@ -1037,7 +1031,7 @@ namespace cyvenia
                     // button6001 is placed using textBox5010's width before that width is set to
                     // 165 two lines below, so the button's x uses the previous width. The same
                     // order is repeated for button6002 and button6003.
-                    button6001.Left = textBox5010.Left + textBox5010.Width + READ_ALARM_STATE;
+                    button6001.Left = textBox5010.Left + textBox5010.Width + 20;
                     button6001.Top = textBox5010.Top;
                     textBox5010.Width = comboBox5001.Width;
                     label5107.Left = button6001.Left + button6001.Width + 5;
@@ -1048,10 +1042,10 @@ namespace cyvenia
                     label5011.Top = iP1_Y + 10 * iIntevel;
                     comboBox5011.Left = label5011.Left + label5011.Width + 5;
                     comboBox5011.Top = label5011.Top - 3;
-                    button6002.Left = comboBox5011.Left + comboBox5011.Width + READ_ALARM_STATE;
+                    button6002.Left = comboBox5011.Left + comboBox5011.Width + 20;
                     button6002.Top = comboBox5011.Top;
                     comboBox5011.Width = comboBox5001.Width;
-                    iData = comboBox5011.SelectedIndex;
+                    savedIndex = comboBox5011.SelectedIndex;
                     comboBox5011.Items.Clear();
                     comboBox5011.Items.Add("1200");
                     comboBox5011.Items.Add("2400");
@@ -1059,50 +1053,48 @@ namespace cyvenia
                     comboBox5011.Items.Add("9600");
                     comboBox5011.Items.Add("19200");
                     comboBox5011.Items.Add("38400");
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox5011.Text = comboBox5011.Items[iData].ToString();
+                        comboBox5011.Text = comboBox5011.Items[savedIndex].ToString();
                     };
 
                     label5012.Text = "校验位:";
                     label5012.Left = iP1_X - label5012.Width;
-                    // SINGLE_READ, SERIAL_READ, SERIAL_READ_ALARM and SERIAL_READ_TEMP_AND_DAMP
-                    // serve as row multipliers 11 to 14 in this column.
-                    label5012.Top = iP1_Y + SINGLE_READ * iIntevel;
+                    label5012.Top = iP1_Y + 11 * iIntevel;
                     comboBox5012.Left = label5012.Left + label5012.Width + 5;
                     comboBox5012.Top = label5012.Top - 3;
-                    button6003.Left = comboBox5012.Left + comboBox5012.Width + READ_ALARM_STATE;
+                    button6003.Left = comboBox5012.Left + comboBox5012.Width + 20;
                     button6003.Top = comboBox5012.Top;
                     comboBox5012.Width = comboBox5001.Width;
-                    iData = comboBox5012.SelectedIndex;
+                    savedIndex = comboBox5012.SelectedIndex;
                     comboBox5012.Items.Clear();
                     comboBox5012.Items.Add("无校验");
                     comboBox5012.Items.Add("奇校验");
                     comboBox5012.Items.Add("偶校验");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox5012.Text = comboBox5012.Items[iData].ToString();
+                        comboBox5012.Text = comboBox5012.Items[savedIndex].ToString();
                     };
 
                     label5013.Text = "仪表时间:";
                     label5013.Left = iP1_X - label5013.Width;
-                    label5013.Top = iP1_Y + SERIAL_READ * iIntevel;
+                    label5013.Top = iP1_Y + 12 * iIntevel;
                     textBox5013.Left = label5013.Left + label5013.Width + 5;
                     textBox5013.Top = label5013.Top - 3;
                     textBox5013.Width = 330;
 
                     label5014.Text = "计算机时间:";
                     label5014.Left = iP1_X - label5014.Width;
-                    label5014.Top = iP1_Y + SERIAL_READ_ALARM * iIntevel;
+                    label5014.Top = iP1_Y + 13 * iIntevel;
                     textBox5014.Left = label5014.Left + label5014.Width + 5;
                     textBox5014.Top = label5014.Top - 3;
                     textBox5014.Width = textBox5013.Width;
-                    button5012.Left = textBox5014.Left + textBox5014.Width + READ_ALARM_STATE;
+                    button5012.Left = textBox5014.Left + textBox5014.Width + 20;
                     button5012.Top = textBox5014.Top - 3;
 
                     label5015.Text = "浮点数字节序:";
                     label5015.Left = iP1_X - label5015.Width;
-                    label5015.Top = iP1_Y + SERIAL_READ_TEMP_AND_DAMP * iIntevel;
+                    label5015.Top = iP1_Y + 14 * iIntevel;
                     comboBox5015.Left = label5015.Left + label5015.Width + 5;
                     comboBox5015.Top = label5015.Top - 3;
                     comboBox5015.Width = textBox5013.Width;
@@ -1113,11 +1105,11 @@ namespace cyvenia
                     button8.Top = 600;
 
                     button9.Text = "写入";
-                    button9.Left = button8.Left + button8.Width + TIMER_MAX_TIME;
+                    button9.Left = button8.Left + button8.Width + 100;
                     button9.Top = button8.Top;
 
                     button10.Text = "默认";
-                    button10.Left = button9.Left + button9.Width + TIMER_MAX_TIME;
+                    button10.Left = button9.Left + button9.Width + 100;
                     button10.Top = button8.Top;
 
 
@@ -1129,17 +1121,16 @@ namespace cyvenia
                     button18.Top = 600;
 
                     button19.Text = "写入";
-                    button19.Left = button18.Left + button18.Width + TIMER_MAX_TIME;
+                    button19.Left = button18.Left + button18.Width + 100;
                     button19.Top = button18.Top;
 
                     button20.Top = button18.Top;
                     button20.Text = "默认";
-                    button20.Left = button19.Left + button19.Width + TIMER_MAX_TIME;
+                    button20.Left = button19.Left + button19.Width + 100;
 
                     /*****************安装设置的文本框布局********************/
                     iP1_X = 420;
-                    iP1_Y = READ_ALARM_STATE_OK;
-                    // The installation page uses a wider pitch of 42.
+                    iP1_Y = 40;
                     iIntevel = 42;
 
                     label6001.Text = "测量模式:";
@@ -1148,13 +1139,13 @@ namespace cyvenia
                     comboBox6001.Left = label6001.Left + label6001.Width + 5;
                     comboBox6001.Top = label6001.Top - 3;
                     comboBox6001.Width = 150;
-                    iData = comboBox6001.SelectedIndex;
+                    savedIndex = comboBox6001.SelectedIndex;
                     comboBox6001.Items.Clear();
                     comboBox6001.Items.Add("水位测量");
                     comboBox6001.Items.Add("距离测量");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox6001.Text = comboBox6001.Items[iData].ToString();
+                        comboBox6001.Text = comboBox6001.Items[savedIndex].ToString();
                     };
 
                     label6002.Text = "失效状态变送输出选择:";
@@ -1163,14 +1154,14 @@ namespace cyvenia
                     comboBox6002.Left = label6002.Left + label6002.Width + 5;
                     comboBox6002.Top = label6002.Top - 3;
                     comboBox6002.Width = comboBox6001.Width;
-                    iData = comboBox6002.SelectedIndex;
+                    savedIndex = comboBox6002.SelectedIndex;
                     comboBox6002.Items.Clear();
                     comboBox6002.Items.Add("保持");
                     comboBox6002.Items.Add("22mA");
                     comboBox6002.Items.Add("3.6mA");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox6002.Text = comboBox6002.Items[iData].ToString();
+                        comboBox6002.Text = comboBox6002.Items[savedIndex].ToString();
                     };
 
                     label6003.Text = "安装高度:";
@@ -1186,8 +1177,7 @@ namespace cyvenia
                     label6004.Text = "阻尼时间:";
                     label6004.Left = iP1_X - label6004.Width;
                     // This row is based on label5001.Top rather than iP1_Y. The two are equal
-                    // because label5001.Top was set from the same READ_ALARM_STATE_OK, so the row
-                    // lands at iP1_Y + 3 * 42 = iP1_Y + 126.
+                    // because label5001.Top was set from iP1_Y when it also held 40.
                     label6004.Top = label5001.Top + 3 * iIntevel;
                     textBox6004.Left = label6004.Left + label6004.Width + 5;
                     textBox6004.Top = label6004.Top - 3;
@@ -1207,8 +1197,8 @@ namespace cyvenia
                     label6106.Top = label6105.Top + 2;
 
                     // The start point for the dynamically built installation rows is converted
-                    // with scaleX and scaleY. For example, 420 at a scale of 1.25 becomes 525. It
-                    // sits one row below the last fixed row (5 * 42 below iP1_Y).
+                    // with scaleX and scaleY. It sits one row below the last fixed row (5 * 42
+                    // below iP1_Y).
                     InstallSettingposX = (int)(iP1_X * scaleX);
                     InstallSettingposY = (int)((iP1_Y + 5 * iIntevel) * scaleY);
 
@@ -1222,17 +1212,16 @@ namespace cyvenia
                     button23.Left = 200;
 
                     button24.Text = "写入";
-                    button24.Left = button23.Left + button23.Width + TIMER_MAX_TIME;
+                    button24.Left = button23.Left + button23.Width + 100;
                     button24.Top = button23.Top;
 
                     button25.Text = "默认";
-                    button25.Left = button24.Left + button24.Width + TIMER_MAX_TIME;
+                    button25.Left = button24.Left + button24.Width + 100;
                     button25.Top = button23.Top;
 
                     // 数据文本框布局
                     iP1_X = 420;
                     iP1_Y = 60;
-                    // The calibration page uses a pitch of 47 and starts at y = 60.
                     iIntevel = 47;
                     label7001.Text = "满度电流:";
                     label7001.Left = iP1_X - label7001.Width;
@@ -1301,8 +1290,8 @@ namespace cyvenia
                     button26.Left = 200;
                     // The probe-page buttons are spaced by the widths of button23 and button24,
                     // not by their own widths.
-                    button27.Left = button26.Left + button23.Width + TIMER_MAX_TIME;
-                    button28.Left = button27.Left + button24.Width + TIMER_MAX_TIME;
+                    button27.Left = button26.Left + button23.Width + 100;
+                    button28.Left = button27.Left + button24.Width + 100;
                     button26.Top = 600;
                     button27.Top = button26.Top;
                     button28.Top = button26.Top;
@@ -1318,7 +1307,7 @@ namespace cyvenia
                     comboBox8001.Left = label8001.Left + label8001.Width + 5;
                     comboBox8001.Top = label8001.Top - 3;
                     comboBox8001.Width = 200;
-                    iData = comboBox8001.SelectedIndex;
+                    savedIndex = comboBox8001.SelectedIndex;
                     comboBox8001.Items.Clear();
                     // The frequency texts are padded with leading spaces so the entries line up in
                     // the list. The selection is restored by index, so the order of these nine
@@ -1332,9 +1321,9 @@ namespace cyvenia
                     comboBox8001.Items.Add(" 64kHz( 5m)");
                     comboBox8001.Items.Add("100kHz( 2m)");
                     comboBox8001.Items.Add("200kHz(1.5m)");
-                    if ((iData >= 0) && (iData < 9))
+                    if ((savedIndex >= 0) && (savedIndex < 9))
                     {
-                        comboBox8001.Text = comboBox8001.Items[iData].ToString();
+                        comboBox8001.Text = comboBox8001.Items[savedIndex].ToString();
                     };
 
                     label80021.Text = "设置盲区:";
@@ -1439,8 +1428,7 @@ namespace cyvenia
 
                     /***********窗体标题及尺寸***********************/
                     this.Text = "超声波明渠流量计数据采集软件 V1.06U 用户版";
-                    // The form size follows the tab control: 1050 + 300 = 1350 wide and 730 + 130 =
-                    // 860 high.
+                    // The form size follows the tab control.
                     tabControl1.Width = 1050;
                     label1.Text = "超声波明渠流量计数据采集软件";
                     tabControl1.Height = 730;
@@ -1449,7 +1437,7 @@ namespace cyvenia
                     WriteIn_Tags(this);
                     this.Width = iFormWidth;
                     this.Height = iFormHeight;
-                    comboBox13.Left = this.Width - comboBox13.Width - SERIAL_WRITE;
+                    comboBox13.Left = this.Width - comboBox13.Width - 15;
 
                     break;
 
@@ -1489,7 +1477,7 @@ namespace cyvenia
                     /***********groupBox12 Layout COM***********************/
                             groupBox1.Visible = true;
                             groupBox1.Left = 10;
-                            groupBox1.Top = READ_SIGNAL_STATE_OK;
+                            groupBox1.Top = 50;
                             // The English captions are longer, so groupBox1 is 305 wide instead of
                             // 270. Its controls are placed relative to the caption widths instead
                             // of at fixed x values.
@@ -1498,22 +1486,22 @@ namespace cyvenia
 
                             label51.Text = "COM Mode:";
                             label51.Left = 5;
-                            label51.Top = READ_SIGNAL_STATE;
+                            label51.Top = 30;
 
                             comboBox51.Visible = true;
                             comboBox51.Left = label51.Left + label51.Width + 5;
                             comboBox51.Width = 185;
                             comboBox51.Top = label51.Top - 3;
-                            iData = comboBox51.SelectedIndex;
+                            savedIndex = comboBox51.SelectedIndex;
                             comboBox51.Items.Clear();
                             comboBox51.Items.Add("Serial Port");
                             comboBox51.Items.Add("Ethernet");
                             // 如果选择项超过索引，则进行防错处理
-                            if ((iData != 0) && (iData != 1))
+                            if ((savedIndex != 0) && (savedIndex != 1))
                             {
-                                iData = 0;
+                                savedIndex = 0;
                             }
-                            comboBox51.Text = comboBox51.Items[iData].ToString();
+                            comboBox51.Text = comboBox51.Items[savedIndex].ToString();
 
                             label52.Text = "Serial Port:";
                             label52.Left = 5;
@@ -1536,26 +1524,26 @@ namespace cyvenia
                             comboBox53.Top = label53.Top - 3;
 
                             label157.Text = "Check bit:";
-                            label157.Left = READ_ALARM_STATE;
+                            label157.Left = 20;
                             label157.Top = label51.Top + 105;
 
                             // In the English layout the parity list is rebuilt here with the same
                             // index fallback as the mode list: anything outside 0 to 2 becomes 0.
-                            iData = comboBox54.SelectedIndex;
+                            savedIndex = comboBox54.SelectedIndex;
                             comboBox54.Items.Clear();
                             comboBox54.Items.Add("No");
                             comboBox54.Items.Add("Odd");
                             comboBox54.Items.Add("Even");
                             // 如果选择项超过索引，则进行防错处理
-                            if ((iData < 0) || (iData > 2))
+                            if ((savedIndex < 0) || (savedIndex > 2))
                             {
-                                iData = 0;
+                                savedIndex = 0;
                             }
-                            comboBox54.Text = comboBox54.Items[iData].ToString();
+                            comboBox54.Text = comboBox54.Items[savedIndex].ToString();
 
                             comboBox54.Left = label157.Left + label157.Width + 5;
                             comboBox54.Top = label157.Top - 3;
-                            comboBox54.Width = NO_STATE;
+                            comboBox54.Width = 83;
 
 
                             label54.Text = "Address:";
@@ -1604,28 +1592,28 @@ namespace cyvenia
                     /***********groupBox12 Layout net***********************/
                             groupBox1.Visible = true;
                             groupBox1.Left = 10;
-                            groupBox1.Top = READ_SIGNAL_STATE_OK;
+                            groupBox1.Top = 50;
                             groupBox1.Width = 305;
                             groupBox1.Height = 160;
 
                             label51.Text = "COM Mode:";
                             label51.Left = 5;
-                            label51.Top = READ_SIGNAL_STATE;
+                            label51.Top = 30;
 
                             comboBox51.Visible = true;
                             comboBox51.Left = label51.Left + label51.Width + 5;
                             comboBox51.Width = 170;
                             comboBox51.Top = label51.Top - 3;
-                            iData = comboBox51.SelectedIndex;
+                            savedIndex = comboBox51.SelectedIndex;
                             comboBox51.Items.Clear();
                             comboBox51.Items.Add("Serial Port");
                             comboBox51.Items.Add("Ethernet");
                             // 如果选择项超过索引，则进行防错处理
-                            if ((iData != 0) && (iData != 1))
+                            if ((savedIndex != 0) && (savedIndex != 1))
                             {
-                                iData = 0;
+                                savedIndex = 0;
                             }
-                            comboBox51.Text = comboBox51.Items[iData].ToString();
+                            comboBox51.Text = comboBox51.Items[savedIndex].ToString();
 
                             label61.Text = "Targe IP:";
                             label61.Left = 5;
@@ -1677,8 +1665,8 @@ namespace cyvenia
                     /***********State Layout***********************/
                     label25.Text = "State:";
                     // The English status row starts just right of the tab control's left edge. The
-                    // Chinese one starts SERIAL_WRITE px left of it.
-                    label25.Left = tabControl1.Left + READ_ALARM_STATE;
+                    // Chinese one starts 15 px left of it.
+                    label25.Left = tabControl1.Left + 20;
                     label25.Top = tabControl1.Top + tabControl1.Height + 5;
 
                     label31.Text = "Standy";
@@ -1707,12 +1695,12 @@ namespace cyvenia
                     tabControl1.Left = groupBox1.Left + groupBox1.Width + 10;
 
                     /***********datagridview Layout***********************/
-                    dataGridView1.Left = SERIAL_WRITE;
+                    dataGridView1.Left = 15;
                     dataGridView1.Top = 140;
                     dataGridView1.Width = 1070;
                     dataGridView1.Height = 560;
 
-                    dataGridView2.Left = SERIAL_WRITE;
+                    dataGridView2.Left = 15;
                     dataGridView2.Top = 140;
                     dataGridView2.Width = 1070;
                     dataGridView2.Height = 560;
@@ -1815,21 +1803,21 @@ namespace cyvenia
 
                     label1031.Text = "Alarm Channel 2:";
                     label1031.Left = label1002.Left;
-                    label1031.Top = label1002.Top + SINGLE_READ * iIntevel;
+                    label1031.Top = label1002.Top + 11 * iIntevel;
 
                     label1131.Left = label1130.Left;
                     label1131.Top = label1031.Top;
 
                     label1032.Text = "Alarm Channel 3:";
                     label1032.Left = label1002.Left;
-                    label1032.Top = label1002.Top + SERIAL_READ * iIntevel;
+                    label1032.Top = label1002.Top + 12 * iIntevel;
 
                     label1132.Left = label1130.Left;
                     label1132.Top = label1032.Top;
 
                     label1033.Text = "Alarm Channel 4:";
                     label1033.Left = label1002.Left;
-                    label1033.Top = label1002.Top + SERIAL_READ_ALARM * iIntevel;
+                    label1033.Top = label1002.Top + 13 * iIntevel;
 
                     label1133.Left = label1130.Left;
                     label1133.Top = label1033.Top;
@@ -1837,7 +1825,7 @@ namespace cyvenia
                     /***********Report To Inquire Layout***********************/
                     label310.Text = "Start Record:";
                     label310.Left = 5;
-                    label310.Top = SERIAL_WRITE;
+                    label310.Top = 15;
 
                     textBox3.Left = label310.Left + label310.Width + 5;
                     textBox3.Top = label310.Top - 3;
@@ -1850,8 +1838,8 @@ namespace cyvenia
                     textBox4.Top = label311.Top - 3;
 
                     button31.Text = "Read Records";
-                    button31.Left = textBox3.Left + textBox3.Width + READ_ALARM_STATE;
-                    button31.Top = SERIAL_WRITE;
+                    button31.Left = textBox3.Left + textBox3.Width + 20;
+                    button31.Top = 15;
 
                     label152.Text = "Total Number Of Record:";
                     label151.Text = "0 records";
@@ -1859,7 +1847,7 @@ namespace cyvenia
                     label149.Text = "0 records";
 
                     label152.Left = 588;
-                    label152.Top = SERIAL_WRITE;
+                    label152.Top = 15;
 
                     label151.Left = label152.Left + label152.Width;
                     label151.Top = label152.Top;
@@ -1875,13 +1863,13 @@ namespace cyvenia
                     radioButton31.Text = "Table Dispaly";
                     radioButton32.Text = "Chart Display";
                     radioButton31.Left = 10;
-                    radioButton32.Left = radioButton31.Left + radioButton31.Width + READ_ALARM_STATE;
+                    radioButton32.Left = radioButton31.Left + radioButton31.Width + 20;
 
                     button32.Text = "Previous";
                     button32.Left = radioButton32.Left + radioButton32.Width + 10;
                     button32.Width = 86;
 
-                    textBox31.Left = button32.Left + button32.Width + SERIAL_WRITE;
+                    textBox31.Left = button32.Left + button32.Width + 15;
 
                     label316.Left = textBox31.Left + textBox31.Width;
 
@@ -1889,13 +1877,13 @@ namespace cyvenia
                     button33.Left = label316.Left + label316.Width + 5;
 
                     button34.Text = "Save";
-                    button34.Left = button33.Left + button33.Width + READ_ALARM_STATE;
+                    button34.Left = button33.Left + button33.Width + 20;
 
                     button35.Text = "Import";
                     button35.Left = button34.Left + button34.Width;
 
                     /***********Data sheet display Layout***********************/
-                    dataGridView1.Left = SERIAL_WRITE;
+                    dataGridView1.Left = 15;
                     dataGridView1.Top = 125;
                     dataGridView1.Width = 1100;
                     dataGridView1.Height = 560;
@@ -1927,10 +1915,10 @@ namespace cyvenia
                     checkBox1.Top = 135;
 
                     checkBox2.Left = checkBox1.Left;
-                    checkBox2.Top = checkBox1.Top + SERIAL_WRITE;
+                    checkBox2.Top = checkBox1.Top + 15;
 
                     checkBox3.Left = checkBox1.Left;
-                    checkBox3.Top = checkBox1.Top + READ_SIGNAL_STATE;
+                    checkBox3.Top = checkBox1.Top + 30;
 
                     checkBox4.Left = checkBox1.Left;
                     checkBox4.Top = checkBox1.Top + 45;
@@ -1952,7 +1940,7 @@ namespace cyvenia
                     dateTimePicker4.Left = label411.Left + label411.Width + 5;
 
                     button41.Text = "Read Records";
-                    button41.Left = dateTimePicker4.Left + dateTimePicker4.Width + READ_ALARM_STATE;
+                    button41.Left = dateTimePicker4.Left + dateTimePicker4.Width + 20;
 
                     label412.Text = "Total Number Of Record:";
                     label414.Text = "0 records";
@@ -1960,7 +1948,7 @@ namespace cyvenia
                     label415.Text = "0 records";
 
                     label412.Left = 588;
-                    label412.Top = SERIAL_WRITE;
+                    label412.Top = 15;
 
                     label414.Left = label412.Left + label412.Width;
                     label414.Top = label412.Top;
@@ -1976,31 +1964,31 @@ namespace cyvenia
                     radioButton41.Left = 10;
 
                     radioButton42.Text = "Chart Display";
-                    radioButton42.Left = radioButton41.Left + radioButton41.Width + READ_ALARM_STATE;
+                    radioButton42.Left = radioButton41.Left + radioButton41.Width + 20;
 
                     button42.Text = "Previous";
                     button42.Left = radioButton42.Left + radioButton42.Width + 10;
                     button42.Width = 86;
-                    textBox41.Left = button42.Left + button42.Width + SERIAL_WRITE;
+                    textBox41.Left = button42.Left + button42.Width + 15;
                     label416.Left = textBox41.Left + textBox41.Width;
 
                     button43.Text = "Next";
                     button43.Left = label416.Left + label416.Width + 5;
 
                     button44.Text = "Save";
-                    button44.Left = button43.Left + button43.Width + READ_ALARM_STATE;
+                    button44.Left = button43.Left + button43.Width + 20;
 
                     button45.Text = "Import";
                     button45.Left = button44.Left + button44.Width;
 
                     /***************Level/Distance data display table***********************/
-                    dataGridView2.Left = SERIAL_WRITE;
+                    dataGridView2.Left = 15;
                     dataGridView2.Top = 125;
                     dataGridView2.Width = 1100;
                     dataGridView2.Height = 560;
 
                     dataGridView2.Columns[0].HeaderText = "Address";
-                    dataGridView2.Columns[0].Width = TIMER_MAX_TIME;
+                    dataGridView2.Columns[0].Width = 100;
                     dataGridView2.Columns[1].HeaderText = "Date And Time";
                     dataGridView2.Columns[1].Width = 240;
                     dataGridView2.Columns[2].HeaderText = "Distance/Material Level（m）";
@@ -2030,14 +2018,14 @@ namespace cyvenia
                     comboBox5002.Left = iP1_X + 10;
                     comboBox5002.Top = iP1_Y - 3;
                     comboBox5002.Width = 105;
-                    iData = comboBox5002.SelectedIndex;
+                    savedIndex = comboBox5002.SelectedIndex;
                     comboBox5002.Items.Clear();
                     comboBox5002.Items.Add("m3/h");
                     comboBox5002.Items.Add("L/s");
                     comboBox5002.Items.Add("m3/s");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox5002.Text = comboBox5002.Items[iData].ToString();
+                        comboBox5002.Text = comboBox5002.Items[savedIndex].ToString();
                     };
 
                     label5003.Text = "Total Volume Unit:";
@@ -2046,13 +2034,13 @@ namespace cyvenia
                     comboBox5003.Left = iP1_X + 10;
                     comboBox5003.Top = label5003.Top - 3;
                     comboBox5003.Width = 105;
-                    iData = comboBox5003.SelectedIndex;
+                    savedIndex = comboBox5003.SelectedIndex;
                     comboBox5003.Items.Clear();
                     comboBox5003.Items.Add("m3");
                     comboBox5003.Items.Add("L");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5003.Text = comboBox5003.Items[iData].ToString();
+                        comboBox5003.Text = comboBox5003.Items[savedIndex].ToString();
                     };
 
                     label50091.Text = "Record Interval Time:";
@@ -2061,7 +2049,7 @@ namespace cyvenia
                     comboBox5009.Left = iP1_X + 10;
                     comboBox5009.Top = label50091.Top - 3;
                     comboBox5009.Width = 105;
-                    iData = comboBox5009.SelectedIndex;
+                    savedIndex = comboBox5009.SelectedIndex;
                     comboBox5009.Items.Clear();
                     comboBox5009.Items.Add("NO");
                     comboBox5009.Items.Add("1min");
@@ -2070,9 +2058,9 @@ namespace cyvenia
                     comboBox5009.Items.Add("30min");
                     comboBox5009.Items.Add("1hour");
                     comboBox5009.Items.Add("24hour");
-                    if ((iData >= 0) && (iData < 7))
+                    if ((savedIndex >= 0) && (savedIndex < 7))
                     {
-                        comboBox5009.Text = comboBox5009.Items[iData].ToString();
+                        comboBox5009.Text = comboBox5009.Items[savedIndex].ToString();
                     };
 
                     label50071.Text = "Lower limit of current output range:";
@@ -2094,9 +2082,9 @@ namespace cyvenia
                     label5013.Text = "Instrument Time:";
                     label5013.Left = iP1_X - label5013.Width;
                     label5013.Top = iP1_Y + 5 * iIntevel;
-                    // The instrument time box is pulled TIMER_MAX_TIME px left of the unit combo
-                    // boxes and dropped one row below its caption.
-                    textBox5013.Left = comboBox5002.Left - TIMER_MAX_TIME;
+                    // The instrument time box is pulled 100 px left of the unit combo boxes and
+                    // dropped one row below its caption.
+                    textBox5013.Left = comboBox5002.Left - 100;
                     textBox5013.Top = label5013.Top + iIntevel - 3;
 
                     label5004.Text = "Water Level Unit:";
@@ -2119,13 +2107,13 @@ namespace cyvenia
                     comboBox5006.Left = iP1_X + 10;
                     comboBox5006.Top = label50061.Top - 3;
                     comboBox5006.Width = 200;
-                    iData = comboBox5006.SelectedIndex;
+                    savedIndex = comboBox5006.SelectedIndex;
                     comboBox5006.Items.Clear();
                     comboBox5006.Items.Add("Level/Distance");
                     comboBox5006.Items.Add("Flow");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox5006.Text = comboBox5006.Items[iData].ToString();
+                        comboBox5006.Text = comboBox5006.Items[savedIndex].ToString();
                     };
 
                     /***********Alarm output following***********************/
@@ -2133,7 +2121,7 @@ namespace cyvenia
                     // Alarm send
 
                     iP1_X = 920;
-                    iP1_Y = READ_ALARM_STATE;
+                    iP1_Y = 20;
                     iIntevel = 37;
 
                     label4101.Text = "Alarm Channel 1:";
@@ -2142,15 +2130,15 @@ namespace cyvenia
                     comboBox4101.Left = iP1_X + 10;
                     comboBox4101.Top = label4101.Top - 3;
                     comboBox4101.Width = 105;
-                    iData = comboBox4101.SelectedIndex;
+                    savedIndex = comboBox4101.SelectedIndex;
                     comboBox4101.Items.Clear();
                     comboBox4101.Items.Add("NO");
                     comboBox4101.Items.Add("LOW");
                     comboBox4101.Items.Add("HIGH");
                     comboBox4101.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox4101.Text = comboBox4101.Items[iData].ToString();
+                        comboBox4101.Text = comboBox4101.Items[savedIndex].ToString();
                     };
 
                     label4102.Text = "Alarm Channel 1 Closed Value:";
@@ -2165,10 +2153,10 @@ namespace cyvenia
                     textBox4103.Left = iP1_X + 10;
                     textBox4103.Top = label4103.Top - 3;
 
-                    // Each alarm channel block adds READ_SIGNAL_STATE to iP1_Y, on top of its
-                    // three rows of 37 px, so there is a gap between channels. The row multipliers
-                    // keep counting (3, 6, 9) instead of restarting.
-                    iP1_Y = iP1_Y + READ_SIGNAL_STATE;
+                    // Each alarm channel block adds 30 to iP1_Y, on top of its three rows of 37
+                    // px, so there is a gap between channels. The row multipliers keep counting
+                    // (3, 6, 9) instead of restarting.
+                    iP1_Y = iP1_Y + 30;
 
                     label4201.Text = "Alarm Channel 2:";
                     label4201.Left = iP1_X - label4201.Width;
@@ -2176,15 +2164,15 @@ namespace cyvenia
                     comboBox4201.Left = iP1_X + 10;
                     comboBox4201.Top = label4201.Top - 3;
                     comboBox4201.Width = 105;
-                    iData = comboBox4201.SelectedIndex;
+                    savedIndex = comboBox4201.SelectedIndex;
                     comboBox4201.Items.Clear();
                     comboBox4201.Items.Add("NO");
                     comboBox4201.Items.Add("LOW");
                     comboBox4201.Items.Add("HIGH");
                     comboBox4201.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox4201.Text = comboBox4201.Items[iData].ToString();
+                        comboBox4201.Text = comboBox4201.Items[savedIndex].ToString();
                     };
 
                     label4202.Text = "Alarm Channel 2 Closed Value:";
@@ -2199,7 +2187,7 @@ namespace cyvenia
                     textBox4203.Left = iP1_X + 10;
                     textBox4203.Top = label4203.Top - 3;
 
-                    iP1_Y = iP1_Y + READ_SIGNAL_STATE;
+                    iP1_Y = iP1_Y + 30;
 
                     label4301.Text = "Alarm Channel 3:";
                     label4301.Left = iP1_X - label4301.Width;
@@ -2207,15 +2195,15 @@ namespace cyvenia
                     comboBox4301.Left = iP1_X + 10;
                     comboBox4301.Top = label4301.Top - 3;
                     comboBox4301.Width = 105;
-                    iData = comboBox4301.SelectedIndex;
+                    savedIndex = comboBox4301.SelectedIndex;
                     comboBox4301.Items.Clear();
                     comboBox4301.Items.Add("NO");
                     comboBox4301.Items.Add("LOW");
                     comboBox4301.Items.Add("HIGH");
                     comboBox4301.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox4301.Text = comboBox4301.Items[iData].ToString();
+                        comboBox4301.Text = comboBox4301.Items[savedIndex].ToString();
                     };
 
                     label4302.Text = "Alarm Channel 3 Closed Value:";
@@ -2230,7 +2218,7 @@ namespace cyvenia
                     textBox4303.Left = iP1_X + 10;
                     textBox4303.Top = label4303.Top - 3;
 
-                    iP1_Y = iP1_Y + READ_SIGNAL_STATE;
+                    iP1_Y = iP1_Y + 30;
 
                     label4401.Text = "Alarm Channel 4:";
                     label4401.Left = iP1_X - label4401.Width;
@@ -2238,15 +2226,15 @@ namespace cyvenia
                     comboBox4401.Left = iP1_X + 10;
                     comboBox4401.Top = label4401.Top - 3;
                     comboBox4401.Width = 105;
-                    iData = comboBox4401.SelectedIndex;
+                    savedIndex = comboBox4401.SelectedIndex;
                     comboBox4401.Items.Clear();
                     comboBox4401.Items.Add("NO");
                     comboBox4401.Items.Add("LOW");
                     comboBox4401.Items.Add("HIGH");
                     comboBox4401.Items.AddRange(new object[] { "FLOW LOW", "FLOW HIGH", "TOTAL OUTPUT" });
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox4401.Text = comboBox4401.Items[iData].ToString();
+                        comboBox4401.Text = comboBox4401.Items[savedIndex].ToString();
                     };
 
                     label4402.Text = "Alarm Channel 4 Closed Value:";
@@ -2257,8 +2245,7 @@ namespace cyvenia
 
                     label4403.Text = "Alarm Channel 4 Disconnection Value:";
                     label4403.Left = iP1_X - label4403.Width;
-                    // SINGLE_READ is the row multiplier for the last alarm row, one after 10.
-                    label4403.Top = iP1_Y + SINGLE_READ * iIntevel;
+                    label4403.Top = iP1_Y + 11 * iIntevel;
                     textBox4403.Left = iP1_X + 10;
                     textBox4403.Top = label4403.Top - 3;
 
@@ -2266,8 +2253,8 @@ namespace cyvenia
                     button16.Text = "Write";
                     button17.Text = "Default";
                     button15.Left = 300;
-                    button16.Left = button15.Left + button15.Width + TIMER_MAX_TIME;
-                    button17.Left = button16.Left + button16.Width + TIMER_MAX_TIME;
+                    button16.Left = button15.Left + button15.Width + 100;
+                    button17.Left = button16.Left + button16.Width + 100;
                     button15.Top = 600;
                     button16.Top = button15.Top;
                     button17.Top = button15.Top;
@@ -2286,7 +2273,7 @@ namespace cyvenia
                     comboBox5011.Left = iP1_X + 10;
                     comboBox5011.Top = label5011.Top - 3;
                     comboBox5011.Width = 105;
-                    iData = comboBox5011.SelectedIndex;
+                    savedIndex = comboBox5011.SelectedIndex;
                     comboBox5011.Items.Clear();
                     comboBox5011.Items.Add("1200");
                     comboBox5011.Items.Add("2400");
@@ -2294,9 +2281,9 @@ namespace cyvenia
                     comboBox5011.Items.Add("9600");
                     comboBox5011.Items.Add("19200");
                     comboBox5011.Items.Add("38400");
-                    if ((iData >= 0) && (iData < 6))
+                    if ((savedIndex >= 0) && (savedIndex < 6))
                     {
-                        comboBox5011.Text = comboBox5011.Items[iData].ToString();
+                        comboBox5011.Text = comboBox5011.Items[savedIndex].ToString();
                     };
 
                     label5012.Text = "Check Bit:";
@@ -2305,14 +2292,14 @@ namespace cyvenia
                     comboBox5012.Left = iP1_X + 10;
                     comboBox5012.Top = label5012.Top - 3;
                     comboBox5012.Width = 105;
-                    iData = comboBox5012.SelectedIndex;
+                    savedIndex = comboBox5012.SelectedIndex;
                     comboBox5012.Items.Clear();
                     comboBox5012.Items.Add("NO");
                     comboBox5012.Items.Add("ODD");
                     comboBox5012.Items.Add("EVEN");
-                    if ((iData >= 0) && (iData < 3))
+                    if ((savedIndex >= 0) && (savedIndex < 3))
                     {
-                        comboBox5012.Text = comboBox5012.Items[iData].ToString();
+                        comboBox5012.Text = comboBox5012.Items[savedIndex].ToString();
                     };
 
                     label5010.Text = "Address:";
@@ -2337,8 +2324,8 @@ namespace cyvenia
                     button9.Text = "Write";
                     button10.Text = "Default";
                     button8.Left = 300;
-                    button9.Left = button8.Left + button8.Width + TIMER_MAX_TIME;
-                    button10.Left = button9.Left + button9.Width + TIMER_MAX_TIME;
+                    button9.Left = button8.Left + button8.Width + 100;
+                    button10.Left = button9.Left + button9.Width + 100;
                     button8.Top = 600;
                     button9.Top = button8.Top;
                     button10.Top = button8.Top;
@@ -2348,14 +2335,14 @@ namespace cyvenia
                     label6003.Text = "Mounting Height:";
                     label6003.Left = iP1_X - label6003.Width;
                     // Mounting height reuses the communication column's iP1_Y and iIntevel (60 and
-                    // 42), so it sits at 60 + 84 = 144.
+                    // 42).
                     label6003.Top = iP1_Y + 2 * iIntevel;
                     textBox6003.Left = iP1_X + 10;
                     textBox6003.Top = label6003.Top - 3;
                     textBox6003.Width = 150;
                     label6103.Text = "m";
                     label6103.Left = textBox6003.Left + textBox6003.Width;
-                    label6103.Top = label6003.Top - SERIAL_WRITE;
+                    label6103.Top = label6003.Top - 15;
 
                     label6201.Text = "Weir/Flume Type:";
                     label6201.Left = iP1_X - label6201.Width;
@@ -2365,15 +2352,15 @@ namespace cyvenia
                     // The English installation combo boxes take their width from comboBox6001,
                     // which the Chinese layout sets to 150.
                     comboBox6201.Width = comboBox6001.Width;
-                    iData = comboBox6201.SelectedIndex;
+                    savedIndex = comboBox6201.SelectedIndex;
                     comboBox6201.Items.Clear();
                     comboBox6201.Items.Add("Triangular");
                     comboBox6201.Items.Add("Rectangular");
                     comboBox6201.Items.Add("Trapezoidal");
                     comboBox6201.Items.Add("Parshall");
-                    if ((iData >= 0) && (iData < 4))
+                    if ((savedIndex >= 0) && (savedIndex < 4))
                     {
-                        comboBox6201.Text = comboBox6201.Items[iData].ToString();
+                        comboBox6201.Text = comboBox6201.Items[savedIndex].ToString();
                     };
 
                     label6210.Text = "Triangular Weir Angle:";
@@ -2382,15 +2369,15 @@ namespace cyvenia
                     comboBox6210.Left = iP1_X + 10;
                     comboBox6210.Top = label6210.Top - 3;
                     comboBox6210.Width = comboBox6001.Width;
-                    iData = comboBox6210.SelectedIndex;
+                    savedIndex = comboBox6210.SelectedIndex;
                     comboBox6210.Items.Clear();
                     comboBox6210.Items.Add("90°");
                     comboBox6210.Items.Add("60°");
                     comboBox6210.Items.Add("45°");
                     comboBox6210.Items.Add("30°");
-                    if ((iData >= 0) && (iData < 4))
+                    if ((savedIndex >= 0) && (savedIndex < 4))
                     {
-                        comboBox6210.Text = comboBox6210.Items[iData].ToString();
+                        comboBox6210.Text = comboBox6210.Items[savedIndex].ToString();
                     };
 
                     label6202.Text = "Weir Body Type:";
@@ -2399,13 +2386,13 @@ namespace cyvenia
                     comboBox6202.Left = iP1_X + 10;
                     comboBox6202.Top = label6202.Top - 3;
                     comboBox6202.Width = comboBox6001.Width;
-                    iData = comboBox6202.SelectedIndex;
+                    savedIndex = comboBox6202.SelectedIndex;
                     comboBox6202.Items.Clear();
                     comboBox6202.Items.Add("Standard");
                     comboBox6202.Items.Add("Non-standard");
-                    if ((iData >= 0) && (iData < 2))
+                    if ((savedIndex >= 0) && (savedIndex < 2))
                     {
-                        comboBox6202.Text = comboBox6202.Items[iData].ToString();
+                        comboBox6202.Text = comboBox6202.Items[savedIndex].ToString();
                     };
 
                     label6002.Text = "Failure State Output:";
@@ -2419,8 +2406,8 @@ namespace cyvenia
                     button19.Text = "Write";
                     button20.Text = "Default";
                     button18.Left = 300;
-                    button19.Left = button18.Left + button18.Width + TIMER_MAX_TIME;
-                    button20.Left = button19.Left + button19.Width + TIMER_MAX_TIME;
+                    button19.Left = button18.Left + button18.Width + 100;
+                    button20.Left = button19.Left + button19.Width + 100;
                     button18.Top = 600;
                     button19.Top = button18.Top;
                     button20.Top = button18.Top;
@@ -2453,8 +2440,8 @@ namespace cyvenia
                     button24.Text = "Write";
                     button25.Text = "Default";
                     button23.Left = 300;
-                    button24.Left = button23.Left + button23.Width + TIMER_MAX_TIME;
-                    button25.Left = button24.Left + button24.Width + TIMER_MAX_TIME;
+                    button24.Left = button23.Left + button23.Width + 100;
+                    button25.Left = button24.Left + button24.Width + 100;
                     button23.Top = 600;
                     button24.Top = button23.Top;
                     button25.Top = button23.Top;
@@ -2479,7 +2466,7 @@ namespace cyvenia
                     textBox8002.Top = label80021.Top - 3;
                     label8102.Text = "m";
                     label8102.Left = textBox8002.Left + textBox8002.Width;
-                    label8102.Top = label80021.Top - SERIAL_WRITE;
+                    label8102.Top = label80021.Top - 15;
 
                     label8003.Text = "Far Threshold:";
                     label8003.Left = iP1_X - label8003.Width;
@@ -2504,8 +2491,8 @@ namespace cyvenia
                     button28.Text = "Default";
 
                     button26.Left = 300;
-                    button27.Left = button26.Left + button23.Width + TIMER_MAX_TIME;
-                    button28.Left = button27.Left + button24.Width + TIMER_MAX_TIME;
+                    button27.Left = button26.Left + button23.Width + 100;
+                    button28.Left = button27.Left + button24.Width + 100;
                     button26.Top = 600;
                     button27.Top = button26.Top;
                     button28.Top = button26.Top;
@@ -2567,9 +2554,8 @@ namespace cyvenia
 
 
                     tabControl1.Height = 730;
-                    // The form is sized from the final tab control: 1170 + 340 = 1510 wide and 730
-                    // + 130 = 860 high. comboBox13 is aligned to the new width only after the
-                    // resize.
+                    // The form is sized from the final tab control. comboBox13 is aligned to the
+                    // new width only after the resize.
                     // As in the Chinese layout, this layout and size are the base that a resize
                     // scales from; they are stored before the resize below, which scales by them.
                     iFormWidth = tabControl1.Width + 340;
@@ -2577,7 +2563,7 @@ namespace cyvenia
                     WriteIn_Tags(this);
                     this.Width = tabControl1.Width + 340;
                     this.Height = tabControl1.Height + 130;
-                    comboBox13.Left = this.Width - comboBox13.Width - SERIAL_WRITE;
+                    comboBox13.Left = this.Width - comboBox13.Width - 15;
 
                     break;
 
