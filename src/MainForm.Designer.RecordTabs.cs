@@ -25,7 +25,7 @@ namespace cyvenia
             // 
             // label1537
             // 
-            this.label1537.Size = new System.Drawing.Size(206, READ_SIGNAL_RECORD);
+            this.label1537.Size = new System.Drawing.Size(206, 31);
             this.label1537.TabIndex = 52;
             this.label1537.Text = "超声传感器无回波";
             this.label1537.Visible = false;
@@ -37,7 +37,7 @@ namespace cyvenia
             this.label1533.ForeColor = System.Drawing.Color.Red;
             this.label1533.Location = new System.Drawing.Point(722, 410);
             this.label1533.Name = "label1533";
-            this.label1533.Size = new System.Drawing.Size(206, READ_SIGNAL_RECORD);
+            this.label1533.Size = new System.Drawing.Size(206, 31);
             this.label1533.TabIndex = 52;
             this.label1533.Text = "超声传感器无回波";
             this.label1533.Visible = false;
@@ -49,7 +49,7 @@ namespace cyvenia
             this.label1536.ForeColor = System.Drawing.Color.Red;
             this.label1536.Location = new System.Drawing.Point(722, 552);
             this.label1536.Name = "label1536";
-            this.label1536.Size = new System.Drawing.Size(206, READ_SIGNAL_RECORD);
+            this.label1536.Size = new System.Drawing.Size(206, 31);
             this.label1536.TabIndex = 52;
             this.label1536.Text = "超声传感器无回波";
             this.label1536.Visible = false;
@@ -61,7 +61,7 @@ namespace cyvenia
             this.label1532.ForeColor = System.Drawing.Color.Red;
             this.label1532.Location = new System.Drawing.Point(722, 379);
             this.label1532.Name = "label1532";
-            this.label1532.Size = new System.Drawing.Size(206, READ_SIGNAL_RECORD);
+            this.label1532.Size = new System.Drawing.Size(206, 31);
             this.label1532.TabIndex = 52;
             this.label1532.Text = "超声传感器无回波";
             this.label1532.Visible = false;
@@ -73,7 +73,7 @@ namespace cyvenia
             this.label1535.ForeColor = System.Drawing.Color.Red;
             this.label1535.Location = new System.Drawing.Point(722, 521);
             this.label1535.Name = "label1535";
-            this.label1535.Size = new System.Drawing.Size(206, READ_SIGNAL_RECORD);
+            this.label1535.Size = new System.Drawing.Size(206, 31);
             this.label1535.TabIndex = 52;
             this.label1535.Text = "超声传感器无回波";
             this.label1535.Visible = false;
@@ -85,7 +85,7 @@ namespace cyvenia
             this.label1531.ForeColor = System.Drawing.Color.Red;
             this.label1531.Location = new System.Drawing.Point(722, 347);
             this.label1531.Name = "label1531";
-            this.label1531.Size = new System.Drawing.Size(206, READ_SIGNAL_RECORD);
+            this.label1531.Size = new System.Drawing.Size(206, 31);
             this.label1531.TabIndex = 52;
             this.label1531.Text = "超声传感器无回波";
             this.label1531.Visible = false;
@@ -97,7 +97,7 @@ namespace cyvenia
             this.label1530.ForeColor = System.Drawing.Color.Red;
             this.label1530.Location = new System.Drawing.Point(722, 316);
             this.label1530.Name = "label1530";
-            this.label1530.Size = new System.Drawing.Size(206, READ_SIGNAL_RECORD);
+            this.label1530.Size = new System.Drawing.Size(206, 31);
             this.label1530.TabIndex = 52;
             this.label1530.Text = "超声传感器无回波";
             this.label1530.Visible = false;
@@ -109,7 +109,7 @@ namespace cyvenia
             this.label1534.ForeColor = System.Drawing.Color.Green;
             this.label1534.Location = new System.Drawing.Point(722, 493);
             this.label1534.Name = "label1534";
-            this.label1534.Size = new System.Drawing.Size(62, READ_SIGNAL_RECORD);
+            this.label1534.Size = new System.Drawing.Size(62, 31);
             this.label1534.TabIndex = 52;
             this.label1534.Text = "正常";
             // 
@@ -120,7 +120,7 @@ namespace cyvenia
             this.label1330.ForeColor = System.Drawing.Color.Green;
             this.label1330.Location = new System.Drawing.Point(419, 516);
             this.label1330.Name = "label1330";
-            this.label1330.Size = new System.Drawing.Size(66, READ_SIGNAL_RECORD);
+            this.label1330.Size = new System.Drawing.Size(66, 31);
             this.label1330.TabIndex = 52;
             this.label1330.Text = "--.-V";
             // 
@@ -130,7 +130,7 @@ namespace cyvenia
             this.label1113.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1113.Location = new System.Drawing.Point(341, 435);
             this.label1113.Name = "label1113";
-            this.label1113.Size = new System.Drawing.Size(93, READ_SIGNAL_RECORD);
+            this.label1113.Size = new System.Drawing.Size(93, 31);
             this.label1113.TabIndex = 52;
             this.label1113.Text = "--.-m/s";
             // 
@@ -140,7 +140,7 @@ namespace cyvenia
             this.label1112.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1112.Location = new System.Drawing.Point(341, 399);
             this.label1112.Name = "label1112";
-            this.label1112.Size = new System.Drawing.Size(74, READ_SIGNAL_RECORD);
+            this.label1112.Size = new System.Drawing.Size(74, 31);
             this.label1112.TabIndex = 52;
             this.label1112.Text = "--.-℃";
             // 
@@ -150,7 +150,7 @@ namespace cyvenia
             this.label1111.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1111.Location = new System.Drawing.Point(341, 360);
             this.label1111.Name = "label1111";
-            this.label1111.Size = new System.Drawing.Size(109, READ_SIGNAL_RECORD);
+            this.label1111.Size = new System.Drawing.Size(109, 31);
             this.label1111.TabIndex = 52;
             this.label1111.Text = "--.---mA";
             // 
@@ -160,7 +160,7 @@ namespace cyvenia
             this.label1110.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1110.Location = new System.Drawing.Point(341, 328);
             this.label1110.Name = "label1110";
-            this.label1110.Size = new System.Drawing.Size(55, READ_SIGNAL_RECORD);
+            this.label1110.Size = new System.Drawing.Size(55, 31);
             this.label1110.TabIndex = 52;
             this.label1110.Text = "--%";
             // 
@@ -170,7 +170,7 @@ namespace cyvenia
             this.label1101.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1101.Location = new System.Drawing.Point(341, 9);
             this.label1101.Name = "label1101";
-            this.label1101.Size = new System.Drawing.Size(READ_SIGNAL_STATE_OK, READ_SIGNAL_RECORD);
+            this.label1101.Size = new System.Drawing.Size(50, 31);
             this.label1101.TabIndex = 52;
             this.label1101.Text = "--.-";
             // 
@@ -180,7 +180,7 @@ namespace cyvenia
             this.label1106.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1106.Location = new System.Drawing.Point(341, 189);
             this.label1106.Name = "label1106";
-            this.label1106.Size = new System.Drawing.Size(READ_SIGNAL_STATE_OK, READ_SIGNAL_RECORD);
+            this.label1106.Size = new System.Drawing.Size(50, 31);
             this.label1106.TabIndex = 52;
             this.label1106.Text = "--.-";
             // 
@@ -190,7 +190,7 @@ namespace cyvenia
             this.label1102.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1102.Location = new System.Drawing.Point(341, 39);
             this.label1102.Name = "label1102";
-            this.label1102.Size = new System.Drawing.Size(READ_SIGNAL_STATE_OK, READ_SIGNAL_RECORD);
+            this.label1102.Size = new System.Drawing.Size(50, 31);
             this.label1102.TabIndex = 52;
             this.label1102.Text = "--.-";
             // 
@@ -198,7 +198,7 @@ namespace cyvenia
             // 
             this.label1004.AutoSize = true;
             this.label1004.Font = new System.Drawing.Font("宋体", 20F);
-            this.label1004.Location = new System.Drawing.Point(READ_WRITE_ERROR, 114);
+            this.label1004.Location = new System.Drawing.Point(82, 114);
             this.label1004.Name = "label1004";
             this.label1004.Size = new System.Drawing.Size(228, 27);
             this.label1004.TabIndex = 53;
@@ -208,7 +208,7 @@ namespace cyvenia
             // 
             this.label1003.AutoSize = true;
             this.label1003.Font = new System.Drawing.Font("宋体", 20F);
-            this.label1003.Location = new System.Drawing.Point(READ_WRITE_ERROR, 80);
+            this.label1003.Location = new System.Drawing.Point(82, 80);
             this.label1003.Name = "label1003";
             this.label1003.Size = new System.Drawing.Size(228, 27);
             this.label1003.TabIndex = 53;
@@ -258,9 +258,9 @@ namespace cyvenia
             // 
             this.label1033.AutoSize = true;
             this.label1033.Font = new System.Drawing.Font("宋体", 18F);
-            this.label1033.Location = new System.Drawing.Point(SERIAL_WRITE, 615);
+            this.label1033.Location = new System.Drawing.Point(15, 615);
             this.label1033.Name = "label1033";
-            this.label1033.Size = new System.Drawing.Size(142, SERIAL_READ_TEMP_AND_DAMP_OK);
+            this.label1033.Size = new System.Drawing.Size(142, 24);
             this.label1033.TabIndex = 53;
             this.label1033.Text = "报警通道4：";
             // 
@@ -268,9 +268,9 @@ namespace cyvenia
             // 
             this.label1032.AutoSize = true;
             this.label1032.Font = new System.Drawing.Font("宋体", 18F);
-            this.label1032.Location = new System.Drawing.Point(SERIAL_WRITE, 586);
+            this.label1032.Location = new System.Drawing.Point(15, 586);
             this.label1032.Name = "label1032";
-            this.label1032.Size = new System.Drawing.Size(142, SERIAL_READ_TEMP_AND_DAMP_OK);
+            this.label1032.Size = new System.Drawing.Size(142, 24);
             this.label1032.TabIndex = 53;
             this.label1032.Text = "报警通道3：";
             // 
@@ -278,9 +278,9 @@ namespace cyvenia
             // 
             this.label1031.AutoSize = true;
             this.label1031.Font = new System.Drawing.Font("宋体", 18F);
-            this.label1031.Location = new System.Drawing.Point(SERIAL_WRITE, 560);
+            this.label1031.Location = new System.Drawing.Point(15, 560);
             this.label1031.Name = "label1031";
-            this.label1031.Size = new System.Drawing.Size(142, SERIAL_READ_TEMP_AND_DAMP_OK);
+            this.label1031.Size = new System.Drawing.Size(142, 24);
             this.label1031.TabIndex = 53;
             this.label1031.Text = "报警通道2：";
             // 
@@ -288,9 +288,9 @@ namespace cyvenia
             // 
             this.label1030.AutoSize = true;
             this.label1030.Font = new System.Drawing.Font("宋体", 18F);
-            this.label1030.Location = new System.Drawing.Point(SERIAL_WRITE, 525);
+            this.label1030.Location = new System.Drawing.Point(15, 525);
             this.label1030.Name = "label1030";
-            this.label1030.Size = new System.Drawing.Size(142, SERIAL_READ_TEMP_AND_DAMP_OK);
+            this.label1030.Size = new System.Drawing.Size(142, 24);
             this.label1030.TabIndex = 53;
             this.label1030.Text = "报警通道1：";
             // 
@@ -300,7 +300,7 @@ namespace cyvenia
             this.label1430.Font = new System.Drawing.Font("宋体", 18F);
             this.label1430.Location = new System.Drawing.Point(589, 567);
             this.label1430.Name = "label1430";
-            this.label1430.Size = new System.Drawing.Size(130, SERIAL_READ_TEMP_AND_DAMP_OK);
+            this.label1430.Size = new System.Drawing.Size(130, 24);
             this.label1430.TabIndex = 53;
             this.label1430.Text = "运行状态：";
             // 
@@ -310,7 +310,7 @@ namespace cyvenia
             this.label1230.Font = new System.Drawing.Font("宋体", 18F);
             this.label1230.Location = new System.Drawing.Point(297, 520);
             this.label1230.Name = "label1230";
-            this.label1230.Size = new System.Drawing.Size(130, SERIAL_READ_TEMP_AND_DAMP_OK);
+            this.label1230.Size = new System.Drawing.Size(130, 24);
             this.label1230.TabIndex = 53;
             this.label1230.Text = "供电电压：";
             // 
@@ -358,7 +358,7 @@ namespace cyvenia
             // 
             this.label1001.AutoSize = true;
             this.label1001.Font = new System.Drawing.Font("宋体", 20F);
-            this.label1001.Location = new System.Drawing.Point(163, SINGLE_READ);
+            this.label1001.Location = new System.Drawing.Point(163, 11);
             this.label1001.Name = "label1001";
             this.label1001.Size = new System.Drawing.Size(147, 27);
             this.label1001.TabIndex = 53;
@@ -380,7 +380,7 @@ namespace cyvenia
             this.label1404.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1404.Location = new System.Drawing.Point(434, 111);
             this.label1404.Name = "label1404";
-            this.label1404.Size = new System.Drawing.Size(SERIAL_READ_TEMP_AND_DAMP_OK, READ_SIGNAL_RECORD);
+            this.label1404.Size = new System.Drawing.Size(24, 31);
             this.label1404.TabIndex = 59;
             this.label1404.Text = "/";
             // 
@@ -400,7 +400,7 @@ namespace cyvenia
             this.label1403.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1403.Location = new System.Drawing.Point(433, 73);
             this.label1403.Name = "label1403";
-            this.label1403.Size = new System.Drawing.Size(SERIAL_READ_TEMP_AND_DAMP_OK, READ_SIGNAL_RECORD);
+            this.label1403.Size = new System.Drawing.Size(24, 31);
             this.label1403.TabIndex = 59;
             this.label1403.Text = "/";
             // 
@@ -410,7 +410,7 @@ namespace cyvenia
             this.label1504.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1504.Location = new System.Drawing.Point(451, 113);
             this.label1504.Name = "label1504";
-            this.label1504.Size = new System.Drawing.Size(29, READ_SIGNAL_RECORD);
+            this.label1504.Size = new System.Drawing.Size(29, 31);
             this.label1504.TabIndex = 59;
             this.label1504.Text = "h";
             // 
@@ -420,7 +420,7 @@ namespace cyvenia
             this.label1503.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1503.Location = new System.Drawing.Point(450, 75);
             this.label1503.Name = "label1503";
-            this.label1503.Size = new System.Drawing.Size(29, READ_SIGNAL_RECORD);
+            this.label1503.Size = new System.Drawing.Size(29, 31);
             this.label1503.TabIndex = 59;
             this.label1503.Text = "h";
             // 
@@ -430,7 +430,7 @@ namespace cyvenia
             this.label1401.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1401.Location = new System.Drawing.Point(427, 8);
             this.label1401.Name = "label1401";
-            this.label1401.Size = new System.Drawing.Size(SERIAL_READ_TEMP_AND_DAMP_OK, READ_SIGNAL_RECORD);
+            this.label1401.Size = new System.Drawing.Size(24, 31);
             this.label1401.TabIndex = 59;
             this.label1401.Text = "/";
             // 
@@ -440,7 +440,7 @@ namespace cyvenia
             this.label1501.Font = new System.Drawing.Font("微软雅黑", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label1501.Location = new System.Drawing.Point(444, 10);
             this.label1501.Name = "label1501";
-            this.label1501.Size = new System.Drawing.Size(29, READ_SIGNAL_RECORD);
+            this.label1501.Size = new System.Drawing.Size(29, 31);
             this.label1501.TabIndex = 59;
             this.label1501.Text = "h";
             // 
@@ -491,7 +491,7 @@ namespace cyvenia
             // 
             this.progressBar1.Location = new System.Drawing.Point(246, 192);
             this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(154, SERIAL_READ_OK);
+            this.progressBar1.Size = new System.Drawing.Size(154, 22);
             this.progressBar1.Step = 1;
             this.progressBar1.TabIndex = 49;
             this.progressBar1.Visible = false;
@@ -553,7 +553,7 @@ namespace cyvenia
             // 
             this.textBox4.Location = new System.Drawing.Point(111, 49);
             this.textBox4.Name = "textBox4";
-            this.textBox4.Size = new System.Drawing.Size(TIMER_MAX_TIME, 29);
+            this.textBox4.Size = new System.Drawing.Size(100, 29);
             this.textBox4.TabIndex = 56;
             this.textBox4.Text = "200";
             this.textBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox4_KeyPress);
@@ -563,7 +563,7 @@ namespace cyvenia
             this.richTextBox1.Location = new System.Drawing.Point(181, 299);
             this.richTextBox1.Name = "richTextBox1";
             this.richTextBox1.Size = new System.Drawing.Size(407, 243);
-            this.richTextBox1.TabIndex = READ_SIGNAL_STATE_OK;
+            this.richTextBox1.TabIndex = 50;
             this.richTextBox1.Text = "";
             this.richTextBox1.Visible = false;
             // 
@@ -571,7 +571,7 @@ namespace cyvenia
             // 
             this.textBox3.Location = new System.Drawing.Point(115, 10);
             this.textBox3.Name = "textBox3";
-            this.textBox3.Size = new System.Drawing.Size(TIMER_MAX_TIME, 29);
+            this.textBox3.Size = new System.Drawing.Size(100, 29);
             this.textBox3.TabIndex = 56;
             this.textBox3.Text = "1";
             this.textBox3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox14_KeyPress);
@@ -594,7 +594,7 @@ namespace cyvenia
             this.textBox31.Font = new System.Drawing.Font("宋体", 14F);
             this.textBox31.Location = new System.Drawing.Point(328, 86);
             this.textBox31.Name = "textBox31";
-            this.textBox31.Size = new System.Drawing.Size(READ_ALARM_STATE_OK, 29);
+            this.textBox31.Size = new System.Drawing.Size(40, 29);
             this.textBox31.TabIndex = 47;
             this.textBox31.Text = "123";
             this.textBox31.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -608,7 +608,7 @@ namespace cyvenia
             this.checkBox4.AutoSize = true;
             this.checkBox4.Location = new System.Drawing.Point(558, 175);
             this.checkBox4.Name = "checkBox4";
-            this.checkBox4.Size = new System.Drawing.Size(SERIAL_WRITE, SERIAL_READ_TEMP_AND_DAMP);
+            this.checkBox4.Size = new System.Drawing.Size(15, 14);
             this.checkBox4.TabIndex = 46;
             this.checkBox4.UseVisualStyleBackColor = true;
             this.checkBox4.Visible = false;
@@ -619,7 +619,7 @@ namespace cyvenia
             this.checkBox3.AutoSize = true;
             this.checkBox3.Location = new System.Drawing.Point(558, 160);
             this.checkBox3.Name = "checkBox3";
-            this.checkBox3.Size = new System.Drawing.Size(SERIAL_WRITE, SERIAL_READ_TEMP_AND_DAMP);
+            this.checkBox3.Size = new System.Drawing.Size(15, 14);
             this.checkBox3.TabIndex = 46;
             this.checkBox3.UseVisualStyleBackColor = true;
             this.checkBox3.Visible = false;
@@ -630,7 +630,7 @@ namespace cyvenia
             this.checkBox2.AutoSize = true;
             this.checkBox2.Location = new System.Drawing.Point(558, 145);
             this.checkBox2.Name = "checkBox2";
-            this.checkBox2.Size = new System.Drawing.Size(SERIAL_WRITE, SERIAL_READ_TEMP_AND_DAMP);
+            this.checkBox2.Size = new System.Drawing.Size(15, 14);
             this.checkBox2.TabIndex = 46;
             this.checkBox2.UseVisualStyleBackColor = true;
             this.checkBox2.Visible = false;
@@ -641,7 +641,7 @@ namespace cyvenia
             this.checkBox1.AutoSize = true;
             this.checkBox1.Location = new System.Drawing.Point(558, 130);
             this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(SERIAL_WRITE, SERIAL_READ_TEMP_AND_DAMP);
+            this.checkBox1.Size = new System.Drawing.Size(15, 14);
             this.checkBox1.TabIndex = 46;
             this.checkBox1.UseVisualStyleBackColor = true;
             this.checkBox1.Visible = false;
@@ -650,9 +650,9 @@ namespace cyvenia
             // button35
             // 
             this.button35.Font = new System.Drawing.Font("宋体", 12F);
-            this.button35.Location = new System.Drawing.Point(606, READ_WRITE_ERROR);
+            this.button35.Location = new System.Drawing.Point(606, 82);
             this.button35.Name = "button35";
-            this.button35.Size = new System.Drawing.Size(TIMER_MAX_TIME, READ_SIGNAL_RECORD);
+            this.button35.Size = new System.Drawing.Size(100, 31);
             this.button35.TabIndex = 44;
             this.button35.Text = "导入记录";
             this.button35.UseVisualStyleBackColor = true;
@@ -661,9 +661,9 @@ namespace cyvenia
             // button34
             // 
             this.button34.Font = new System.Drawing.Font("宋体", 12F);
-            this.button34.Location = new System.Drawing.Point(513, READ_WRITE_ERROR);
+            this.button34.Location = new System.Drawing.Point(513, 82);
             this.button34.Name = "button34";
-            this.button34.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
+            this.button34.Size = new System.Drawing.Size(86, 31);
             this.button34.TabIndex = 44;
             this.button34.Text = "保存记录";
             this.button34.UseVisualStyleBackColor = true;
@@ -672,9 +672,9 @@ namespace cyvenia
             // button33
             // 
             this.button33.Font = new System.Drawing.Font("宋体", 12F);
-            this.button33.Location = new System.Drawing.Point(419, READ_WRITE_ERROR);
+            this.button33.Location = new System.Drawing.Point(419, 82);
             this.button33.Name = "button33";
-            this.button33.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
+            this.button33.Size = new System.Drawing.Size(86, 31);
             this.button33.TabIndex = 44;
             this.button33.Text = "下一页";
             this.button33.UseVisualStyleBackColor = true;
@@ -683,9 +683,9 @@ namespace cyvenia
             // button32
             // 
             this.button32.Font = new System.Drawing.Font("宋体", 12F);
-            this.button32.Location = new System.Drawing.Point(235, READ_WRITE_ERROR);
+            this.button32.Location = new System.Drawing.Point(235, 82);
             this.button32.Name = "button32";
-            this.button32.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
+            this.button32.Size = new System.Drawing.Size(86, 31);
             this.button32.TabIndex = 44;
             this.button32.Text = "上一页";
             this.button32.UseVisualStyleBackColor = true;
@@ -697,7 +697,7 @@ namespace cyvenia
             this.radioButton32.Font = new System.Drawing.Font("幼圆", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.radioButton32.Location = new System.Drawing.Point(115, 85);
             this.radioButton32.Name = "radioButton32";
-            this.radioButton32.Size = new System.Drawing.Size(107, SERIAL_READ_ALARM_OK);
+            this.radioButton32.Size = new System.Drawing.Size(107, 23);
             this.radioButton32.TabIndex = 45;
             this.radioButton32.Text = "图表显示";
             this.radioButton32.UseVisualStyleBackColor = true;
@@ -709,11 +709,11 @@ namespace cyvenia
             this.dateTimePicker1.CustomFormat = "yyyy-MM-dd HH:mm:ss";
             this.dateTimePicker1.Font = new System.Drawing.Font("宋体", 14F);
             this.dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dateTimePicker1.Location = new System.Drawing.Point(732, SERIAL_WRITE);
+            this.dateTimePicker1.Location = new System.Drawing.Point(732, 15);
             this.dateTimePicker1.Name = "dateTimePicker1";
             this.dateTimePicker1.Size = new System.Drawing.Size(231, 29);
             this.dateTimePicker1.TabIndex = 42;
-            this.dateTimePicker1.Value = new System.DateTime(2020, 3, SERIAL_READ_ALARM_OK, 9, READ_SIGNAL_RECORD_OK, 56, 0);
+            this.dateTimePicker1.Value = new System.DateTime(2020, 3, 23, 9, 51, 56, 0);
             this.dateTimePicker1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dateTimePicker1_KeyDown);
             // 
             // radioButton31
@@ -723,7 +723,7 @@ namespace cyvenia
             this.radioButton31.Font = new System.Drawing.Font("幼圆", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.radioButton31.Location = new System.Drawing.Point(10, 85);
             this.radioButton31.Name = "radioButton31";
-            this.radioButton31.Size = new System.Drawing.Size(107, SERIAL_READ_ALARM_OK);
+            this.radioButton31.Size = new System.Drawing.Size(107, 23);
             this.radioButton31.TabIndex = 45;
             this.radioButton31.TabStop = true;
             this.radioButton31.Text = "表格显示";
@@ -736,11 +736,11 @@ namespace cyvenia
             this.dateTimePicker2.CustomFormat = "yyyy-MM-dd HH:mm:ss";
             this.dateTimePicker2.Font = new System.Drawing.Font("宋体", 14F);
             this.dateTimePicker2.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dateTimePicker2.Location = new System.Drawing.Point(732, READ_SIGNAL_STATE_OK);
+            this.dateTimePicker2.Location = new System.Drawing.Point(732, 50);
             this.dateTimePicker2.Name = "dateTimePicker2";
             this.dateTimePicker2.Size = new System.Drawing.Size(231, 29);
-            this.dateTimePicker2.TabIndex = READ_ALARM_RECORD_OK;
-            this.dateTimePicker2.Value = new System.DateTime(2020, 3, SERIAL_READ_ALARM_OK, 9, 52, 2, 0);
+            this.dateTimePicker2.TabIndex = 41;
+            this.dateTimePicker2.Value = new System.DateTime(2020, 3, 23, 9, 52, 2, 0);
             this.dateTimePicker2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dateTimePicker2_KeyDown);
             // 
             // chart1
@@ -828,7 +828,7 @@ namespace cyvenia
             // 
             this.progressBar2.Location = new System.Drawing.Point(302, 182);
             this.progressBar2.Name = "progressBar2";
-            this.progressBar2.Size = new System.Drawing.Size(154, SERIAL_READ_OK);
+            this.progressBar2.Size = new System.Drawing.Size(154, 22);
             this.progressBar2.Step = 1;
             this.progressBar2.TabIndex = 49;
             this.progressBar2.Visible = false;
@@ -838,7 +838,7 @@ namespace cyvenia
             this.checkBox412.AutoSize = true;
             this.checkBox412.Location = new System.Drawing.Point(607, 165);
             this.checkBox412.Name = "checkBox412";
-            this.checkBox412.Size = new System.Drawing.Size(SERIAL_WRITE, SERIAL_READ_TEMP_AND_DAMP);
+            this.checkBox412.Size = new System.Drawing.Size(15, 14);
             this.checkBox412.TabIndex = 59;
             this.checkBox412.UseVisualStyleBackColor = true;
             this.checkBox412.Click += new System.EventHandler(this.checkBox7_Click);
@@ -848,7 +848,7 @@ namespace cyvenia
             this.checkBox411.AutoSize = true;
             this.checkBox411.Location = new System.Drawing.Point(607, 148);
             this.checkBox411.Name = "checkBox411";
-            this.checkBox411.Size = new System.Drawing.Size(SERIAL_WRITE, SERIAL_READ_TEMP_AND_DAMP);
+            this.checkBox411.Size = new System.Drawing.Size(15, 14);
             this.checkBox411.TabIndex = 59;
             this.checkBox411.UseVisualStyleBackColor = true;
             this.checkBox411.Click += new System.EventHandler(this.checkBox6_Click);
@@ -858,7 +858,7 @@ namespace cyvenia
             this.checkBox410.AutoSize = true;
             this.checkBox410.Location = new System.Drawing.Point(607, 129);
             this.checkBox410.Name = "checkBox410";
-            this.checkBox410.Size = new System.Drawing.Size(SERIAL_WRITE, SERIAL_READ_TEMP_AND_DAMP);
+            this.checkBox410.Size = new System.Drawing.Size(15, 14);
             this.checkBox410.TabIndex = 59;
             this.checkBox410.UseVisualStyleBackColor = true;
             this.checkBox410.Click += new System.EventHandler(this.checkBox5_Click);
@@ -871,7 +871,7 @@ namespace cyvenia
             this.label418.ForeColor = System.Drawing.Color.Red;
             this.label418.Location = new System.Drawing.Point(253, 285);
             this.label418.Name = "label418";
-            this.label418.Size = new System.Drawing.Size(COMFAILURE, 33);
+            this.label418.Size = new System.Drawing.Size(255, 33);
             this.label418.TabIndex = 58;
             this.label418.Text = "无距离/水位记录";
             this.label418.Visible = false;
@@ -881,7 +881,7 @@ namespace cyvenia
             this.textBox41.Font = new System.Drawing.Font("宋体", 14F);
             this.textBox41.Location = new System.Drawing.Point(328, 86);
             this.textBox41.Name = "textBox41";
-            this.textBox41.Size = new System.Drawing.Size(READ_ALARM_STATE_OK, 29);
+            this.textBox41.Size = new System.Drawing.Size(40, 29);
             this.textBox41.TabIndex = 55;
             this.textBox41.Text = "123";
             this.textBox41.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -893,9 +893,9 @@ namespace cyvenia
             // button42
             // 
             this.button42.Font = new System.Drawing.Font("宋体", 12F);
-            this.button42.Location = new System.Drawing.Point(235, READ_WRITE_ERROR);
+            this.button42.Location = new System.Drawing.Point(235, 82);
             this.button42.Name = "button42";
-            this.button42.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
+            this.button42.Size = new System.Drawing.Size(86, 31);
             this.button42.TabIndex = 28;
             this.button42.Text = "上一页";
             this.button42.UseVisualStyleBackColor = true;
@@ -904,10 +904,10 @@ namespace cyvenia
             // button45
             // 
             this.button45.Font = new System.Drawing.Font("宋体", 12F);
-            this.button45.Location = new System.Drawing.Point(607, READ_WRITE_ERROR);
+            this.button45.Location = new System.Drawing.Point(607, 82);
             this.button45.Name = "button45";
-            this.button45.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
-            this.button45.TabIndex = READ_SIGNAL_RECORD_OK;
+            this.button45.Size = new System.Drawing.Size(86, 31);
+            this.button45.TabIndex = 51;
             this.button45.Text = "导入记录";
             this.button45.UseVisualStyleBackColor = true;
             this.button45.Click += new System.EventHandler(this.button45_Click);
@@ -915,9 +915,9 @@ namespace cyvenia
             // button44
             // 
             this.button44.Font = new System.Drawing.Font("宋体", 12F);
-            this.button44.Location = new System.Drawing.Point(513, READ_WRITE_ERROR);
+            this.button44.Location = new System.Drawing.Point(513, 82);
             this.button44.Name = "button44";
-            this.button44.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
+            this.button44.Size = new System.Drawing.Size(86, 31);
             this.button44.TabIndex = 52;
             this.button44.Text = "保存记录";
             this.button44.UseVisualStyleBackColor = true;
@@ -926,9 +926,9 @@ namespace cyvenia
             // button43
             // 
             this.button43.Font = new System.Drawing.Font("宋体", 12F);
-            this.button43.Location = new System.Drawing.Point(419, READ_WRITE_ERROR);
+            this.button43.Location = new System.Drawing.Point(419, 82);
             this.button43.Name = "button43";
-            this.button43.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
+            this.button43.Size = new System.Drawing.Size(86, 31);
             this.button43.TabIndex = 49;
             this.button43.Text = "下一页";
             this.button43.UseVisualStyleBackColor = true;
@@ -940,7 +940,7 @@ namespace cyvenia
             this.radioButton42.Font = new System.Drawing.Font("宋体", 14F);
             this.radioButton42.Location = new System.Drawing.Point(115, 85);
             this.radioButton42.Name = "radioButton42";
-            this.radioButton42.Size = new System.Drawing.Size(103, SERIAL_READ_ALARM_OK);
+            this.radioButton42.Size = new System.Drawing.Size(103, 23);
             this.radioButton42.TabIndex = 54;
             this.radioButton42.Text = "图表显示";
             this.radioButton42.UseVisualStyleBackColor = true;
@@ -953,7 +953,7 @@ namespace cyvenia
             this.radioButton41.Font = new System.Drawing.Font("宋体", 14F);
             this.radioButton41.Location = new System.Drawing.Point(10, 85);
             this.radioButton41.Name = "radioButton41";
-            this.radioButton41.Size = new System.Drawing.Size(103, SERIAL_READ_ALARM_OK);
+            this.radioButton41.Size = new System.Drawing.Size(103, 23);
             this.radioButton41.TabIndex = 53;
             this.radioButton41.TabStop = true;
             this.radioButton41.Text = "表格显示";
@@ -975,7 +975,7 @@ namespace cyvenia
             // 
             this.label415.AutoSize = true;
             this.label415.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label415.Location = new System.Drawing.Point(682, READ_SIGNAL_STATE_OK);
+            this.label415.Location = new System.Drawing.Point(682, 50);
             this.label415.Name = "label415";
             this.label415.Size = new System.Drawing.Size(38, 19);
             this.label415.TabIndex = 44;
@@ -985,7 +985,7 @@ namespace cyvenia
             // 
             this.label413.AutoSize = true;
             this.label413.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label413.Location = new System.Drawing.Point(588, READ_SIGNAL_STATE_OK);
+            this.label413.Location = new System.Drawing.Point(588, 50);
             this.label413.Name = "label413";
             this.label413.Size = new System.Drawing.Size(104, 19);
             this.label413.TabIndex = 44;
@@ -995,7 +995,7 @@ namespace cyvenia
             // 
             this.label414.AutoSize = true;
             this.label414.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label414.Location = new System.Drawing.Point(682, SERIAL_WRITE);
+            this.label414.Location = new System.Drawing.Point(682, 15);
             this.label414.Name = "label414";
             this.label414.Size = new System.Drawing.Size(38, 19);
             this.label414.TabIndex = 44;
@@ -1005,7 +1005,7 @@ namespace cyvenia
             // 
             this.label412.AutoSize = true;
             this.label412.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label412.Location = new System.Drawing.Point(588, SERIAL_WRITE);
+            this.label412.Location = new System.Drawing.Point(588, 15);
             this.label412.Name = "label412";
             this.label412.Size = new System.Drawing.Size(104, 19);
             this.label412.TabIndex = 44;
@@ -1014,9 +1014,9 @@ namespace cyvenia
             // button1
             // 
             this.button1.Font = new System.Drawing.Font("宋体", 14F);
-            this.button1.Location = new System.Drawing.Point(465, SERIAL_READ);
+            this.button1.Location = new System.Drawing.Point(465, 12);
             this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(TIMER_MAX_TIME, 60);
+            this.button1.Size = new System.Drawing.Size(100, 60);
             this.button1.TabIndex = 45;
             this.button1.Text = "实时监控";
             this.button1.UseVisualStyleBackColor = true;
@@ -1072,7 +1072,7 @@ namespace cyvenia
             this.tabPage4.Location = new System.Drawing.Point(4, 29);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Size = new System.Drawing.Size(987, 651);
-            this.tabPage4.TabIndex = SINGLE_READ;
+            this.tabPage4.TabIndex = 11;
             this.tabPage4.Text = "流量数据记录";
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
@@ -1080,7 +1080,7 @@ namespace cyvenia
             // 
             this.progressBar3.Location = new System.Drawing.Point(310, 182);
             this.progressBar3.Name = "progressBar3";
-            this.progressBar3.Size = new System.Drawing.Size(154, SERIAL_READ_OK);
+            this.progressBar3.Size = new System.Drawing.Size(154, 22);
             this.progressBar3.Step = 1;
             this.progressBar3.TabIndex = 74;
             this.progressBar3.Visible = false;
@@ -1090,7 +1090,7 @@ namespace cyvenia
             this.checkBox512.AutoSize = true;
             this.checkBox512.Location = new System.Drawing.Point(615, 165);
             this.checkBox512.Name = "checkBox512";
-            this.checkBox512.Size = new System.Drawing.Size(SERIAL_WRITE, SERIAL_READ_TEMP_AND_DAMP);
+            this.checkBox512.Size = new System.Drawing.Size(15, 14);
             this.checkBox512.TabIndex = 85;
             this.checkBox512.UseVisualStyleBackColor = true;
             // 
@@ -1099,8 +1099,8 @@ namespace cyvenia
             this.checkBox511.AutoSize = true;
             this.checkBox511.Location = new System.Drawing.Point(615, 148);
             this.checkBox511.Name = "checkBox511";
-            this.checkBox511.Size = new System.Drawing.Size(SERIAL_WRITE, SERIAL_READ_TEMP_AND_DAMP);
-            this.checkBox511.TabIndex = NO_RECORD;
+            this.checkBox511.Size = new System.Drawing.Size(15, 14);
+            this.checkBox511.TabIndex = 84;
             this.checkBox511.UseVisualStyleBackColor = true;
             // 
             // checkBox510
@@ -1108,8 +1108,8 @@ namespace cyvenia
             this.checkBox510.AutoSize = true;
             this.checkBox510.Location = new System.Drawing.Point(615, 129);
             this.checkBox510.Name = "checkBox510";
-            this.checkBox510.Size = new System.Drawing.Size(SERIAL_WRITE, SERIAL_READ_TEMP_AND_DAMP);
-            this.checkBox510.TabIndex = NO_STATE;
+            this.checkBox510.Size = new System.Drawing.Size(15, 14);
+            this.checkBox510.TabIndex = 83;
             this.checkBox510.UseVisualStyleBackColor = true;
             // 
             // label518
@@ -1121,7 +1121,7 @@ namespace cyvenia
             this.label518.Location = new System.Drawing.Point(261, 285);
             this.label518.Name = "label518";
             this.label518.Size = new System.Drawing.Size(175, 33);
-            this.label518.TabIndex = READ_WRITE_ERROR;
+            this.label518.TabIndex = 82;
             this.label518.Text = "无流量记录";
             this.label518.Visible = false;
             // 
@@ -1143,7 +1143,7 @@ namespace cyvenia
             this.textBox51.Font = new System.Drawing.Font("宋体", 14F);
             this.textBox51.Location = new System.Drawing.Point(336, 86);
             this.textBox51.Name = "textBox51";
-            this.textBox51.Size = new System.Drawing.Size(READ_ALARM_STATE_OK, 29);
+            this.textBox51.Size = new System.Drawing.Size(40, 29);
             this.textBox51.TabIndex = 80;
             this.textBox51.Text = "123";
             this.textBox51.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -1155,9 +1155,9 @@ namespace cyvenia
             // button52
             // 
             this.button52.Font = new System.Drawing.Font("宋体", 12F);
-            this.button52.Location = new System.Drawing.Point(243, READ_WRITE_ERROR);
+            this.button52.Location = new System.Drawing.Point(243, 82);
             this.button52.Name = "button52";
-            this.button52.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
+            this.button52.Size = new System.Drawing.Size(86, 31);
             this.button52.TabIndex = 60;
             this.button52.Text = "上一页";
             this.button52.UseVisualStyleBackColor = true;
@@ -1174,7 +1174,7 @@ namespace cyvenia
             this.dataGridView3.Location = new System.Drawing.Point(18, 210);
             this.dataGridView3.Name = "dataGridView3";
             this.dataGridView3.RowHeadersWidth = 42;
-            this.dataGridView3.RowTemplate.Height = SERIAL_READ_ALARM_OK;
+            this.dataGridView3.RowTemplate.Height = 23;
             this.dataGridView3.Size = new System.Drawing.Size(767, 215);
             this.dataGridView3.TabIndex = 61;
             this.dataGridView3.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dataGridView3_RowPostPaint);
@@ -1199,9 +1199,9 @@ namespace cyvenia
             // button55
             // 
             this.button55.Font = new System.Drawing.Font("宋体", 12F);
-            this.button55.Location = new System.Drawing.Point(615, READ_WRITE_ERROR);
+            this.button55.Location = new System.Drawing.Point(615, 82);
             this.button55.Name = "button55";
-            this.button55.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
+            this.button55.Size = new System.Drawing.Size(86, 31);
             this.button55.TabIndex = 76;
             this.button55.Text = "导入记录";
             this.button55.UseVisualStyleBackColor = true;
@@ -1209,9 +1209,9 @@ namespace cyvenia
             // button54
             // 
             this.button54.Font = new System.Drawing.Font("宋体", 12F);
-            this.button54.Location = new System.Drawing.Point(521, READ_WRITE_ERROR);
+            this.button54.Location = new System.Drawing.Point(521, 82);
             this.button54.Name = "button54";
-            this.button54.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
+            this.button54.Size = new System.Drawing.Size(86, 31);
             this.button54.TabIndex = 77;
             this.button54.Text = "保存记录";
             this.button54.UseVisualStyleBackColor = true;
@@ -1220,9 +1220,9 @@ namespace cyvenia
             // button53
             // 
             this.button53.Font = new System.Drawing.Font("宋体", 12F);
-            this.button53.Location = new System.Drawing.Point(427, READ_WRITE_ERROR);
+            this.button53.Location = new System.Drawing.Point(427, 82);
             this.button53.Name = "button53";
-            this.button53.Size = new System.Drawing.Size(86, READ_SIGNAL_RECORD);
+            this.button53.Size = new System.Drawing.Size(86, 31);
             this.button53.TabIndex = 75;
             this.button53.Text = "下一页";
             this.button53.UseVisualStyleBackColor = true;
@@ -1234,7 +1234,7 @@ namespace cyvenia
             this.radioButton52.Font = new System.Drawing.Font("宋体", 14F);
             this.radioButton52.Location = new System.Drawing.Point(123, 85);
             this.radioButton52.Name = "radioButton52";
-            this.radioButton52.Size = new System.Drawing.Size(103, SERIAL_READ_ALARM_OK);
+            this.radioButton52.Size = new System.Drawing.Size(103, 23);
             this.radioButton52.TabIndex = 79;
             this.radioButton52.Text = "图表显示";
             this.radioButton52.UseVisualStyleBackColor = true;
@@ -1247,7 +1247,7 @@ namespace cyvenia
             this.radioButton51.Font = new System.Drawing.Font("宋体", 14F);
             this.radioButton51.Location = new System.Drawing.Point(18, 85);
             this.radioButton51.Name = "radioButton51";
-            this.radioButton51.Size = new System.Drawing.Size(103, SERIAL_READ_ALARM_OK);
+            this.radioButton51.Size = new System.Drawing.Size(103, 23);
             this.radioButton51.TabIndex = 78;
             this.radioButton51.TabStop = true;
             this.radioButton51.Text = "表格显示";
@@ -1275,14 +1275,14 @@ namespace cyvenia
             this.dateTimePicker6.Name = "dateTimePicker6";
             this.dateTimePicker6.Size = new System.Drawing.Size(231, 29);
             this.dateTimePicker6.TabIndex = 71;
-            this.dateTimePicker6.Value = new System.DateTime(2020, 3, SERIAL_READ_ALARM_OK, 9, READ_SIGNAL_RECORD_OK, READ_SIGNAL_STATE, 0);
+            this.dateTimePicker6.Value = new System.DateTime(2020, 3, 23, 9, 51, 30, 0);
             this.dateTimePicker6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dateTimePicker6_KeyDown);
             // 
             // label515
             // 
             this.label515.AutoSize = true;
             this.label515.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label515.Location = new System.Drawing.Point(690, READ_SIGNAL_STATE_OK);
+            this.label515.Location = new System.Drawing.Point(690, 50);
             this.label515.Name = "label515";
             this.label515.Size = new System.Drawing.Size(38, 19);
             this.label515.TabIndex = 68;
@@ -1292,7 +1292,7 @@ namespace cyvenia
             // 
             this.label513.AutoSize = true;
             this.label513.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label513.Location = new System.Drawing.Point(596, READ_SIGNAL_STATE_OK);
+            this.label513.Location = new System.Drawing.Point(596, 50);
             this.label513.Name = "label513";
             this.label513.Size = new System.Drawing.Size(104, 19);
             this.label513.TabIndex = 67;
@@ -1302,7 +1302,7 @@ namespace cyvenia
             // 
             this.label514.AutoSize = true;
             this.label514.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label514.Location = new System.Drawing.Point(690, SERIAL_WRITE);
+            this.label514.Location = new System.Drawing.Point(690, 15);
             this.label514.Name = "label514";
             this.label514.Size = new System.Drawing.Size(38, 19);
             this.label514.TabIndex = 64;
@@ -1312,7 +1312,7 @@ namespace cyvenia
             // 
             this.label512.AutoSize = true;
             this.label512.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label512.Location = new System.Drawing.Point(596, SERIAL_WRITE);
+            this.label512.Location = new System.Drawing.Point(596, 15);
             this.label512.Name = "label512";
             this.label512.Size = new System.Drawing.Size(104, 19);
             this.label512.TabIndex = 66;
@@ -1322,7 +1322,7 @@ namespace cyvenia
             // 
             this.label510.AutoSize = true;
             this.label510.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label510.Location = new System.Drawing.Point(SERIAL_READ_ALARM, SERIAL_WRITE);
+            this.label510.Location = new System.Drawing.Point(13, 15);
             this.label510.Name = "label510";
             this.label510.Size = new System.Drawing.Size(95, 19);
             this.label510.TabIndex = 65;
@@ -1334,18 +1334,18 @@ namespace cyvenia
             this.dateTimePicker5.CustomFormat = "yyyy-MM-dd HH:mm:ss";
             this.dateTimePicker5.Font = new System.Drawing.Font("宋体", 14F);
             this.dateTimePicker5.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dateTimePicker5.Location = new System.Drawing.Point(108, SERIAL_READ);
+            this.dateTimePicker5.Location = new System.Drawing.Point(108, 12);
             this.dateTimePicker5.Name = "dateTimePicker5";
             this.dateTimePicker5.Size = new System.Drawing.Size(231, 29);
             this.dateTimePicker5.TabIndex = 72;
-            this.dateTimePicker5.Value = new System.DateTime(2020, 3, SERIAL_READ_ALARM_OK, 9, READ_SIGNAL_RECORD_OK, 48, 0);
+            this.dateTimePicker5.Value = new System.DateTime(2020, 3, 23, 9, 51, 48, 0);
             this.dateTimePicker5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dateTimePicker5_KeyDown);
             // 
             // label511
             // 
             this.label511.AutoSize = true;
             this.label511.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label511.Location = new System.Drawing.Point(SERIAL_READ_ALARM, 47);
+            this.label511.Location = new System.Drawing.Point(13, 47);
             this.label511.Name = "label511";
             this.label511.Size = new System.Drawing.Size(95, 19);
             this.label511.TabIndex = 63;
@@ -1354,9 +1354,9 @@ namespace cyvenia
             // button21
             // 
             this.button21.Font = new System.Drawing.Font("宋体", 14F);
-            this.button21.Location = new System.Drawing.Point(473, SERIAL_READ);
+            this.button21.Location = new System.Drawing.Point(473, 12);
             this.button21.Name = "button21";
-            this.button21.Size = new System.Drawing.Size(TIMER_MAX_TIME, 60);
+            this.button21.Size = new System.Drawing.Size(100, 60);
             this.button21.TabIndex = 69;
             this.button21.Text = "实时监控";
             this.button21.UseVisualStyleBackColor = true;
@@ -1365,7 +1365,7 @@ namespace cyvenia
             // button51
             // 
             this.button51.Font = new System.Drawing.Font("宋体", 16F);
-            this.button51.Location = new System.Drawing.Point(354, SERIAL_READ);
+            this.button51.Location = new System.Drawing.Point(354, 12);
             this.button51.Name = "button51";
             this.button51.Size = new System.Drawing.Size(110, 60);
             this.button51.TabIndex = 70;
@@ -1379,7 +1379,7 @@ namespace cyvenia
             this.chart3.ChartAreas.Add(chartArea3);
             legend3.Name = "Legend1";
             this.chart3.Legends.Add(legend3);
-            this.chart3.Location = new System.Drawing.Point(SERIAL_READ_ALARM, 115);
+            this.chart3.Location = new System.Drawing.Point(13, 115);
             this.chart3.Name = "chart3";
             series6.ChartArea = "ChartArea1";
             series6.Legend = "Legend1";

@@ -718,7 +718,7 @@ namespace cyvenia
             this.label8105.TabIndex = 150;
             this.label8105.Text = "m";
             this.textBox8002.Font = new System.Drawing.Font("宋体", 16F);
-            this.textBox8002.Location = new System.Drawing.Point(392, NO_RECORD);
+            this.textBox8002.Location = new System.Drawing.Point(392, 84);
             this.textBox8002.Name = "textBox8002";
             this.textBox8002.Size = new System.Drawing.Size(165, 32);
             this.textBox8002.TabIndex = 148;
@@ -726,7 +726,7 @@ namespace cyvenia
             this.textBox8002.TextChanged += new System.EventHandler(this.textBox8002_TextChanged);
             this.label8102.AutoSize = true;
             this.label8102.Font = new System.Drawing.Font("微软雅黑", 18F);
-            this.label8102.Location = new System.Drawing.Point(575, NO_RECORD);
+            this.label8102.Location = new System.Drawing.Point(575, 84);
             this.label8102.Name = "label8102";
             this.label8102.Size = new System.Drawing.Size(36, 25);
             this.label8102.TabIndex = 147;
@@ -794,7 +794,7 @@ namespace cyvenia
             this.textBox8004.Location = new System.Drawing.Point(392, 171);
             this.textBox8004.Name = "textBox8004";
             this.textBox8004.Size = new System.Drawing.Size(165, 32);
-            this.textBox8004.TabIndex = TIMER_MAX_TIME;
+            this.textBox8004.TabIndex = 100;
             this.textBox8004.Text = "0~250";
             this.textBox8004.MouseClick += new System.Windows.Forms.MouseEventHandler(this.textBox8004_MouseClick);
             this.textBox8004.TextChanged += new System.EventHandler(this.textBox8004_TextChanged);

@@ -613,7 +613,7 @@ namespace cyvenia
             // label52
             this.label52.AutoSize = true;
             this.label52.Font = new Font("宋体", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.label52.Location = new Point(READ_SIGNAL_STATE, 60);
+            this.label52.Location = new Point(30, 60);
             this.label52.Name = "label52";
             this.label52.Size = new Size(76, 19);
             this.label52.TabIndex = 2;
@@ -621,7 +621,7 @@ namespace cyvenia
             // label54
             this.label54.AutoSize = true;
             this.label54.Font = new Font("宋体", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.label54.Location = new Point(READ_ALARM_STATE, 175);
+            this.label54.Location = new Point(20, 175);
             this.label54.Name = "label54";
             this.label54.Size = new Size(86, 19);
             this.label54.TabIndex = 7;
@@ -689,9 +689,9 @@ namespace cyvenia
             this.dataGridView1.Location = new Point(5, 226);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowHeadersWidth = 42;
-            this.dataGridView1.RowTemplate.Height = SERIAL_READ_ALARM_OK;
+            this.dataGridView1.RowTemplate.Height = 23;
             this.dataGridView1.Size = new Size(706, 179);
-            this.dataGridView1.TabIndex = READ_SIGNAL_STATE;
+            this.dataGridView1.TabIndex = 30;
             this.dataGridView1.RowPostPaint += new DataGridViewRowPostPaintEventHandler(this.dataGridView1_RowPostPaint);
             // Column1
             this.Column1.HeaderText = "  地  址";
@@ -742,7 +742,7 @@ namespace cyvenia
             this.comboBox31.Items.AddRange(new object[] {
             "全部查询",
             "时间查询"});
-            this.comboBox31.Location = new Point(336, SERIAL_READ);
+            this.comboBox31.Location = new Point(336, 12);
             this.comboBox31.Name = "comboBox31";
             this.comboBox31.Size = new Size(165, 27);
             this.comboBox31.TabIndex = 38;
@@ -751,7 +751,7 @@ namespace cyvenia
             // label310
             this.label310.AutoSize = true;
             this.label310.Font = new Font("宋体", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.label310.Location = new Point(5, SERIAL_WRITE);
+            this.label310.Location = new Point(5, 15);
             this.label310.Name = "label310";
             this.label310.Size = new Size(95, 19);
             this.label310.TabIndex = 37;
@@ -767,7 +767,7 @@ namespace cyvenia
             // label312
             this.label312.AutoSize = true;
             this.label312.Font = new Font("宋体", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.label312.Location = new Point(241, SERIAL_WRITE);
+            this.label312.Location = new Point(241, 15);
             this.label312.Name = "label312";
             this.label312.Size = new Size(95, 19);
             this.label312.TabIndex = 36;
@@ -775,10 +775,10 @@ namespace cyvenia
             // button31
             this.button31.Enabled = false;
             this.button31.Font = new Font("宋体", 16F);
-            this.button31.Location = new Point(507, SERIAL_READ);
+            this.button31.Location = new Point(507, 12);
             this.button31.Name = "button31";
             this.button31.Size = new Size(136, 60);
-            this.button31.TabIndex = READ_ALARM_STATE_OK;
+            this.button31.TabIndex = 40;
             this.button31.Text = "读报警";
             this.button31.UseVisualStyleBackColor = true;
             this.button31.Click += new EventHandler(this.button31_Click);
@@ -797,12 +797,12 @@ namespace cyvenia
             this.dataGridViewTextBoxColumn0,
             this.dataGridViewTextBoxColumn1,
             this.dataGridViewTextBoxColumn4});
-            this.dataGridView2.Location = new Point(READ_ALARM_RECORD_OK, 210);
+            this.dataGridView2.Location = new Point(41, 210);
             this.dataGridView2.Name = "dataGridView2";
             this.dataGridView2.RowHeadersWidth = 42;
-            this.dataGridView2.RowTemplate.Height = SERIAL_READ_ALARM_OK;
+            this.dataGridView2.RowTemplate.Height = 23;
             this.dataGridView2.Size = new Size(767, 215);
-            this.dataGridView2.TabIndex = READ_SIGNAL_STATE;
+            this.dataGridView2.TabIndex = 30;
             this.dataGridView2.RowPostPaint += new DataGridViewRowPostPaintEventHandler(this.dataGridView2_RowPostPaint);
             // dataGridViewTextBoxColumn0
             this.dataGridViewTextBoxColumn0.HeaderText = "地址";
@@ -851,27 +851,27 @@ namespace cyvenia
             this.dateTimePicker4.CustomFormat = "yyyy-MM-dd HH:mm:ss";
             this.dateTimePicker4.Font = new Font("宋体", 14F);
             this.dateTimePicker4.Format = DateTimePickerFormat.Custom;
-            this.dateTimePicker4.Location = new Point(TIMER_MAX_TIME, 44);
+            this.dateTimePicker4.Location = new Point(100, 44);
             this.dateTimePicker4.Name = "dateTimePicker4";
             this.dateTimePicker4.Size = new Size(231, 29);
             this.dateTimePicker4.TabIndex = 46;
-            this.dateTimePicker4.Value = new DateTime(2024, 10, SERIAL_READ_ALARM_OK, 9, 52, 0, 0);
+            this.dateTimePicker4.Value = new DateTime(2024, 10, 23, 9, 52, 0, 0);
             this.dateTimePicker4.KeyDown += new KeyEventHandler(this.dateTimePicker4_KeyDown);
             // dateTimePicker3
             this.dateTimePicker3.CalendarFont = new Font("宋体", 14F);
             this.dateTimePicker3.CustomFormat = "yyyy-MM-dd HH:mm:ss";
             this.dateTimePicker3.Font = new Font("宋体", 14F);
             this.dateTimePicker3.Format = DateTimePickerFormat.Custom;
-            this.dateTimePicker3.Location = new Point(TIMER_MAX_TIME, SERIAL_READ);
+            this.dateTimePicker3.Location = new Point(100, 12);
             this.dateTimePicker3.Name = "dateTimePicker3";
             this.dateTimePicker3.Size = new Size(231, 29);
             this.dateTimePicker3.TabIndex = 47;
-            this.dateTimePicker3.Value = new DateTime(2024, 10, SERIAL_READ_ALARM_OK, 5, READ_SIGNAL_RECORD_OK, 0, 0);
+            this.dateTimePicker3.Value = new DateTime(2024, 10, 23, 5, 51, 0, 0);
             this.dateTimePicker3.KeyDown += new KeyEventHandler(this.dateTimePicker3_KeyDown);
             // label410
             this.label410.AutoSize = true;
             this.label410.Font = new Font("宋体", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.label410.Location = new Point(5, SERIAL_WRITE);
+            this.label410.Location = new Point(5, 15);
             this.label410.Name = "label410";
             this.label410.Size = new Size(95, 19);
             this.label410.TabIndex = 44;
@@ -879,7 +879,7 @@ namespace cyvenia
             // button41
             this.button41.Enabled = false;
             this.button41.Font = new Font("宋体", 16F);
-            this.button41.Location = new Point(346, SERIAL_READ);
+            this.button41.Location = new Point(346, 12);
             this.button41.Name = "button41";
             this.button41.Size = new Size(110, 60);
             this.button41.TabIndex = 45;
@@ -1008,7 +1008,7 @@ namespace cyvenia
             // label1302
             this.label1302.AutoSize = true;
             this.label1302.Font = new Font("微软雅黑", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.label1302.Location = new Point(424, READ_ALARM_RECORD_OK);
+            this.label1302.Location = new Point(424, 41);
             this.label1302.Name = "label1302";
             this.label1302.Size = new Size(17, 19);
             this.label1302.TabIndex = 58;
@@ -1032,7 +1032,7 @@ namespace cyvenia
             // label1301
             this.label1301.AutoSize = true;
             this.label1301.Font = new Font("微软雅黑", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.label1301.Location = new Point(418, SINGLE_READ);
+            this.label1301.Location = new Point(418, 11);
             this.label1301.Name = "label1301";
             this.label1301.Size = new Size(17, 19);
             this.label1301.TabIndex = 58;
@@ -1042,7 +1042,7 @@ namespace cyvenia
             this.label1209.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1209.Location = new Point(400, 289);
             this.label1209.Name = "label1209";
-            this.label1209.Size = new Size(36, READ_SIGNAL_RECORD);
+            this.label1209.Size = new Size(36, 31);
             this.label1209.TabIndex = 59;
             this.label1209.Text = "m";
             // label1208
@@ -1050,7 +1050,7 @@ namespace cyvenia
             this.label1208.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1208.Location = new Point(405, 250);
             this.label1208.Name = "label1208";
-            this.label1208.Size = new Size(36, READ_SIGNAL_RECORD);
+            this.label1208.Size = new Size(36, 31);
             this.label1208.TabIndex = 59;
             this.label1208.Text = "m";
             // label1207
@@ -1058,7 +1058,7 @@ namespace cyvenia
             this.label1207.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1207.Location = new Point(405, 216);
             this.label1207.Name = "label1207";
-            this.label1207.Size = new Size(36, READ_SIGNAL_RECORD);
+            this.label1207.Size = new Size(36, 31);
             this.label1207.TabIndex = 59;
             this.label1207.Text = "m";
             // label1205
@@ -1066,7 +1066,7 @@ namespace cyvenia
             this.label1205.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1205.Location = new Point(405, 154);
             this.label1205.Name = "label1205";
-            this.label1205.Size = new Size(36, READ_SIGNAL_RECORD);
+            this.label1205.Size = new Size(36, 31);
             this.label1205.TabIndex = 59;
             this.label1205.Text = "m";
             // label1206
@@ -1074,7 +1074,7 @@ namespace cyvenia
             this.label1206.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1206.Location = new Point(405, 189);
             this.label1206.Name = "label1206";
-            this.label1206.Size = new Size(36, READ_SIGNAL_RECORD);
+            this.label1206.Size = new Size(36, 31);
             this.label1206.TabIndex = 59;
             this.label1206.Text = "m";
             // label1202
@@ -1082,7 +1082,7 @@ namespace cyvenia
             this.label1202.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1202.Location = new Point(397, 39);
             this.label1202.Name = "label1202";
-            this.label1202.Size = new Size(36, READ_SIGNAL_RECORD);
+            this.label1202.Size = new Size(36, 31);
             this.label1202.TabIndex = 59;
             this.label1202.Text = "m";
             // label1204
@@ -1090,7 +1090,7 @@ namespace cyvenia
             this.label1204.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1204.Location = new Point(398, 112);
             this.label1204.Name = "label1204";
-            this.label1204.Size = new Size(36, READ_SIGNAL_RECORD);
+            this.label1204.Size = new Size(36, 31);
             this.label1204.TabIndex = 59;
             this.label1204.Text = "m";
             // label1203
@@ -1098,7 +1098,7 @@ namespace cyvenia
             this.label1203.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1203.Location = new Point(397, 74);
             this.label1203.Name = "label1203";
-            this.label1203.Size = new Size(36, READ_SIGNAL_RECORD);
+            this.label1203.Size = new Size(36, 31);
             this.label1203.TabIndex = 59;
             this.label1203.Text = "m";
             // label1201
@@ -1106,7 +1106,7 @@ namespace cyvenia
             this.label1201.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1201.Location = new Point(391, 9);
             this.label1201.Name = "label1201";
-            this.label1201.Size = new Size(36, READ_SIGNAL_RECORD);
+            this.label1201.Size = new Size(36, 31);
             this.label1201.TabIndex = 59;
             this.label1201.Text = "m";
             // button6
@@ -1134,7 +1134,7 @@ namespace cyvenia
             this.label1333.ForeColor = Color.Green;
             this.label1333.Location = new Point(419, 611);
             this.label1333.Name = "label1333";
-            this.label1333.Size = new Size(126, READ_SIGNAL_RECORD);
+            this.label1333.Size = new Size(126, 31);
             this.label1333.TabIndex = 55;
             this.label1333.Text = "12345678";
             // label1331
@@ -1143,7 +1143,7 @@ namespace cyvenia
             this.label1331.ForeColor = Color.Green;
             this.label1331.Location = new Point(419, 549);
             this.label1331.Name = "label1331";
-            this.label1331.Size = new Size(158, READ_SIGNAL_RECORD);
+            this.label1331.Size = new Size(158, 31);
             this.label1331.TabIndex = 55;
             this.label1331.Text = "一体式液位计";
             // label1332
@@ -1152,7 +1152,7 @@ namespace cyvenia
             this.label1332.ForeColor = Color.Green;
             this.label1332.Location = new Point(419, 577);
             this.label1332.Name = "label1332";
-            this.label1332.Size = new Size(66, READ_SIGNAL_RECORD);
+            this.label1332.Size = new Size(66, 31);
             this.label1332.TabIndex = 55;
             this.label1332.Text = "V-.--";
             // label1233
@@ -1160,7 +1160,7 @@ namespace cyvenia
             this.label1233.Font = new Font("宋体", 18F);
             this.label1233.Location = new Point(273, 615);
             this.label1233.Name = "label1233";
-            this.label1233.Size = new Size(154, SERIAL_READ_TEMP_AND_DAMP_OK);
+            this.label1233.Size = new Size(154, 24);
             this.label1233.TabIndex = 55;
             this.label1233.Text = "设备序列号：";
             // label1231
@@ -1168,7 +1168,7 @@ namespace cyvenia
             this.label1231.Font = new Font("宋体", 18F);
             this.label1231.Location = new Point(297, 553);
             this.label1231.Name = "label1231";
-            this.label1231.Size = new Size(130, SERIAL_READ_TEMP_AND_DAMP_OK);
+            this.label1231.Size = new Size(130, 24);
             this.label1231.TabIndex = 55;
             this.label1231.Text = "设备型号：";
             // label1232
@@ -1176,7 +1176,7 @@ namespace cyvenia
             this.label1232.Font = new Font("宋体", 18F);
             this.label1232.Location = new Point(321, 584);
             this.label1232.Name = "label1232";
-            this.label1232.Size = new Size(106, SERIAL_READ_TEMP_AND_DAMP_OK);
+            this.label1232.Size = new Size(106, 24);
             this.label1232.TabIndex = 55;
             this.label1232.Text = "版本号：";
             // label1104
@@ -1184,7 +1184,7 @@ namespace cyvenia
             this.label1104.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1104.Location = new Point(341, 108);
             this.label1104.Name = "label1104";
-            this.label1104.Size = new Size(READ_SIGNAL_STATE_OK, READ_SIGNAL_RECORD);
+            this.label1104.Size = new Size(50, 31);
             this.label1104.TabIndex = 52;
             this.label1104.Text = "--.-";
             // label1108
@@ -1192,7 +1192,7 @@ namespace cyvenia
             this.label1108.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1108.Location = new Point(341, 247);
             this.label1108.Name = "label1108";
-            this.label1108.Size = new Size(READ_SIGNAL_STATE_OK, READ_SIGNAL_RECORD);
+            this.label1108.Size = new Size(50, 31);
             this.label1108.TabIndex = 52;
             this.label1108.Text = "--.-";
             // label1103
@@ -1200,7 +1200,7 @@ namespace cyvenia
             this.label1103.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1103.Location = new Point(341, 74);
             this.label1103.Name = "label1103";
-            this.label1103.Size = new Size(READ_SIGNAL_STATE_OK, READ_SIGNAL_RECORD);
+            this.label1103.Size = new Size(50, 31);
             this.label1103.TabIndex = 52;
             this.label1103.Text = "--.-";
             // label1107
@@ -1208,7 +1208,7 @@ namespace cyvenia
             this.label1107.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1107.Location = new Point(341, 216);
             this.label1107.Name = "label1107";
-            this.label1107.Size = new Size(READ_SIGNAL_STATE_OK, READ_SIGNAL_RECORD);
+            this.label1107.Size = new Size(50, 31);
             this.label1107.TabIndex = 52;
             this.label1107.Text = "--.-";
             // label1105
@@ -1216,7 +1216,7 @@ namespace cyvenia
             this.label1105.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1105.Location = new Point(341, 154);
             this.label1105.Name = "label1105";
-            this.label1105.Size = new Size(READ_SIGNAL_STATE_OK, READ_SIGNAL_RECORD);
+            this.label1105.Size = new Size(50, 31);
             this.label1105.TabIndex = 52;
             this.label1105.Text = "--.-";
             // label1109
@@ -1224,7 +1224,7 @@ namespace cyvenia
             this.label1109.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.label1109.Location = new Point(341, 289);
             this.label1109.Name = "label1109";
-            this.label1109.Size = new Size(READ_SIGNAL_STATE_OK, READ_SIGNAL_RECORD);
+            this.label1109.Size = new Size(50, 31);
             this.label1109.TabIndex = 52;
             this.label1109.Text = "--.-";
             // label1133
@@ -1233,7 +1233,7 @@ namespace cyvenia
             this.label1133.ForeColor = Color.Green;
             this.label1133.Location = new Point(168, 615);
             this.label1133.Name = "label1133";
-            this.label1133.Size = new Size(62, READ_SIGNAL_RECORD);
+            this.label1133.Size = new Size(62, 31);
             this.label1133.TabIndex = 52;
             this.label1133.Text = "正常";
             // label1132
@@ -1242,7 +1242,7 @@ namespace cyvenia
             this.label1132.ForeColor = Color.Green;
             this.label1132.Location = new Point(168, 586);
             this.label1132.Name = "label1132";
-            this.label1132.Size = new Size(62, READ_SIGNAL_RECORD);
+            this.label1132.Size = new Size(62, 31);
             this.label1132.TabIndex = 52;
             this.label1132.Text = "正常";
             // label1131
@@ -1251,7 +1251,7 @@ namespace cyvenia
             this.label1131.ForeColor = Color.Green;
             this.label1131.Location = new Point(168, 560);
             this.label1131.Name = "label1131";
-            this.label1131.Size = new Size(62, READ_SIGNAL_RECORD);
+            this.label1131.Size = new Size(62, 31);
             this.label1131.TabIndex = 52;
             this.label1131.Text = "正常";
             // label1130
@@ -1260,7 +1260,7 @@ namespace cyvenia
             this.label1130.ForeColor = Color.Green;
             this.label1130.Location = new Point(143, 525);
             this.label1130.Name = "label1130";
-            this.label1130.Size = new Size(86, READ_SIGNAL_RECORD);
+            this.label1130.Size = new Size(86, 31);
             this.label1130.TabIndex = 52;
             this.label1130.Text = "无报警";
             // label1538
@@ -1269,7 +1269,7 @@ namespace cyvenia
             this.label1538.ForeColor = Color.Red;
             this.label1538.Location = new Point(722, 615);
             this.label1538.Name = "label1538";
-            this.label1538.Size = new Size(206, READ_SIGNAL_RECORD);
+            this.label1538.Size = new Size(206, 31);
             this.label1538.TabIndex = 52;
             this.label1538.Text = "超声传感器无回波";
             this.label1538.Visible = false;
