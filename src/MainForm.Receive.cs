@@ -38,7 +38,7 @@ namespace cyvenia
             {
                wrongFlag =0;
                 if((byteArr[0]!=0)&&(byteArr[0] != 0x01) && (byteArr[0] != address))wrongFlag =1;
-                if ((wrongFlag == 0) && (byteArr[2] == COMFAILURE) && (byteArr[3] == COMFAILURE) && (byteArr[4] == 0))
+                if ((wrongFlag == 0) && (byteArr[2] == 0xFF) && (byteArr[3] == 0xFF) && (byteArr[4] == 0))
                 {
                       SendRevFailCount = 0;
                       Send_TOT_Timer.Enabled = false;
@@ -290,7 +290,7 @@ namespace cyvenia
                         {
                             SendRevFailCount = 0;
                             Send_TOT_Timer.Enabled = false;
-                            if ((byteArr[2] == COMFAILURE) && (byteArr[3] == COMFAILURE))
+                            if ((byteArr[2] == 0xFF) && (byteArr[3] == 0xFF))
                             {
                                 AlarmRecord.errCode = 0xFFFF;
                                 AlarmRecord.errType = (byteArr[4] << 8) + byteArr[5];
@@ -316,7 +316,7 @@ namespace cyvenia
                             {
                                 SendRevFailCount = 0;
                                 Send_TOT_Timer.Enabled = false;
-                                if ((byteArr[2] == COMFAILURE) && (byteArr[3] == COMFAILURE))
+                                if ((byteArr[2] == 0xFF) && (byteArr[3] == 0xFF))
                                 {
                                     AlarmRecord.errCode = 0xFFFF;
                                     AlarmRecord.errType = (byteArr[4] << 8) + byteArr[5];
@@ -350,7 +350,7 @@ namespace cyvenia
                         {
                             SendRevFailCount = 0;
                             Send_TOT_Timer.Enabled = false;
-                            if ((byteArr[2] == COMFAILURE) && (byteArr[3] == COMFAILURE))
+                            if ((byteArr[2] == 0xFF) && (byteArr[3] == 0xFF))
                             {
                                 SignalRecord.errCode = 0xFFFF;
                                 SignalRecord.errType = (byteArr[4] << 8) + byteArr[5];
@@ -378,7 +378,7 @@ namespace cyvenia
                             {
                                 Send_TOT_Timer.Enabled = false;
                                 SendRevFailCount = 0;
-                                if ((byteArr[2] == COMFAILURE) && (byteArr[3] == COMFAILURE))
+                                if ((byteArr[2] == 0xFF) && (byteArr[3] == 0xFF))
                                 {
                                     SignalRecord.errCode = 0xFFFF;
                                     SignalRecord.errType = (byteArr[4] << 8) + byteArr[5];
@@ -422,7 +422,7 @@ namespace cyvenia
                         {
                             SendRevFailCount = 0;
                             Send_TOT_Timer.Enabled = false;
-                            if ((byteArr[2] == COMFAILURE) && (byteArr[3] == COMFAILURE))
+                            if ((byteArr[2] == 0xFF) && (byteArr[3] == 0xFF))
                             {
                                 TrafficRecord.errCode = 0xFFFF;
                                 TrafficRecord.errType = (byteArr[4] << 8) + byteArr[5];
@@ -450,7 +450,7 @@ namespace cyvenia
                             {
                                 Send_TOT_Timer.Enabled = false;
                                 SendRevFailCount = 0;
-                                if ((byteArr[2] == COMFAILURE) && (byteArr[3] == COMFAILURE))
+                                if ((byteArr[2] == 0xFF) && (byteArr[3] == 0xFF))
                                 {
                                     TrafficRecord.errCode = 0xFFFF;
                                     TrafficRecord.errType = (byteArr[4] << 8) + byteArr[5];
