@@ -1474,7 +1474,7 @@ namespace cyvenia
                         }
                         else
                         {
-                            if ((this.MainStep == 0x033f || this.MainStep == 0x340) || this.MainStep == 0x341)
+                            if ((this.MainStep == 831 || this.MainStep == 832) || this.MainStep == 833)
                             {
                                 // A frame with fewer than 30 records is taken as the last one.
                                 // errType 5 or a user stop also ends the read.
@@ -1554,10 +1554,10 @@ namespace cyvenia
                             label31.ForeColor = Color.Blue;
                             switch (this.MainStep)
                             {
-                                case 0x033f:
+                                case 831:
                                     break;
-                                case 0x340:
-                                case 0x341:
+                                case 832:
+                                case 833:
                                     //读总共需要的时间
                                     ts = SignalRecord.stopStampQuery - SignalRecord.startStampQuery;
 
@@ -1577,9 +1577,9 @@ namespace cyvenia
                                     progressBar2.Value = k;
                                     label417.Text = "Reading... " + k.ToString() + "%";
                                     break;
-                                case 0x342:
-                                case 0x343:
-                                    // In steps 0x342/0x343, progress is by count: records read
+                                case 834:
+                                case 835:
+                                    // In steps 834/835, progress is by count: records read
                                     // over (Total − StartRecord). 50 of 200 gives 25.
                                     x = SignalRecord.CurrentPtr;
                                     y = SignalRecord.Total - SignalRecord.StartRecord;
@@ -1607,7 +1607,7 @@ namespace cyvenia
                         }
                         else
                         {
-                            if ((this.MainStep == 0x033f || this.MainStep == 0x340) || this.MainStep == 0x341)
+                            if ((this.MainStep == 831 || this.MainStep == 832) || this.MainStep == 833)
                             {
                                 if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
                             }
@@ -1710,10 +1710,10 @@ namespace cyvenia
                             label31.ForeColor = Color.Blue;
                             switch (this.MainStep)
                             {
-                                case 0x033f:
+                                case 831:
                                     break;
-                                case 0x340:
-                                case 0x341:
+                                case 832:
+                                case 833:
                                     //读总共需要的时间
                                     ts = SignalRecord.stopStampQuery - SignalRecord.startStampQuery;
 
@@ -1730,8 +1730,8 @@ namespace cyvenia
                                     progressBar2.Value = k;
                                     label417.Text = "已读取" + k.ToString() + "%";
                                     break;
-                                case 0x342:
-                                case 0x343:
+                                case 834:
+                                case 835:
                                     x = SignalRecord.CurrentPtr;
                                     y = SignalRecord.Total - SignalRecord.StartRecord;
                                     k = (int)(100 * (x) / (y));
@@ -1852,7 +1852,7 @@ namespace cyvenia
                             {
                                 // Both branches apply the same short-frame test with
                                 // READ_SIGNAL_STATE, so the step does not change the stop rule.
-                                if ((this.MainStep == 0x03AD || this.MainStep == 0x03AE) || this.MainStep == 0x03AF)
+                                if ((this.MainStep == 941 || this.MainStep == 942) || this.MainStep == 943)
                                 {
                                     if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
                                 }
@@ -1925,10 +1925,10 @@ namespace cyvenia
                                 label31.ForeColor = Color.Blue;
                                 switch (this.MainStep)
                                 {
-                                    case 0x03AD:
+                                    case 941:
                                         break;
-                                    case 0x03AE:
-                                    case 0x03AF:
+                                    case 942:
+                                    case 943:
                                         //读总共需要的时间
                                         ts = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
 
@@ -1945,8 +1945,8 @@ namespace cyvenia
                                         progressBar3.Value = k;
                                         label517.Text = "Reading... " + k.ToString() + "%";
                                         break;
-                                    case 0x03B0:
-                                    case 0x03B1:
+                                    case 944:
+                                    case 945:
                                         x = TrafficRecord.CurrentPtr;
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
                                         k = (int)(100 * (x) / (y));
@@ -1970,7 +1970,7 @@ namespace cyvenia
                             } 
                             else
                             {
-                                if ((this.MainStep == 0x03AD || this.MainStep == 0x03AE) || this.MainStep == 0x03AF)
+                                if ((this.MainStep == 941 || this.MainStep == 942) || this.MainStep == 943)
                                 {
                                     if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
                                 }
@@ -2037,10 +2037,10 @@ namespace cyvenia
                                 label31.ForeColor = Color.Blue;
                                 switch (this.MainStep)
                                 {
-                                    case 0x03AD:
+                                    case 941:
                                         break;
-                                    case 0x03AE:
-                                    case 0x03AF:
+                                    case 942:
+                                    case 943:
                                         //读总共需要的时间
                                         ts = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
 
@@ -2057,8 +2057,8 @@ namespace cyvenia
                                         progressBar3.Value = k;
                                         label517.Text = "已读取" + k.ToString() + "%";
                                         break;
-                                    case 0x03B0:
-                                    case 0x03B1:
+                                    case 944:
+                                    case 945:
                                         x = TrafficRecord.CurrentPtr;
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
                                         k = (int)(100 * (x) / (y));
@@ -3238,28 +3238,28 @@ namespace cyvenia
                             // Both languages choose the text by MainStep.
                             switch (MainStep)
                             {
-                                case 0x044e:
+                                case 1102:
                                     s = "仪表语言 修改完成"; break;
-                                case 0x044f:
+                                case 1103:
                                     s = "物位显示单位 修改完成"; break;
-                                case 0x0450:
+                                case 1104:
                                     s = "温度显示单位 修改完成"; break;
-                                case 0x0451:
+                                case 1105:
                                     s = "阻尼时间 修改完成"; break;
-                                case 0x0452:
+                                case 1106:
                                     // A confirmed address change updates the address used for
                                     // later frames.
                                     address = (ushort)ocfmcpara.address;
                                     this.textBox1.Text = address.ToString();
                                     s = "仪表通信地址 修改完成"; break;
-                                case 0x0453:
+                                case 1107:
                                     i = (int)ocfmcpara.baud;
                                     // The baud is applied to the open port without closing it,
                                     // unlike the 516 step.
                                     comboBox53.Text = comboBox53.Items[i].ToString();
                                     serialPort1.BaudRate = Int32.Parse(comboBox53.Text);
                                     s = "仪表通信波特率 修改完成"; break;
-                                case 0x0454:
+                                case 1108:
                                     i = (int)ocfmcpara.checkbit;
                                     comboBox54.Text = comboBox54.Items[i].ToString();
                                     switch (i)
@@ -3275,91 +3275,91 @@ namespace cyvenia
                                             break;
                                     }
                                     s = "仪表通信校验位 修改完成"; break;
-                                case 0x0455:
+                                case 1109:
                                     s = "浮点数字节序 修改完成"; break;
-                                case 0x0456:
+                                case 1110:
                                     s = "测量模式 修改完成"; break;
-                                case 0x0457:
+                                case 1111:
                                     s = "报警通道1报警类型 修改完成"; break;
-                                case 0x0458:
+                                case 1112:
                                     s = "报警通道2报警类型 修改完成"; break;
-                                case 0x0459:
+                                case 1113:
                                     s = "报警通道3报警类型 修改完成"; break;
-                                case 0x045a:
+                                case 1114:
                                     s = "报警通道4报警类型 修改完成"; break;
-                                case 0x045b:
+                                case 1115:
                                     s = "传感器频率 修改完成"; break;
-                                case 0x045c:
+                                case 1116:
                                     s = "失效状态变送输出选择 修改完成"; break;
-                                case 0x045d:
+                                case 1117:
                                     s = "传感器近阈值 修改完成"; break;
-                                case 0x045e:
+                                case 1118:
                                     s = "传感器远阈值 修改完成"; break;
-                                case 0x045f:
+                                case 1119:
                                     s = "介质属性 修改完成"; break;
-                                case 0x0460:
+                                case 1120:
                                     s = "罐体形状 修改完成"; break;
-                                case 0x0461:
+                                case 1121:
                                     s = "过程条件 修改完成"; break;
-                                case 0x0462:
+                                case 1122:
                                     s = "记录间隔时间 修改完成"; break;
-                                case 0x0463:
+                                case 1123:
                                     s = "堰槽类型 修改完成"; break;
-                                case 0x0464:
+                                case 1124:
                                     s = "三角堰角度 修改完成"; break;
-                                case 0x0465:
+                                case 1125:
                                     s = "矩形堰堰体类型 修改完成"; break;
-                                case 0x0466:
+                                case 1126:
                                     s = "标准矩形堰堰体宽度 修改完成"; break;
-                                case 0x0469:
+                                case 1129:
                                     s = "仪表时间 修改完成"; break;
-                                case 0x046b:
+                                case 1131:
                                     s = "测量最大范围 修改完成"; break;
-                                case 0x046d:
+                                case 1133:
                                     s = "盲区 修改完成"; break;
-                                case 0x046f:
+                                case 1135:
                                     s = "安装高度 修改完成"; break;
-                                case 0x0471:
+                                case 1137:
                                     s = "电流输出量程下限 修改完成"; break;
-                                case 0x0473:
+                                case 1139:
                                     s = "电流输出量程上限 修改完成"; break;
-                                case 0x0475:
+                                case 1141:
                                     s = "零点4mA电流输出校准值 修改完成"; break;
-                                case 0x0477:
+                                case 1143:
                                     s = "满度20mA电流输出校准值 修改完成"; break;
-                                case 0x0479:
+                                case 1145:
                                     s = "超声波传感器固有系数 修改完成"; break;
-                                case 0x047b:
+                                case 1147:
                                     s = "超声波传感器固有零点 修改完成"; break;
-                                case 0x047d:
+                                case 1149:
                                     s = "测量距离偏移量 修改完成"; break;
-                                case 0x047f:
+                                case 1151:
                                     s = "温度误差值 修改完成"; break;
-                                case 0x0481:
+                                case 1153:
                                     s = "报警通道1闭合值 修改完成"; break;
-                                case 0x0483:
+                                case 1155:
                                     s = "报警通道1断开值 修改完成"; break;
-                                case 0x0485:
+                                case 1157:
                                     s = "报警通道2闭合值 修改完成"; break;
-                                case 0x0487:
+                                case 1159:
                                     s = "报警通道2断开值 修改完成"; break;
-                                case 0x0489:
+                                case 1161:
                                     s = "报警通道3闭合值 修改完成"; break;
-                                case 0x048b:
+                                case 1163:
                                     s = "报警通道3断开值 修改完成"; break;
-                                case 0x048d:
+                                case 1165:
                                     s = "报警通道4闭合值 修改完成"; break;
-                                case 0x048f:
+                                case 1167:
                                     s = "报警通道4断开值 修改完成"; break;
-                                case 0x049c:
+                                case 1180:
                                     s = "极值清零 已完成";
                                     button9001.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
-                                case 0x049d:
+                                case 1181:
                                     s = "距离/物位数据记录清零 已完成";
                                     button9002.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
-                                case 0x049e:
+                                case 1182:
                                     s = "报警日志数据记录清零 已完成";
                                     button9003.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
@@ -3371,30 +3371,30 @@ namespace cyvenia
                         case "english":
                             switch (MainStep)
                             {
-                                case 0x044e:
+                                case 1102:
                                     s = "Instrument language modification completed";
                                     break;
-                                case 0x044f:
+                                case 1103:
                                     s = "Level display unit modification completed";
                                     break;
-                                case 0x0450:
+                                case 1104:
                                     s = "Temperature display unit modification completed";
                                     break;
-                                case 0x0451:
+                                case 1105:
                                     s = "Damping time modification completed";
                                     break;
-                                case 0x0452:
+                                case 1106:
                                     address = (ushort)ocfmcpara.address;
                                     this.textBox1.Text = address.ToString();
                                     s = "Instrument communication address modification completed";
                                     break;
-                                case 0x0453:
+                                case 1107:
                                     i = (int)ocfmcpara.baud;
                                     comboBox53.Text = comboBox53.Items[i].ToString();
                                     serialPort1.BaudRate = Int32.Parse(comboBox53.Text);
                                     s = "Instrument communication baud rate modification completed";
                                     break;
-                                case 0x0454:
+                                case 1108:
                                     i = (int)ocfmcpara.checkbit;
                                     comboBox54.Text = comboBox54.Items[i].ToString();
                                     switch (i)
@@ -3411,129 +3411,129 @@ namespace cyvenia
                                     }
                                     s = "Instrument communication check bit modification completed";
                                     break;
-                                case 0x0455:
+                                case 1109:
                                     s = "Floating-point Number Section Order modification completed";
                                     break;
-                                case 0x0456:
+                                case 1110:
                                     s = "Measurement mode modification completed";
                                     break;
-                                case 0x0457:
+                                case 1111:
                                     s = "Alarm Channel 1 Alarm Type modification completed";
                                     break;
-                                case 0x0458:
+                                case 1112:
                                     s = "Alarm Channel 2 Alarm Type modification completed";
                                     break;
-                                case 0x0459:
+                                case 1113:
                                     s = "Alarm Channel 3 Alarm Type modification completed";
                                     break;
-                                case 0x045a:
+                                case 1114:
                                     s = "Alarm Channel 4 Alarm Type modification completed";
                                     break;
-                                case 0x045b:
+                                case 1115:
                                     s = "Sensor frequency modification completed";
                                     break;
-                                case 0x045c:
+                                case 1116:
                                     s = "Failure state transmission output selection modification completed";
                                     break;
-                                case 0x045d:
+                                case 1117:
                                     s = "Sensor near threshold modification completed";
                                     break;
-                                case 0x045e:
+                                case 1118:
                                     s = "Sensor Far Threshold  modification completed";
                                     break;
-                                case 0x045f:
+                                case 1119:
                                     s = "Media Properties modification completed";
                                     break;
-                                case 0x0460:
+                                case 1120:
                                     s = "Tank shape modification completed";
                                     break;
-                                case 0x0461:
+                                case 1121:
                                     s = "Process conditions modification completed";
                                     break;
-                                case 0x0462:
+                                case 1122:
                                     s = "Record interval time  modification completed";
                                     break;
-                                case 0x0463:
+                                case 1123:
                                     s = "Weir/flume type modification completed";
                                     break;
-                                case 0x0464:
+                                case 1124:
                                     s = "Triangular weir angle modification completed";
                                     break;
-                                case 0x0465:
+                                case 1125:
                                     s = "Rectangular weir body type modification completed";
                                     break;
-                                case 0x0466:
+                                case 1126:
                                     s = "Standard rectangular weir body width modification completed";
                                     break;
-                                case 0x0469:
+                                case 1129:
                                     s = "Instrument time  modification completed";
                                     break;
-                                case 0x046b:
+                                case 1131:
                                     s = "Maximum measurement range  modification completed";
                                     break;
-                                case 0x046d:
+                                case 1133:
                                     s = "Blind area modification completed";
                                     break;
-                                case 0x046f:
+                                case 1135:
                                     s = "Installation height modification completed";
                                     break;
-                                case 0x0471:
+                                case 1137:
                                     s = "Lower limit of current output range modification completed";
                                     break;
-                                case 0x0473:
+                                case 1139:
                                     s = "Upper limit of current output range modification completed";
                                     break;
-                                case 0x0475:
+                                case 1141:
                                     s = "Zero point 4mm current output calibration value modification completed";
                                     break;
-                                case 0x0477:
+                                case 1143:
                                     s = "Full scale 20ma current output calibration value modification completed";
                                     break;
-                                case 0x0479:
+                                case 1145:
                                     s = "Inherent coefficient of ultrasonic sensor modification completed";
                                     break;
-                                case 0x047b:
+                                case 1147:
                                     s = "Inherent zero point of ultrasonic sensor modification completed";
                                     break;
-                                case 0x047d:
+                                case 1149:
                                     s = "Measure distance offset modification completed";
                                     break;
-                                case 0x047f:
+                                case 1151:
                                     s = "Temperature error value modification completed";
                                     break;
-                                case 0x0481:
+                                case 1153:
                                     s = "Alarm channel 1 closed value modification completed";
                                     break;
-                                case 0x0483:
+                                case 1155:
                                     s = "Alarm channel 1 disconnection value modification completed";
                                     break;
-                                case 0x0485:
+                                case 1157:
                                     s = "Alarm channel 2 closed value modification completed";
                                     break;
-                                case 0x0487:
+                                case 1159:
                                     s = "Alarm channel 2 disconnection value modification completed";
                                     break;
-                                case 0x0489:
+                                case 1161:
                                     s = "Alarm channel 3 closed value modification completed";
                                     break;
-                                case 0x048b:
+                                case 1163:
                                     s = "Alarm channel 3 disconnection value modification completed";
                                     break;
-                                case 0x048d:
+                                case 1165:
                                     s = "Alarm channel 4 closed value modification completed";
                                     break;
-                                case 0x048f:
+                                case 1167:
                                     s = "Alarm channel 4 disconnection value modification completed";
                                     break;
-                                case 0x049c:
+                                case 1180:
                                     s = "Extreme value reset modification completed";
                                     button9001.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
-                                case 0x049d:
+                                case 1181:
                                     s = "Clear distance/level data records modification completed";
                                     button9002.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
-                                case 0x049e:
+                                case 1182:
                                     s = "Clear alarm log data records to zero  modification completed";
                                     button9003.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
@@ -3562,8 +3562,8 @@ namespace cyvenia
                 case "writeParaData_error":
                     switch (ReadWriteFlag)
                     {
-                        case 0x044f: this.comboBox5002.ForeColor = Color.Red; break;
-                        case 0x0450: this.comboBox5002.ForeColor = Color.Red; break;
+                        case 1103: this.comboBox5002.ForeColor = Color.Red; break;
+                        case 1104: this.comboBox5002.ForeColor = Color.Red; break;
                     }
                     break;
                 #region
@@ -3575,7 +3575,7 @@ namespace cyvenia
                     // Each multi-part write step sets ReadWriteFlag to the next code, clears
                     // ComState and resets the failure count, so the next part starts with fresh
                     // retries.
-                    ReadWriteFlag = 0x19b; //进入下一个数据写入
+                    ReadWriteFlag = 411; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3590,7 +3590,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1411_ok":
-                    ReadWriteFlag = 0x19c; //进入下一个数据写入
+                    ReadWriteFlag = 412; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3605,7 +3605,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1412_ok":
-                    ReadWriteFlag = 0x19d; //进入下一个数据写入
+                    ReadWriteFlag = 413; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3620,7 +3620,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1413_ok":
-                    ReadWriteFlag = 0x19e; //进入下一个数据写入
+                    ReadWriteFlag = 414; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3635,7 +3635,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1414_ok":
-                    ReadWriteFlag = 0x19f; //进入下一个数据写入
+                    ReadWriteFlag = 415; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3650,7 +3650,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1415_ok":
-                    ReadWriteFlag = 0x1a0; //进入下一个数据写入
+                    ReadWriteFlag = 416; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3665,7 +3665,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1416_ok":
-                    ReadWriteFlag = 0x1a1; //进入下一个数据写入
+                    ReadWriteFlag = 417; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3680,7 +3680,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1417_ok":
-                    ReadWriteFlag = 0x1a2; //进入下一个数据写入
+                    ReadWriteFlag = 418; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3714,7 +3714,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1510_ok":
-                    ReadWriteFlag = 0x1ff; //进入下一个数据写入
+                    ReadWriteFlag = 511; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     // The main address box takes the value written here, so later frames use it.
@@ -3748,7 +3748,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1610_ok":
-                    ReadWriteFlag = 0x263; //进入下一个数据写入
+                    ReadWriteFlag = 611; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3763,7 +3763,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1611_ok":
-                    ReadWriteFlag = 0x264; //进入下一个数据写入
+                    ReadWriteFlag = 612; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3778,7 +3778,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1612_ok":
-                    ReadWriteFlag = 0x265; //进入下一个数据写入
+                    ReadWriteFlag = 613; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3793,7 +3793,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1613_ok":
-                    ReadWriteFlag = 0x266; //进入下一个数据写入
+                    ReadWriteFlag = 614; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3825,7 +3825,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1810_ok":
-                    ReadWriteFlag = 0x32b; //进入下一个数据写入
+                    ReadWriteFlag = 811; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3840,7 +3840,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1811_ok":
-                    ReadWriteFlag = 0x32c; //进入下一个数据写入
+                    ReadWriteFlag = 812; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
@@ -3855,7 +3855,7 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1812_ok":
-                    ReadWriteFlag = 0x32d; //进入下一个数据写入
+                    ReadWriteFlag = 813; //进入下一个数据写入
                     ComState = 0;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
