@@ -3576,7 +3576,7 @@ namespace cyvenia
                     // ComState and resets the failure count, so the next part starts with fresh
                     // retries.
                     ReadWriteFlag = 411; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3591,7 +3591,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1411_ok":
                     ReadWriteFlag = 412; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3606,7 +3606,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1412_ok":
                     ReadWriteFlag = 413; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3621,7 +3621,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1413_ok":
                     ReadWriteFlag = 414; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3636,7 +3636,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1414_ok":
                     ReadWriteFlag = 415; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3651,7 +3651,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1415_ok":
                     ReadWriteFlag = 416; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3666,7 +3666,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1416_ok":
                     ReadWriteFlag = 417; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3681,7 +3681,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1417_ok":
                     ReadWriteFlag = 418; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3698,7 +3698,7 @@ namespace cyvenia
                     // ReadWriteFlag 0 ends the chain. The buttons are re-enabled only at this
                     // final step.
                     ReadWriteFlag = 0; //读写完成
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     All_Button_Enable_Fun();
                     button16.Font = new Font("微软雅黑", 18, FontStyle.Regular);
@@ -3715,7 +3715,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1510_ok":
                     ReadWriteFlag = 511; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     // The main address box takes the value written here, so later frames use it.
                     this.textBox1.Text = this.textBox5010.Text;
@@ -3732,7 +3732,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1511_ok":
                     ReadWriteFlag = 0; //读写完成
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     All_Button_Enable_Fun();
                     button9.Font = new Font("微软雅黑", 18, FontStyle.Regular);
@@ -3749,7 +3749,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1610_ok":
                     ReadWriteFlag = 611; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3764,7 +3764,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1611_ok":
                     ReadWriteFlag = 612; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3779,7 +3779,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1612_ok":
                     ReadWriteFlag = 613; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3794,7 +3794,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1613_ok":
                     ReadWriteFlag = 614; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3809,7 +3809,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1614_ok":
                     ReadWriteFlag = 0; //读写完成
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3826,7 +3826,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1810_ok":
                     ReadWriteFlag = 811; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3841,7 +3841,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1811_ok":
                     ReadWriteFlag = 812; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3856,7 +3856,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1812_ok":
                     ReadWriteFlag = 813; //进入下一个数据写入
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3871,7 +3871,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1813_ok":
                     ReadWriteFlag = 0; //读写完成
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     All_Button_Enable_Fun();
                     button27.Font = new Font("微软雅黑", 18, FontStyle.Regular);
