@@ -1251,7 +1251,7 @@ namespace cyvenia
                                 // Progress is records read divided by the queried total. 30 of 120
                                 // gives 25%. Values below SERIAL_WRITE are raised to it, so the
                                 // bar never falls back below the 10% set after the status step.
-                                x = (double)AlarmRecord.CurrentPtr / (double)AlarmRecord.QueryAlarmTotal;
+                                x = (double)AlarmRecord.CurrentPtr / AlarmRecord.QueryAlarmTotal;
                                 k = (int)(x * 100);
                                 if (k < SERIAL_WRITE) k = SERIAL_WRITE;
                                 progressBar1.Value = k;
@@ -1340,7 +1340,7 @@ namespace cyvenia
                                 }
                                 label31.Text = s;
                                 label31.ForeColor = Color.Blue;
-                                x = (double)AlarmRecord.CurrentPtr / (double)AlarmRecord.QueryAlarmTotal;
+                                x = (double)AlarmRecord.CurrentPtr / AlarmRecord.QueryAlarmTotal;
                                 k = (int)(x * 100);
                                 if (k < SERIAL_WRITE) k = SERIAL_WRITE;
                                 progressBar1.Value = k;
@@ -2440,7 +2440,7 @@ namespace cyvenia
                     // The range check keeps Items[baud] within the six baud entries.
                     if (baud >= 0 && baud < 6)
                     {
-                        comboBox53.Text = comboBox53.Items[(int)baud].ToString();                        
+                        comboBox53.Text = comboBox53.Items[baud].ToString();                        
                     }
                     // On the serial link the port is closed before the baud is changed and then
                     // reopened, so the link follows the instrument's new rate. The combo text must
