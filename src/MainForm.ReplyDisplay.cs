@@ -468,7 +468,7 @@ namespace cyvenia
 
                             //===========================显示信息
 
-                            uint m = (ocfmc.MeterState) & (0x0007);
+                            uint m = ocfmc.MeterState & 0x0007;
                             // Only states 0, 1 and 2 change the label. Any other value leaves the
                             // previous text and colour.
                             switch (ocfmc.Alarm1State)
@@ -1566,7 +1566,7 @@ namespace cyvenia
                                     // The first four bytes of a record form a big-endian
                                     // timestamp. For example, bytes 0x5F 0x00 0x00 0x10 give
                                     // 0x5F000010.
-                                    lng = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + (SignalRecord.DataArr[index, 3]));
+                                    lng = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
                                     ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - SignalRecord.startStampQuery;
 
                                     //================
@@ -1586,7 +1586,7 @@ namespace cyvenia
                                     // A zero denominator gives an infinite or NaN double, and
                                     // converting that to int has no fixed result before the clamps
                                     // apply.
-                                    k = (int)(100 * (x) / (y));
+                                    k = (int)(100 * x / y);
                                     if (k < 0) k = 0;
                                     if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
                                     progressBar2.Value = k;
@@ -1719,7 +1719,7 @@ namespace cyvenia
 
                                     //读已经过的时间
                                     index = SignalRecord.CurrentPtr - 1;
-                                    lng = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + (SignalRecord.DataArr[index, 3]));
+                                    lng = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
                                     ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - SignalRecord.startStampQuery;
 
                                     //================
@@ -1734,7 +1734,7 @@ namespace cyvenia
                                 case 835:
                                     x = SignalRecord.CurrentPtr;
                                     y = SignalRecord.Total - SignalRecord.StartRecord;
-                                    k = (int)(100 * (x) / (y));
+                                    k = (int)(100 * x / y);
                                     if (k < 0) k = 0;
                                     if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
                                     progressBar2.Value = k;
@@ -1934,7 +1934,7 @@ namespace cyvenia
 
                                         //读已经过的时间
                                         index = TrafficRecord.CurrentPtr - 1;
-                                        lng = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + (TrafficRecord.DataArr[index, 3]));
+                                        lng = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
                                         ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - TrafficRecord.startStampQuery;
 
                                         //================
@@ -1949,7 +1949,7 @@ namespace cyvenia
                                     case 945:
                                         x = TrafficRecord.CurrentPtr;
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
-                                        k = (int)(100 * (x) / (y));
+                                        k = (int)(100 * x / y);
                                         if (k < 0) k = 0;
                                         if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
                                         progressBar3.Value = k;
@@ -2046,7 +2046,7 @@ namespace cyvenia
 
                                         //读已经过的时间
                                         index = TrafficRecord.CurrentPtr - 1;
-                                        lng = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + (TrafficRecord.DataArr[index, 3]));
+                                        lng = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
                                         ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - TrafficRecord.startStampQuery;
 
                                         //================
@@ -2061,7 +2061,7 @@ namespace cyvenia
                                     case 945:
                                         x = TrafficRecord.CurrentPtr;
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
-                                        k = (int)(100 * (x) / (y));
+                                        k = (int)(100 * x / y);
                                         if (k < 0) k = 0;
                                         if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
                                         progressBar3.Value = k;
