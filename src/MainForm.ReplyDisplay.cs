@@ -15,24 +15,24 @@ namespace cyvenia
         private void timer2_Tick(Object sender, EventArgs e)
         {
             //===========================读取浮点字节码顺序
-            int j, k, i = 0, p, q, n = 0, count;
+            int j, percent, i = 0, framesRead, q, n = 0, count;
             byte[] TempArr = new byte[4];
-            int index = 0, Char = 0;
+            int index = 0, stopFlag = 0;
             uint[] TempLong=new uint[9];
-            String s, str, v, r;
-            string[] newString = new string[8];  //八个异常状态
+            String s, str, numberFormat, unitName;
+            string[] faultTexts = new string[8];  //八个异常状态
             LconvNumType NumBuff = new LconvNumType();
             TimeConversion ConvertTime = new TimeConversion();
-            ulong lng;
-            double x, y, f = 10;
+            ulong lastStamp;
+            double x, y, unitFactor = 10;
             s = "";
             //=====================================================
             //
             //                 COM Error 响应界面操作       
             //
             //=====================================================
-            Char = 0;
-            TimeSpan ts, ts1;
+            stopFlag = 0;
+            TimeSpan totalSpan, elapsed;
             // While a read or write is in the error state, this branch shows the error and
             // returns, so no reply data is parsed on that tick.
             switch (ComState)
@@ -49,37 +49,37 @@ namespace cyvenia
                                     DisplayStateString = "起始地址错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "2":  //数据数量错误
                                     DisplayStateString = "数据数量错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "3":  //字节数错误
                                     DisplayStateString = "字节数错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "4":  //数据值错误
                                     DisplayStateString = "数据值错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "5":  //写使能为0，不可写入
                                     DisplayStateString = "写使能为0,不可写入！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "6":  //其它错误
                                     DisplayStateString = "其它错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "7":  //无数据
                                     // "7" means no data. The message depends on the open tab (1
@@ -107,54 +107,54 @@ namespace cyvenia
                                     RecordReadCaptionResetFun();
                                     ComToken = "spare";//add
                                     PrioritySendFlag = "NoNeed";//add
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "8":  //无功能
                                     DisplayStateString = "无功能错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "9":  //RTC芯片错误
                                     DisplayStateString = "RTC芯片错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "10":  //FLASH芯片错误
                                     DisplayStateString = "FLASH芯片错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "overtime":  //通讯超时
                                     DisplayStateString = "通讯超时！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 // The operation-failure cases leave ComToken and PrioritySendFlag
-                                // as they are. The Char == 1 block below resets ComToken to
+                                // as they are. The stopFlag == 1 block below resets ComToken to
                                 // "spare".
                                 case "read_measure":  //读物位
                                     DisplayStateString = "通讯连接中断！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "modify_baud":  //修改波特率
                                     DisplayStateString = "波特率修改失败！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "modify_address":  //修改地址
                                     DisplayStateString = "地址修改失败！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_para":  //读数据
                                     DisplayStateString = "读取失败！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "write_para":  //写数据
                                     DisplayStateString = "写入失败！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_alarm_record":  //读报警记录
                                     DisplayStateString = "读报警失败！";
@@ -163,7 +163,7 @@ namespace cyvenia
                                     label317.Visible = true;
                                     label317.ForeColor = System.Drawing.Color.Red;
                                     this.button31.Text = "读报警";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_measure_record":  //读历史记录
                                     if (comboBox6001.SelectedIndex == 0)
@@ -180,7 +180,7 @@ namespace cyvenia
                                     label417.Visible = true;
                                     label417.ForeColor = System.Drawing.Color.Red;
                                     this.button41.Text = "读记录";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 default:
                                     break;
@@ -193,88 +193,88 @@ namespace cyvenia
                                     DisplayStateString = "Starting address error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "2":  //数据数量错误
                                     DisplayStateString = "Data quantity error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "3":  //字节数错误
                                     DisplayStateString = "Byte count error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "4":  //数据值错误
                                     DisplayStateString = "Data value error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "5":  //写使能为0，不可写入
                                     DisplayStateString = "Write enable 0, non writable！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "6":  //其它错误
                                     DisplayStateString = "Other errors！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "7":  //无数据
                                     DisplayStateString = "No data！";
                                     RecordReadCaptionResetFun();
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "8":  //无功能
                                     DisplayStateString = "No functional error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "9":  //RTC芯片错误
                                     DisplayStateString = "RTC chip error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "10":  //FLASH芯片错误
                                     DisplayStateString = "FLASH chip error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "overtime":  //通讯超时
                                     DisplayStateString = "Communication timeout！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_measure":  //读物位
                                     DisplayStateString = "Communication connection interrupted！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "modify_baud":  //修改波特率
                                     DisplayStateString = "Baud rate modification failed！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "modify_address":  //修改地址
                                     DisplayStateString = "Address modification failed！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_para":  //读数据
                                     DisplayStateString = "Read failure！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "write_para":  //写数据
                                     DisplayStateString = "Write failed！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_alarm_record":  //读报警记录
                                     DisplayStateString = "Failed to read alarm record！";
@@ -283,7 +283,7 @@ namespace cyvenia
                                     label317.Visible = true;
                                     label317.ForeColor = System.Drawing.Color.Red;
                                     this.button31.Text = "Read Records";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_measure_record":  //读历史记录
                                     DisplayStateString = "Reading temperature and humidity records failed！";
@@ -292,7 +292,7 @@ namespace cyvenia
                                     label417.Visible = true;
                                     label417.ForeColor = System.Drawing.Color.Red;    
                                     this.button41.Text = "Read Records";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 default:
                                     break;
@@ -301,9 +301,9 @@ namespace cyvenia
                         default:
                             break;
                     }
-                    // Char is set only by a recognised ComWord. An unrecognised value leaves
+                    // stopFlag is set only by a recognised ComWord. An unrecognised value leaves
                     // ComState unchanged, so this branch runs again on the next tick.
-                    if (Char == 1)
+                    if (stopFlag == 1)
                     {
                         label31.Text = DisplayStateString;
                         label31.ForeColor = System.Drawing.Color.Red;
@@ -366,83 +366,84 @@ namespace cyvenia
                     switch (ChineseEnglishFlag)
                     {
                         case "english": //英文界面
-                            v = "";
-                            r = "";
+                            numberFormat = "";
+                            unitName = "";
                             n = 0;
-                            // The value in metres is multiplied n times by f (10, or the inch, foot
-                            // or yard factor) before display, and v is the matching number format.
+                            // The value in metres is multiplied n times by unitFactor (10, or the inch,
+                            // foot or yard factor) before display, and numberFormat is the matching
+                            // number format.
                             // An unlisted unit keeps n = 0 and empty strings.
                             switch (ocfmcpara.unit)
                             {
                                 case 0://m
-                                    v = DOT3;
-                                    r = "m";
+                                    numberFormat = DOT3;
+                                    unitName = "m";
                                     n = 0;
                                     break;
                                 case 1://dm
-                                    v = DOT2;
-                                    r = "dm";
+                                    numberFormat = DOT2;
+                                    unitName = "dm";
                                     n = 1;
                                     break;
                                 case 2://cm
-                                    v = DOT1;
-                                    r = "cm";
+                                    numberFormat = DOT1;
+                                    unitName = "cm";
                                     n = 2;
                                     break;
                                 case 3://mm
-                                    v = DOT0;
-                                    r = "mm";
+                                    numberFormat = DOT0;
+                                    unitName = "mm";
                                     n = 3;
                                     break;
                                 case 4://in
-                                    v = DOT2;
-                                    r = "in";
+                                    numberFormat = DOT2;
+                                    unitName = "in";
                                     n = 1;
-                                    f = 39.3701;
+                                    unitFactor = 39.3701;
                                     break;
                                 case 5://ft
-                                    v = DOT3;
-                                    r = "ft";
+                                    numberFormat = DOT3;
+                                    unitName = "ft";
                                     n = 1;
-                                    f = 3.28084;
+                                    unitFactor = 3.28084;
                                     break;
                                 case 6://yd
-                                    v = DOT3;
-                                    r = "yd";
+                                    numberFormat = DOT3;
+                                    unitName = "yd";
                                     n = 1;
-                                    f = 1.09361;
+                                    unitFactor = 1.09361;
                                     break;
                             }
                             x = ocfmc.WaterLevel;
-                            // The value is multiplied by f n times. For cm (n = 2), 1.234 becomes
+                            // The value is multiplied by unitFactor n times. For cm (n = 2), 1.234 becomes
                             // 123.4.
                             for (int b = 0; b < n; b++)
                             {
-                                x *= f;
+                                x *= unitFactor;
                             }
-                            label1102.Text = x.ToString(v) + " " + r;
+                            label1102.Text = x.ToString(numberFormat) + " " + unitName;
 
                             x = ocfmc.Distance;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= f;
+                                x *= unitFactor;
                             }
-                            label1109.Text = x.ToString(v) + " " + r;
+                            label1109.Text = x.ToString(numberFormat) + " " + unitName;
 
                             label1113.Text = ocfmc.SoundVelocity.ToString(DOT1) + " m/s";
                             x = ocfmc.MaxValue;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= f;
+                                x *= unitFactor;
                             }
-                            label1106.Text = x.ToString(v) + " " + r;
+                            label1106.Text = x.ToString(numberFormat) + " " + unitName;
 
                             x = ocfmc.MinValue;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= f;
+                                x *= unitFactor;
                             }
-                            label1101.Text = x.ToString(v) + " " + r;
+                            label1101.Text = x.ToString(numberFormat) + " " + unitName;
 
 
                             // Values below 10 get a second space, so the "%" stays in the same
@@ -719,7 +720,7 @@ namespace cyvenia
                             {
                                 n++;
                             }
-                            // The count reaches bit 15, but newString has only eight slots and
+                            // The count reaches bit 15, but faultTexts has only eight slots and
                             // texts exist only for bits 3–9. The switch on n below handles 0 to 8.
                             for (i = 3; i < 16; i++)
                             {
@@ -733,7 +734,7 @@ namespace cyvenia
                             // its old text behind.
                             for (i = 0; i < 8; i++)
                             {
-                                newString[i] = "";
+                                faultTexts[i] = "";
                             }
 
                             j = 0;
@@ -743,45 +744,45 @@ namespace cyvenia
                             switch (ocfmc.MeterState & 0x07)
                             {
                                 case (0x01):
-                                    newString[j] = "超声传感器 无回波"; j++;
+                                    faultTexts[j] = "超声传感器 无回波"; j++;
                                     break;
                                 case (0x02):
-                                    newString[j] = "超声传感器 盲区"; j++;
+                                    faultTexts[j] = "超声传感器 盲区"; j++;
                                     break;
                                 case (0x03):
-                                    newString[j] = "超声传感器 超测量范围"; j++;
+                                    faultTexts[j] = "超声传感器 超测量范围"; j++;
                                     break;
                                 case (0x07):
-                                    newString[j] = "超声传感器 工作异常"; j++;
+                                    faultTexts[j] = "超声传感器 工作异常"; j++;
                                     break;
                             }
                             if ((ocfmc.MeterState & 0x08) == 0x08)
                             {
-                                newString[j] = "温度传感器 异常"; j++;
+                                faultTexts[j] = "温度传感器 异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x10) == 0x10)
                             {
-                                newString[j] = "参数异常"; j++;
+                                faultTexts[j] = "参数异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x20) == 0x20)
                             {
-                                newString[j] = "系统异常"; j++;
+                                faultTexts[j] = "系统异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x40) == 0x40)
                             {
-                                newString[j] = "电源异常"; j++;
+                                faultTexts[j] = "电源异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x80) == 0x80)
                             {
-                                newString[j] = "内部FLASH异常"; j++;
+                                faultTexts[j] = "内部FLASH异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x100) == 0x100)
                             {
-                                newString[j] = "外部FRAM异常"; j++;
+                                faultTexts[j] = "外部FRAM异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x200) == 0x200)
                             {
-                                newString[j] = "外部RTC异常"; j++;
+                                faultTexts[j] = "外部RTC异常"; j++;
                             }                          
                             // The fault list layout depends on n. Rows are 37 px apart, and the
                             // "运行状态" caption moves up as n grows so the block stays in the same
@@ -825,7 +826,7 @@ namespace cyvenia
                                     // of the caption.
                                     this.label1534.Left = this.label1430.Left - (this.label1534.Width - this.label1430.Width) / 2;
                                     this.label1534.Top = this.label1430.Top + 37;
-                                    label1534.Text = newString[0];
+                                    label1534.Text = faultTexts[0];
                                     this.label1534.ForeColor = System.Drawing.Color.Red;
                                     break;
                                 // For even counts, label1534 (the middle slot) stays hidden, and
@@ -846,8 +847,8 @@ namespace cyvenia
                                     this.label1533.Top = this.label1430.Top + 37;
                                     this.label1535.Left = this.label1430.Left - (this.label1535.Width - this.label1430.Width) / 2;
                                     this.label1535.Top = this.label1430.Top + 74;
-                                    label1533.Text = newString[0];
-                                    label1535.Text = newString[1];
+                                    label1533.Text = faultTexts[0];
+                                    label1535.Text = faultTexts[1];
                                     break;
                                 case 3:
                                     this.label1530.Visible = false;
@@ -867,12 +868,12 @@ namespace cyvenia
                                     this.label1534.Top = this.label1430.Top + 74;
                                     this.label1535.Left = this.label1430.Left - (this.label1535.Width - this.label1430.Width) / 2;
                                     this.label1535.Top = this.label1430.Top + 111;
-                                    this.label1533.Text = newString[0];
-                                    this.label1534.Text = newString[1];
+                                    this.label1533.Text = faultTexts[0];
+                                    this.label1534.Text = faultTexts[1];
                                     // Only label1534 is set to red here. The other row labels keep
                                     // the colour they already have.
                                     this.label1534.ForeColor = System.Drawing.Color.Red;
-                                    this.label1535.Text = newString[2];
+                                    this.label1535.Text = faultTexts[2];
                                     break;
                                 case 4:
                                     this.label1530.Visible = false;
@@ -894,10 +895,10 @@ namespace cyvenia
                                     this.label1535.Top = this.label1430.Top + 111;
                                     this.label1536.Left = this.label1430.Left - (this.label1536.Width - this.label1430.Width) / 2;
                                     this.label1536.Top = this.label1430.Top + 148;
-                                    this.label1532.Text = newString[0];
-                                    this.label1533.Text = newString[1];
-                                    this.label1535.Text = newString[2];
-                                    this.label1536.Text = newString[3];
+                                    this.label1532.Text = faultTexts[0];
+                                    this.label1533.Text = faultTexts[1];
+                                    this.label1535.Text = faultTexts[2];
+                                    this.label1536.Text = faultTexts[3];
                                     break;
                                 case 5:
                                     this.label1530.Visible = false;
@@ -921,12 +922,12 @@ namespace cyvenia
                                     this.label1535.Top = this.label1430.Top + 148;
                                     this.label1536.Left = this.label1430.Left - (this.label1536.Width - this.label1430.Width) / 2;
                                     this.label1536.Top = this.label1430.Top + 185;
-                                    this.label1532.Text = newString[0];
-                                    this.label1533.Text = newString[1];
-                                    this.label1534.Text = newString[2];
+                                    this.label1532.Text = faultTexts[0];
+                                    this.label1533.Text = faultTexts[1];
+                                    this.label1534.Text = faultTexts[2];
                                     this.label1534.ForeColor = System.Drawing.Color.Red;
-                                    this.label1535.Text = newString[3];
-                                    this.label1536.Text = newString[4];
+                                    this.label1535.Text = faultTexts[3];
+                                    this.label1536.Text = faultTexts[4];
                                     break;
                                 case 6:
                                     this.label1530.Visible = false;
@@ -952,12 +953,12 @@ namespace cyvenia
                                     this.label1536.Top = this.label1430.Top + 185;
                                     this.label1537.Left = this.label1430.Left - (this.label1537.Width - this.label1430.Width) / 2;
                                     this.label1537.Top = this.label1430.Top + 222;
-                                    this.label1531.Text = newString[0];
-                                    this.label1532.Text = newString[1];
-                                    this.label1533.Text = newString[2];
-                                    this.label1535.Text = newString[3];
-                                    this.label1536.Text = newString[4];
-                                    this.label1537.Text = newString[5];
+                                    this.label1531.Text = faultTexts[0];
+                                    this.label1532.Text = faultTexts[1];
+                                    this.label1533.Text = faultTexts[2];
+                                    this.label1535.Text = faultTexts[3];
+                                    this.label1536.Text = faultTexts[4];
+                                    this.label1537.Text = faultTexts[5];
                                     break;
                                 case 7:
                                     this.label1530.Visible = false;
@@ -985,14 +986,14 @@ namespace cyvenia
                                     this.label1536.Top = this.label1430.Top + 222;
                                     this.label1537.Left = this.label1430.Left - (this.label1537.Width - this.label1430.Width) / 2;
                                     this.label1537.Top = this.label1430.Top + 259;
-                                    this.label1531.Text = newString[0];
-                                    this.label1532.Text = newString[1];
-                                    this.label1533.Text = newString[2];
-                                    this.label1534.Text = newString[3];
+                                    this.label1531.Text = faultTexts[0];
+                                    this.label1532.Text = faultTexts[1];
+                                    this.label1533.Text = faultTexts[2];
+                                    this.label1534.Text = faultTexts[3];
                                     this.label1534.ForeColor = System.Drawing.Color.Red;
-                                    this.label1535.Text = newString[4];
-                                    this.label1536.Text = newString[5];
-                                    this.label1537.Text = newString[6];
+                                    this.label1535.Text = faultTexts[4];
+                                    this.label1536.Text = faultTexts[5];
+                                    this.label1537.Text = faultTexts[6];
                                     break;
                                 // Eight faults fill every slot except label1534, which is hidden.
                                 case 8:
@@ -1023,14 +1024,14 @@ namespace cyvenia
                                     this.label1537.Top = this.label1430.Top + 259;
                                     this.label1538.Left = this.label1430.Left - (this.label1538.Width - this.label1430.Width) / 2;
                                     this.label1538.Top = this.label1430.Top + 296;
-                                    this.label1530.Text = newString[0];
-                                    this.label1531.Text = newString[1];
-                                    this.label1532.Text = newString[2];
-                                    this.label1533.Text = newString[3];
-                                    this.label1535.Text = newString[4];
-                                    this.label1536.Text = newString[5];
-                                    this.label1537.Text = newString[6];
-                                    this.label1538.Text = newString[7];
+                                    this.label1530.Text = faultTexts[0];
+                                    this.label1531.Text = faultTexts[1];
+                                    this.label1532.Text = faultTexts[2];
+                                    this.label1533.Text = faultTexts[3];
+                                    this.label1535.Text = faultTexts[4];
+                                    this.label1536.Text = faultTexts[5];
+                                    this.label1537.Text = faultTexts[6];
+                                    this.label1538.Text = faultTexts[7];
                                     break;
                             }
                             // Only the Chinese path resets ComToken here. The English path leaves
@@ -1178,24 +1179,24 @@ namespace cyvenia
                     switch (ChineseEnglishFlag)
                     {
                         case "english": //显示
-                            Char = 0; //记录
+                            stopFlag = 0; //记录
                             if (AlarmRecord.errCode == 0xffff) //错误               
                             {
                                 label31.Text = ErrorTypeSelectionFun(AlarmRecord.errType);
                                 label31.ForeColor = Color.Red;
-                                Char = 1;
+                                stopFlag = 1;
                             }
                             else
                             {
                                 // Reading stops on error, on a short frame (fewer records than a
                                 // full frame), when every record has been read, or when the user
                                 // requested a stop.
-                                if (AlarmRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
-                                if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) Char = 1;
-                                if (AlarmSerialReadFlag == "stop") Char = 1;
+                                if (AlarmRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
+                                if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) stopFlag = 1;
+                                if (AlarmSerialReadFlag == "stop") stopFlag = 1;
                             }
 
-                            if (Char == 1) //停止查询
+                            if (stopFlag == 1) //停止查询
                             {
                                 // The filled array length becomes the number of records received.
                                 // The grid and chart then use only those records.
@@ -1221,10 +1222,10 @@ namespace cyvenia
                             }
                             else //继续查询
                             {
-                                // p picks how many dots to show, cycling every four frames. From
+                                // framesRead picks how many dots to show, cycling every four frames. From
                                 // the ninth frame on, the default gives an empty status text.
-                                p = AlarmRecord.CurrentPtr / READ_SIGNAL_STATE;
-                                switch (p)
+                                framesRead = AlarmRecord.CurrentPtr / READ_SIGNAL_STATE;
+                                switch (framesRead)
                                 {
                                     case 0:
                                     case 4:
@@ -1252,10 +1253,10 @@ namespace cyvenia
                                 // gives 25%. Values below SERIAL_WRITE are raised to it, so the
                                 // bar never falls back below the 10% set after the status step.
                                 x = (double)AlarmRecord.CurrentPtr / AlarmRecord.QueryAlarmTotal;
-                                k = (int)(x * 100);
-                                if (k < SERIAL_WRITE) k = SERIAL_WRITE;
-                                progressBar1.Value = k;
-                                label317.Text = "reading " + k.ToString() + "%";
+                                percent = (int)(x * 100);
+                                if (percent < SERIAL_WRITE) percent = SERIAL_WRITE;
+                                progressBar1.Value = percent;
+                                label317.Text = "reading " + percent.ToString() + "%";
                                 ComToken = "spare";
                                 PrioritySendFlag = "need";
                                 // Step 723 asks for the next frame with priority sending.
@@ -1263,24 +1264,24 @@ namespace cyvenia
                             }
                             break;
                         default: //显示
-                            Char = 0; //记录
+                            stopFlag = 0; //记录
                             if (AlarmRecord.errCode == 0xffff) //错误                 
                             {
                                 label31.Text = ErrorTypeSelectionFun(AlarmRecord.errType);
                                 label31.ForeColor = Color.Red;
-                                Char = 1;
+                                stopFlag = 1;
                             }
                             else
                             {
                                 // The Chinese path checks the frame size against READ_ALARM_STATE,
                                 // the English path against READ_SIGNAL_STATE; both check the total
                                 // against QueryAlarmTotal.
-                                if (AlarmRecord.OneFrameRecordCount < READ_ALARM_STATE) Char = 1;
-                                if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) Char = 1;
-                                if (AlarmSerialReadFlag == "stop") Char = 1;
+                                if (AlarmRecord.OneFrameRecordCount < READ_ALARM_STATE) stopFlag = 1;
+                                if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) stopFlag = 1;
+                                if (AlarmSerialReadFlag == "stop") stopFlag = 1;
                             }
 
-                            if (Char == 1) //停止查询
+                            if (stopFlag == 1) //停止查询
                             {
                                 AlarmRecord.DataArrLength = AlarmRecord.CurrentPtr;
                                 AlarmDataFillwithFilterFun();
@@ -1315,8 +1316,8 @@ namespace cyvenia
                             }
                             else //继续查询
                             {
-                                p = AlarmRecord.CurrentPtr / READ_ALARM_STATE;
-                                switch (p)
+                                framesRead = AlarmRecord.CurrentPtr / READ_ALARM_STATE;
+                                switch (framesRead)
                                 {
                                     case 0:
                                     case 4:
@@ -1341,10 +1342,10 @@ namespace cyvenia
                                 label31.Text = s;
                                 label31.ForeColor = Color.Blue;
                                 x = (double)AlarmRecord.CurrentPtr / AlarmRecord.QueryAlarmTotal;
-                                k = (int)(x * 100);
-                                if (k < SERIAL_WRITE) k = SERIAL_WRITE;
-                                progressBar1.Value = k;
-                                label317.Text = "已读取" + k.ToString() + "%";
+                                percent = (int)(x * 100);
+                                if (percent < SERIAL_WRITE) percent = SERIAL_WRITE;
+                                progressBar1.Value = percent;
+                                label317.Text = "已读取" + percent.ToString() + "%";
                                 ComToken = "spare";
                                 PrioritySendFlag = "need";
                                 MainStepBuff = 723;//如无异常进入下个流程
@@ -1402,7 +1403,7 @@ namespace cyvenia
                         tabControl1.Enabled = true;
                         DataRefreshFlag = "finished";
                         this.SignalAlreadyReadFlag = "AlreadyRead";
-                        ts = dateTimePicker4.Value - dateTimePicker3.Value;
+                        totalSpan = dateTimePicker4.Value - dateTimePicker3.Value;
                     }
                     else
                     {
@@ -1465,12 +1466,12 @@ namespace cyvenia
                 case "READ_SIGNAL_RECORD_OK":
                     if(ChineseEnglishFlag == "english") //英文
                     {
-                        Char = 0;
+                        stopFlag = 0;
                         if (SignalRecord.errCode == 0xffff)
                         {
                             label31.Text = ErrorTypeSelectionFun(SignalRecord.errType);
                             label31.ForeColor = Color.Red;
-                            Char = 1;
+                            stopFlag = 1;
                         }
                         else
                         {
@@ -1478,16 +1479,16 @@ namespace cyvenia
                             {
                                 // A frame with fewer than 30 records is taken as the last one.
                                 // errType 5 or a user stop also ends the read.
-                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                             }
                             else
                             {
-                                if (SignalRecord.OneFrameRecordCount < 90) Char = 1;
+                                if (SignalRecord.OneFrameRecordCount < 90) stopFlag = 1;
                             }
-                            if (SignalRecord.errType == 5) Char = 1;
-                            if (SignalSerialReadFlag == "stop") Char = 1;
+                            if (SignalRecord.errType == 5) stopFlag = 1;
+                            if (SignalSerialReadFlag == "stop") stopFlag = 1;
                         }                      
-                        if (Char == 1)
+                        if (stopFlag == 1)
                         {
                             // Pages hold 200 records. 450 records give 3 pages. An exact multiple
                             // such as 400 also gives 3, the last page being empty.
@@ -1559,23 +1560,23 @@ namespace cyvenia
                                 case 832:
                                 case 833:
                                     //读总共需要的时间
-                                    ts = SignalRecord.stopStampQuery - SignalRecord.startStampQuery;
+                                    totalSpan = SignalRecord.stopStampQuery - SignalRecord.startStampQuery;
 
                                     //读已经过的时间
                                     index = SignalRecord.CurrentPtr - 1;
                                     // The first four bytes of a record form a big-endian
                                     // timestamp. For example, bytes 0x5F 0x00 0x00 0x10 give
                                     // 0x5F000010.
-                                    lng = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
-                                    ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - SignalRecord.startStampQuery;
+                                    lastStamp = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
+                                    elapsed = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lastStamp)) - SignalRecord.startStampQuery;
 
                                     //================
-                                    x = ts1.TotalSeconds / ts.TotalSeconds;
-                                    k = (int)(x * 100);
-                                    if (k < 0) k = 0;
-                                    if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                    progressBar2.Value = k;
-                                    label417.Text = "Reading... " + k.ToString() + "%";
+                                    x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
+                                    percent = (int)(x * 100);
+                                    if (percent < 0) percent = 0;
+                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    progressBar2.Value = percent;
+                                    label417.Text = "Reading... " + percent.ToString() + "%";
                                     break;
                                 case 834:
                                 case 835:
@@ -1586,11 +1587,11 @@ namespace cyvenia
                                     // A zero denominator gives an infinite or NaN double, and
                                     // converting that to int has no fixed result before the clamps
                                     // apply.
-                                    k = (int)(100 * x / y);
-                                    if (k < 0) k = 0;
-                                    if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                    progressBar2.Value = k;
-                                    label417.Text = "Reading... " + k.ToString() + "%";
+                                    percent = (int)(100 * x / y);
+                                    if (percent < 0) percent = 0;
+                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    progressBar2.Value = percent;
+                                    label417.Text = "Reading... " + percent.ToString() + "%";
                                     break;
                             }                         
                         }
@@ -1598,27 +1599,27 @@ namespace cyvenia
                     }
                     else
                     {
-                        Char = 0;
+                        stopFlag = 0;
                         if (SignalRecord.errCode == 0xffff)
                         {
                             label31.Text = ErrorTypeSelectionFun(SignalRecord.errType);
                             label31.ForeColor = Color.Red;
-                            Char = 1;
+                            stopFlag = 1;
                         }
                         else
                         {
                             if ((this.MainStep == 831 || this.MainStep == 832) || this.MainStep == 833)
                             {
-                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                             }
                             else
                             {
-                                if (SignalRecord.OneFrameRecordCount < 90) Char = 1;
+                                if (SignalRecord.OneFrameRecordCount < 90) stopFlag = 1;
                             }
-                            if (SignalRecord.errType == 5) Char = 1;
-                            if (SignalSerialReadFlag == "stop") Char = 1;
+                            if (SignalRecord.errType == 5) stopFlag = 1;
+                            if (SignalSerialReadFlag == "stop") stopFlag = 1;
                         }
-                        if (Char == 1)
+                        if (stopFlag == 1)
                         {
                             SignalRecord.pageTotal = SignalRecord.CurrentPtr / 200 + 1;
                             SignalRecord.currnetPage = 1;
@@ -1715,30 +1716,30 @@ namespace cyvenia
                                 case 832:
                                 case 833:
                                     //读总共需要的时间
-                                    ts = SignalRecord.stopStampQuery - SignalRecord.startStampQuery;
+                                    totalSpan = SignalRecord.stopStampQuery - SignalRecord.startStampQuery;
 
                                     //读已经过的时间
                                     index = SignalRecord.CurrentPtr - 1;
-                                    lng = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
-                                    ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - SignalRecord.startStampQuery;
+                                    lastStamp = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
+                                    elapsed = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lastStamp)) - SignalRecord.startStampQuery;
 
                                     //================
-                                    x = ts1.TotalSeconds / ts.TotalSeconds;
-                                    k = (int)(x * 100);
-                                    if (k < 0) k = 0;
-                                    if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                    progressBar2.Value = k;
-                                    label417.Text = "已读取" + k.ToString() + "%";
+                                    x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
+                                    percent = (int)(x * 100);
+                                    if (percent < 0) percent = 0;
+                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    progressBar2.Value = percent;
+                                    label417.Text = "已读取" + percent.ToString() + "%";
                                     break;
                                 case 834:
                                 case 835:
                                     x = SignalRecord.CurrentPtr;
                                     y = SignalRecord.Total - SignalRecord.StartRecord;
-                                    k = (int)(100 * x / y);
-                                    if (k < 0) k = 0;
-                                    if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                    progressBar2.Value = k;
-                                    label417.Text = "已读取" + k.ToString() + "%";
+                                    percent = (int)(100 * x / y);
+                                    if (percent < 0) percent = 0;
+                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    progressBar2.Value = percent;
+                                    label417.Text = "已读取" + percent.ToString() + "%";
                                     break;
                             }                          
                         }
@@ -1790,7 +1791,7 @@ namespace cyvenia
                             DataRefreshFlag = "finished";
                             this.TrafficAlreadyReadFlag = "AlreadyRead";
                             // The span is computed but not used afterwards.
-                            ts = dateTimePicker6.Value - dateTimePicker5.Value;                          
+                            totalSpan = dateTimePicker6.Value - dateTimePicker5.Value;                          
                             break;
                         case "chinese":
                             if (TrafficRecord.errCode == 0xffff)
@@ -1841,12 +1842,12 @@ namespace cyvenia
                     switch (ChineseEnglishFlag)
                     {
                         case "english"://英文
-                            Char = 0;
+                            stopFlag = 0;
                             if (TrafficRecord.errCode == 0xffff)
                             {
                                 label31.Text = ErrorTypeSelectionFun(TrafficRecord.errType);
                                 label31.ForeColor = Color.Red;
-                                Char = 1;
+                                stopFlag = 1;
                             }
                             else
                             {
@@ -1854,16 +1855,16 @@ namespace cyvenia
                                 // READ_SIGNAL_STATE, so the step does not change the stop rule.
                                 if ((this.MainStep == 941 || this.MainStep == 942) || this.MainStep == 943)
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                                 }
                                 else
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                                 }
-                                if (TrafficRecord.errType == 5) Char = 1;
-                                if (TrafficSerialReadFlag == "stop") Char = 1;
+                                if (TrafficRecord.errType == 5) stopFlag = 1;
+                                if (TrafficSerialReadFlag == "stop") stopFlag = 1;
                             }
-                            if (Char == 1)
+                            if (stopFlag == 1)
                             {
                                 TrafficRecord.pageTotal = TrafficRecord.CurrentPtr / 200 + 1;
                                 TrafficRecord.currnetPage = 1;
@@ -1930,30 +1931,30 @@ namespace cyvenia
                                     case 942:
                                     case 943:
                                         //读总共需要的时间
-                                        ts = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
+                                        totalSpan = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
 
                                         //读已经过的时间
                                         index = TrafficRecord.CurrentPtr - 1;
-                                        lng = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
-                                        ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - TrafficRecord.startStampQuery;
+                                        lastStamp = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
+                                        elapsed = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lastStamp)) - TrafficRecord.startStampQuery;
 
                                         //================
-                                        x = ts1.TotalSeconds / ts.TotalSeconds;
-                                        k = (int)(x * 100);
-                                        if (k < 0) k = 0;
-                                        if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar3.Value = k;
-                                        label517.Text = "Reading... " + k.ToString() + "%";
+                                        x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
+                                        percent = (int)(x * 100);
+                                        if (percent < 0) percent = 0;
+                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        progressBar3.Value = percent;
+                                        label517.Text = "Reading... " + percent.ToString() + "%";
                                         break;
                                     case 944:
                                     case 945:
                                         x = TrafficRecord.CurrentPtr;
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
-                                        k = (int)(100 * x / y);
-                                        if (k < 0) k = 0;
-                                        if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar3.Value = k;
-                                        label517.Text = "Reading... " + k.ToString() + "%";
+                                        percent = (int)(100 * x / y);
+                                        if (percent < 0) percent = 0;
+                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        progressBar3.Value = percent;
+                                        label517.Text = "Reading... " + percent.ToString() + "%";
                                         break;
                                 }
                                 
@@ -1961,27 +1962,27 @@ namespace cyvenia
                             DataRefreshFlag = "finished";
                             break;
                         case "chinese"://中文
-                            Char = 0;
+                            stopFlag = 0;
                             if (TrafficRecord.errCode == 0xffff)
                             {
                                 label31.Text = ErrorTypeSelectionFun(TrafficRecord.errType);
                                 label31.ForeColor = Color.Red;
-                                Char = 1;
+                                stopFlag = 1;
                             } 
                             else
                             {
                                 if ((this.MainStep == 941 || this.MainStep == 942) || this.MainStep == 943)
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                                 }
                                 else
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                                 }
-                                if (TrafficRecord.errType == 5) Char = 1;
-                                if (TrafficSerialReadFlag == "stop") Char = 1;
+                                if (TrafficRecord.errType == 5) stopFlag = 1;
+                                if (TrafficSerialReadFlag == "stop") stopFlag = 1;
                             } 
-                            if (Char == 1)
+                            if (stopFlag == 1)
                             {
                                 TrafficRecord.pageTotal = TrafficRecord.CurrentPtr / 200 + 1;
                                 TrafficRecord.currnetPage = 1;
@@ -2042,30 +2043,30 @@ namespace cyvenia
                                     case 942:
                                     case 943:
                                         //读总共需要的时间
-                                        ts = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
+                                        totalSpan = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
 
                                         //读已经过的时间
                                         index = TrafficRecord.CurrentPtr - 1;
-                                        lng = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
-                                        ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - TrafficRecord.startStampQuery;
+                                        lastStamp = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
+                                        elapsed = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lastStamp)) - TrafficRecord.startStampQuery;
 
                                         //================
-                                        x = ts1.TotalSeconds / ts.TotalSeconds;
-                                        k = (int)(x * 100);
-                                        if (k < 0) k = 0;
-                                        if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar3.Value = k;
-                                        label517.Text = "已读取" + k.ToString() + "%";
+                                        x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
+                                        percent = (int)(x * 100);
+                                        if (percent < 0) percent = 0;
+                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        progressBar3.Value = percent;
+                                        label517.Text = "已读取" + percent.ToString() + "%";
                                         break;
                                     case 944:
                                     case 945:
                                         x = TrafficRecord.CurrentPtr;
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
-                                        k = (int)(100 * x / y);
-                                        if (k < 0) k = 0;
-                                        if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar3.Value = k;
-                                        label517.Text = "已读取" + k.ToString() + "%";
+                                        percent = (int)(100 * x / y);
+                                        if (percent < 0) percent = 0;
+                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        progressBar3.Value = percent;
+                                        label517.Text = "已读取" + percent.ToString() + "%";
                                         break;
                                 }
                             }
