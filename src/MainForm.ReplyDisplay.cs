@@ -352,7 +352,6 @@ namespace cyvenia
                             i = 4;
                             break;
                     }
-                    // The i < 4 guard keeps Items[i] within the four byte-order entries.
                     if (i < 4)comboBox5015.Text = comboBox5015.Items[i].ToString();
                     DataRefreshFlag = "";
                     break;
@@ -415,8 +414,6 @@ namespace cyvenia
                                     break;
                             }
                             x = ocfmc.WaterLevel;
-                            // The value is multiplied by unitFactor n times. For cm (n = 2), 1.234 becomes
-                            // 123.4.
                             for (int b = 0; b < n; b++)
                             {
                                 x *= unitFactor;
@@ -786,8 +783,7 @@ namespace cyvenia
                             }                          
                             // The fault list layout depends on n. Rows are 37 px apart, and the
                             // "运行状态" caption moves up as n grows so the block stays in the same
-                            // area. For n = 3, the caption is at 520 and the rows at 557, 594 and
-                            // 631.
+                            // area.
                             switch (n)
                             {
                                 // With no faults, the single label sits to the right of the
@@ -821,9 +817,7 @@ namespace cyvenia
                                     this.label1538.Visible = false;
                                     this.label1430.Left = 800;
                                     this.label1430.Top = 570;
-                                    // This centres the row label under the caption. With a caption
-                                    // 80 px wide and a row 120 px wide, the row starts 20 px left
-                                    // of the caption.
+                                    // This centres the row label under the caption.
                                     this.label1534.Left = this.label1430.Left - (this.label1534.Width - this.label1430.Width) / 2;
                                     this.label1534.Top = this.label1430.Top + 37;
                                     label1534.Text = faultTexts[0];
@@ -1249,9 +1243,9 @@ namespace cyvenia
                                 }
                                 label31.Text = s;
                                 label31.ForeColor = Color.Blue;
-                                // Progress is records read divided by the queried total. 30 of 120
-                                // gives 25%. Values below SERIAL_WRITE are raised to it, so the
-                                // bar never falls back below the 10% set after the status step.
+                                // Progress is records read divided by the queried total. Values below
+                                // SERIAL_WRITE are raised to it, so the bar never falls back below the
+                                // 10% set after the status step.
                                 x = (double)AlarmRecord.CurrentPtr / AlarmRecord.QueryAlarmTotal;
                                 percent = (int)(x * 100);
                                 if (percent < SERIAL_WRITE) percent = SERIAL_WRITE;
@@ -1490,8 +1484,8 @@ namespace cyvenia
                         }                      
                         if (stopFlag == 1)
                         {
-                            // Pages hold 200 records. 450 records give 3 pages. An exact multiple
-                            // such as 400 also gives 3, the last page being empty.
+                            // Pages hold 200 records. One page is always added, so an exact
+                            // multiple such as 400 ends with an empty page.
                             SignalRecord.pageTotal = SignalRecord.CurrentPtr / 200 + 1;
                             SignalRecord.currnetPage = 1;
                             textBox41.Text = "1";
@@ -1525,8 +1519,7 @@ namespace cyvenia
                         }
                         else
                         {
-                            // Division binds tighter than &, so this is (CurrentPtr/90) & 7. 270
-                            // records gives 3. The dots repeat every four frames.
+                            // The dots repeat every four frames.
                             j = SignalRecord.CurrentPtr / 90 & 0x07;
                             switch (j)
                             {
@@ -1565,8 +1558,7 @@ namespace cyvenia
                                     //读已经过的时间
                                     index = SignalRecord.CurrentPtr - 1;
                                     // The first four bytes of a record form a big-endian
-                                    // timestamp. For example, bytes 0x5F 0x00 0x00 0x10 give
-                                    // 0x5F000010.
+                                    // timestamp.
                                     lastStamp = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
                                     elapsed = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lastStamp)) - SignalRecord.startStampQuery;
 
@@ -1581,7 +1573,7 @@ namespace cyvenia
                                 case 834:
                                 case 835:
                                     // In steps 834/835, progress is by count: records read
-                                    // over (Total − StartRecord). 50 of 200 gives 25.
+                                    // over (Total − StartRecord).
                                     x = SignalRecord.CurrentPtr;
                                     y = SignalRecord.Total - SignalRecord.StartRecord;
                                     // A zero denominator gives an infinite or NaN double, and
@@ -2438,7 +2430,6 @@ namespace cyvenia
                     break;
                 case "WriteBaudData516_ok":
                     baud = baud_buff;
-                    // The range check keeps Items[baud] within the six baud entries.
                     if (baud >= 0 && baud < 6)
                     {
                         comboBox53.Text = comboBox53.Items[baud].ToString();                        
