@@ -15,24 +15,24 @@ namespace cyvenia
         private void timer2_Tick(Object sender, EventArgs e)
         {
             //===========================读取浮点字节码顺序
-            int j, k, i = 0, p, q, n = 0, count;
+            int j, percent, i = 0, framesRead, q, n = 0, count;
             byte[] TempArr = new byte[4];
-            int index = 0, Char = 0;
+            int index = 0, stopFlag = 0;
             uint[] TempLong=new uint[9];
-            String s, str, v, r;
-            string[] newString = new string[8];  //八个异常状态
+            String s, str, numberFormat, unitName;
+            string[] faultTexts = new string[8];  //八个异常状态
             LconvNumType NumBuff = new LconvNumType();
             TimeConversion ConvertTime = new TimeConversion();
-            ulong lng;
-            double x, y, f = 10;
+            ulong lastStamp;
+            double x, y, unitFactor = 10;
             s = "";
             //=====================================================
             //
             //                 COM Error 响应界面操作       
             //
             //=====================================================
-            Char = 0;
-            TimeSpan ts, ts1;
+            stopFlag = 0;
+            TimeSpan totalSpan, elapsed;
             // While a read or write is in the error state, this branch shows the error and
             // returns, so no reply data is parsed on that tick.
             switch (ComState)
@@ -49,37 +49,37 @@ namespace cyvenia
                                     DisplayStateString = "起始地址错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "2":  //数据数量错误
                                     DisplayStateString = "数据数量错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "3":  //字节数错误
                                     DisplayStateString = "字节数错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "4":  //数据值错误
                                     DisplayStateString = "数据值错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "5":  //写使能为0，不可写入
                                     DisplayStateString = "写使能为0,不可写入！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "6":  //其它错误
                                     DisplayStateString = "其它错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "7":  //无数据
                                     // "7" means no data. The message depends on the open tab (1
@@ -107,54 +107,54 @@ namespace cyvenia
                                     RecordReadCaptionResetFun();
                                     ComToken = "spare";//add
                                     PrioritySendFlag = "NoNeed";//add
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "8":  //无功能
                                     DisplayStateString = "无功能错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "9":  //RTC芯片错误
                                     DisplayStateString = "RTC芯片错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "10":  //FLASH芯片错误
                                     DisplayStateString = "FLASH芯片错误！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "overtime":  //通讯超时
                                     DisplayStateString = "通讯超时！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 // The operation-failure cases leave ComToken and PrioritySendFlag
-                                // as they are. The Char == 1 block below resets ComToken to
+                                // as they are. The stopFlag == 1 block below resets ComToken to
                                 // "spare".
                                 case "read_measure":  //读物位
                                     DisplayStateString = "通讯连接中断！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "modify_baud":  //修改波特率
                                     DisplayStateString = "波特率修改失败！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "modify_address":  //修改地址
                                     DisplayStateString = "地址修改失败！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_para":  //读数据
                                     DisplayStateString = "读取失败！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "write_para":  //写数据
                                     DisplayStateString = "写入失败！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_alarm_record":  //读报警记录
                                     DisplayStateString = "读报警失败！";
@@ -163,7 +163,7 @@ namespace cyvenia
                                     label317.Visible = true;
                                     label317.ForeColor = System.Drawing.Color.Red;
                                     this.button31.Text = "读报警";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_measure_record":  //读历史记录
                                     if (comboBox6001.SelectedIndex == 0)
@@ -180,7 +180,7 @@ namespace cyvenia
                                     label417.Visible = true;
                                     label417.ForeColor = System.Drawing.Color.Red;
                                     this.button41.Text = "读记录";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 default:
                                     break;
@@ -193,88 +193,88 @@ namespace cyvenia
                                     DisplayStateString = "Starting address error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "2":  //数据数量错误
                                     DisplayStateString = "Data quantity error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "3":  //字节数错误
                                     DisplayStateString = "Byte count error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "4":  //数据值错误
                                     DisplayStateString = "Data value error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "5":  //写使能为0，不可写入
                                     DisplayStateString = "Write enable 0, non writable！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "6":  //其它错误
                                     DisplayStateString = "Other errors！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "7":  //无数据
                                     DisplayStateString = "No data！";
                                     RecordReadCaptionResetFun();
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "8":  //无功能
                                     DisplayStateString = "No functional error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "9":  //RTC芯片错误
                                     DisplayStateString = "RTC chip error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "10":  //FLASH芯片错误
                                     DisplayStateString = "FLASH chip error！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "overtime":  //通讯超时
                                     DisplayStateString = "Communication timeout！";
                                     ComToken = "spare";
                                     PrioritySendFlag = "NoNeed";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_measure":  //读物位
                                     DisplayStateString = "Communication connection interrupted！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "modify_baud":  //修改波特率
                                     DisplayStateString = "Baud rate modification failed！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "modify_address":  //修改地址
                                     DisplayStateString = "Address modification failed！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_para":  //读数据
                                     DisplayStateString = "Read failure！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "write_para":  //写数据
                                     DisplayStateString = "Write failed！";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_alarm_record":  //读报警记录
                                     DisplayStateString = "Failed to read alarm record！";
@@ -283,7 +283,7 @@ namespace cyvenia
                                     label317.Visible = true;
                                     label317.ForeColor = System.Drawing.Color.Red;
                                     this.button31.Text = "Read Records";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 case "read_measure_record":  //读历史记录
                                     DisplayStateString = "Reading temperature and humidity records failed！";
@@ -292,7 +292,7 @@ namespace cyvenia
                                     label417.Visible = true;
                                     label417.ForeColor = System.Drawing.Color.Red;    
                                     this.button41.Text = "Read Records";
-                                    Char = 1;
+                                    stopFlag = 1;
                                     break;
                                 default:
                                     break;
@@ -301,9 +301,9 @@ namespace cyvenia
                         default:
                             break;
                     }
-                    // Char is set only by a recognised ComWord. An unrecognised value leaves
+                    // stopFlag is set only by a recognised ComWord. An unrecognised value leaves
                     // ComState unchanged, so this branch runs again on the next tick.
-                    if (Char == 1)
+                    if (stopFlag == 1)
                     {
                         label31.Text = DisplayStateString;
                         label31.ForeColor = System.Drawing.Color.Red;
@@ -352,7 +352,6 @@ namespace cyvenia
                             i = 4;
                             break;
                     }
-                    // The i < 4 guard keeps Items[i] within the four byte-order entries.
                     if (i < 4)comboBox5015.Text = comboBox5015.Items[i].ToString();
                     DataRefreshFlag = "";
                     break;
@@ -366,83 +365,82 @@ namespace cyvenia
                     switch (ChineseEnglishFlag)
                     {
                         case "english": //英文界面
-                            v = "";
-                            r = "";
+                            numberFormat = "";
+                            unitName = "";
                             n = 0;
-                            // The value in metres is multiplied n times by f (10, or the inch, foot
-                            // or yard factor) before display, and v is the matching number format.
+                            // The value in metres is multiplied n times by unitFactor (10, or the inch,
+                            // foot or yard factor) before display, and numberFormat is the matching
+                            // number format.
                             // An unlisted unit keeps n = 0 and empty strings.
                             switch (ocfmcpara.unit)
                             {
                                 case 0://m
-                                    v = DOT3;
-                                    r = "m";
+                                    numberFormat = DOT3;
+                                    unitName = "m";
                                     n = 0;
                                     break;
                                 case 1://dm
-                                    v = DOT2;
-                                    r = "dm";
+                                    numberFormat = DOT2;
+                                    unitName = "dm";
                                     n = 1;
                                     break;
                                 case 2://cm
-                                    v = DOT1;
-                                    r = "cm";
+                                    numberFormat = DOT1;
+                                    unitName = "cm";
                                     n = 2;
                                     break;
                                 case 3://mm
-                                    v = DOT0;
-                                    r = "mm";
+                                    numberFormat = DOT0;
+                                    unitName = "mm";
                                     n = 3;
                                     break;
                                 case 4://in
-                                    v = DOT2;
-                                    r = "in";
+                                    numberFormat = DOT2;
+                                    unitName = "in";
                                     n = 1;
-                                    f = 39.3701;
+                                    unitFactor = 39.3701;
                                     break;
                                 case 5://ft
-                                    v = DOT3;
-                                    r = "ft";
+                                    numberFormat = DOT3;
+                                    unitName = "ft";
                                     n = 1;
-                                    f = 3.28084;
+                                    unitFactor = 3.28084;
                                     break;
                                 case 6://yd
-                                    v = DOT3;
-                                    r = "yd";
+                                    numberFormat = DOT3;
+                                    unitName = "yd";
                                     n = 1;
-                                    f = 1.09361;
+                                    unitFactor = 1.09361;
                                     break;
                             }
                             x = ocfmc.WaterLevel;
-                            // The value is multiplied by f n times. For cm (n = 2), 1.234 becomes
-                            // 123.4.
                             for (int b = 0; b < n; b++)
                             {
-                                x *= f;
+                                x *= unitFactor;
                             }
-                            label1102.Text = x.ToString(v) + " " + r;
+                            label1102.Text = x.ToString(numberFormat) + " " + unitName;
 
                             x = ocfmc.Distance;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= f;
+                                x *= unitFactor;
                             }
-                            label1109.Text = x.ToString(v) + " " + r;
+                            label1109.Text = x.ToString(numberFormat) + " " + unitName;
 
                             label1113.Text = ocfmc.SoundVelocity.ToString(DOT1) + " m/s";
                             x = ocfmc.MaxValue;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= f;
+                                x *= unitFactor;
                             }
-                            label1106.Text = x.ToString(v) + " " + r;
+                            label1106.Text = x.ToString(numberFormat) + " " + unitName;
 
                             x = ocfmc.MinValue;
                             for (int b = 0; b < n; b++)
                             {
-                                x *= f;
+                                x *= unitFactor;
                             }
-                            label1101.Text = x.ToString(v) + " " + r;
+                            label1101.Text = x.ToString(numberFormat) + " " + unitName;
 
 
                             // Values below 10 get a second space, so the "%" stays in the same
@@ -468,7 +466,7 @@ namespace cyvenia
 
                             //===========================显示信息
 
-                            uint m = (ocfmc.MeterState) & (0x0007);
+                            uint m = ocfmc.MeterState & 0x0007;
                             // Only states 0, 1 and 2 change the label. Any other value leaves the
                             // previous text and colour.
                             switch (ocfmc.Alarm1State)
@@ -719,7 +717,7 @@ namespace cyvenia
                             {
                                 n++;
                             }
-                            // The count reaches bit 15, but newString has only eight slots and
+                            // The count reaches bit 15, but faultTexts has only eight slots and
                             // texts exist only for bits 3–9. The switch on n below handles 0 to 8.
                             for (i = 3; i < 16; i++)
                             {
@@ -733,7 +731,7 @@ namespace cyvenia
                             // its old text behind.
                             for (i = 0; i < 8; i++)
                             {
-                                newString[i] = "";
+                                faultTexts[i] = "";
                             }
 
                             j = 0;
@@ -743,50 +741,49 @@ namespace cyvenia
                             switch (ocfmc.MeterState & 0x07)
                             {
                                 case (0x01):
-                                    newString[j] = "超声传感器 无回波"; j++;
+                                    faultTexts[j] = "超声传感器 无回波"; j++;
                                     break;
                                 case (0x02):
-                                    newString[j] = "超声传感器 盲区"; j++;
+                                    faultTexts[j] = "超声传感器 盲区"; j++;
                                     break;
                                 case (0x03):
-                                    newString[j] = "超声传感器 超测量范围"; j++;
+                                    faultTexts[j] = "超声传感器 超测量范围"; j++;
                                     break;
                                 case (0x07):
-                                    newString[j] = "超声传感器 工作异常"; j++;
+                                    faultTexts[j] = "超声传感器 工作异常"; j++;
                                     break;
                             }
                             if ((ocfmc.MeterState & 0x08) == 0x08)
                             {
-                                newString[j] = "温度传感器 异常"; j++;
+                                faultTexts[j] = "温度传感器 异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x10) == 0x10)
                             {
-                                newString[j] = "参数异常"; j++;
+                                faultTexts[j] = "参数异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x20) == 0x20)
                             {
-                                newString[j] = "系统异常"; j++;
+                                faultTexts[j] = "系统异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x40) == 0x40)
                             {
-                                newString[j] = "电源异常"; j++;
+                                faultTexts[j] = "电源异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x80) == 0x80)
                             {
-                                newString[j] = "内部FLASH异常"; j++;
+                                faultTexts[j] = "内部FLASH异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x100) == 0x100)
                             {
-                                newString[j] = "外部FRAM异常"; j++;
+                                faultTexts[j] = "外部FRAM异常"; j++;
                             }
                             if ((ocfmc.MeterState & 0x200) == 0x200)
                             {
-                                newString[j] = "外部RTC异常"; j++;
+                                faultTexts[j] = "外部RTC异常"; j++;
                             }                          
                             // The fault list layout depends on n. Rows are 37 px apart, and the
                             // "运行状态" caption moves up as n grows so the block stays in the same
-                            // area. For n = 3, the caption is at 520 and the rows at 557, 594 and
-                            // 631.
+                            // area.
                             switch (n)
                             {
                                 // With no faults, the single label sits to the right of the
@@ -820,12 +817,10 @@ namespace cyvenia
                                     this.label1538.Visible = false;
                                     this.label1430.Left = 800;
                                     this.label1430.Top = 570;
-                                    // This centres the row label under the caption. With a caption
-                                    // 80 px wide and a row 120 px wide, the row starts 20 px left
-                                    // of the caption.
+                                    // This centres the row label under the caption.
                                     this.label1534.Left = this.label1430.Left - (this.label1534.Width - this.label1430.Width) / 2;
                                     this.label1534.Top = this.label1430.Top + 37;
-                                    label1534.Text = newString[0];
+                                    label1534.Text = faultTexts[0];
                                     this.label1534.ForeColor = System.Drawing.Color.Red;
                                     break;
                                 // For even counts, label1534 (the middle slot) stays hidden, and
@@ -846,8 +841,8 @@ namespace cyvenia
                                     this.label1533.Top = this.label1430.Top + 37;
                                     this.label1535.Left = this.label1430.Left - (this.label1535.Width - this.label1430.Width) / 2;
                                     this.label1535.Top = this.label1430.Top + 74;
-                                    label1533.Text = newString[0];
-                                    label1535.Text = newString[1];
+                                    label1533.Text = faultTexts[0];
+                                    label1535.Text = faultTexts[1];
                                     break;
                                 case 3:
                                     this.label1530.Visible = false;
@@ -867,12 +862,12 @@ namespace cyvenia
                                     this.label1534.Top = this.label1430.Top + 74;
                                     this.label1535.Left = this.label1430.Left - (this.label1535.Width - this.label1430.Width) / 2;
                                     this.label1535.Top = this.label1430.Top + 111;
-                                    this.label1533.Text = newString[0];
-                                    this.label1534.Text = newString[1];
+                                    this.label1533.Text = faultTexts[0];
+                                    this.label1534.Text = faultTexts[1];
                                     // Only label1534 is set to red here. The other row labels keep
                                     // the colour they already have.
                                     this.label1534.ForeColor = System.Drawing.Color.Red;
-                                    this.label1535.Text = newString[2];
+                                    this.label1535.Text = faultTexts[2];
                                     break;
                                 case 4:
                                     this.label1530.Visible = false;
@@ -894,10 +889,10 @@ namespace cyvenia
                                     this.label1535.Top = this.label1430.Top + 111;
                                     this.label1536.Left = this.label1430.Left - (this.label1536.Width - this.label1430.Width) / 2;
                                     this.label1536.Top = this.label1430.Top + 148;
-                                    this.label1532.Text = newString[0];
-                                    this.label1533.Text = newString[1];
-                                    this.label1535.Text = newString[2];
-                                    this.label1536.Text = newString[3];
+                                    this.label1532.Text = faultTexts[0];
+                                    this.label1533.Text = faultTexts[1];
+                                    this.label1535.Text = faultTexts[2];
+                                    this.label1536.Text = faultTexts[3];
                                     break;
                                 case 5:
                                     this.label1530.Visible = false;
@@ -921,12 +916,12 @@ namespace cyvenia
                                     this.label1535.Top = this.label1430.Top + 148;
                                     this.label1536.Left = this.label1430.Left - (this.label1536.Width - this.label1430.Width) / 2;
                                     this.label1536.Top = this.label1430.Top + 185;
-                                    this.label1532.Text = newString[0];
-                                    this.label1533.Text = newString[1];
-                                    this.label1534.Text = newString[2];
+                                    this.label1532.Text = faultTexts[0];
+                                    this.label1533.Text = faultTexts[1];
+                                    this.label1534.Text = faultTexts[2];
                                     this.label1534.ForeColor = System.Drawing.Color.Red;
-                                    this.label1535.Text = newString[3];
-                                    this.label1536.Text = newString[4];
+                                    this.label1535.Text = faultTexts[3];
+                                    this.label1536.Text = faultTexts[4];
                                     break;
                                 case 6:
                                     this.label1530.Visible = false;
@@ -952,12 +947,12 @@ namespace cyvenia
                                     this.label1536.Top = this.label1430.Top + 185;
                                     this.label1537.Left = this.label1430.Left - (this.label1537.Width - this.label1430.Width) / 2;
                                     this.label1537.Top = this.label1430.Top + 222;
-                                    this.label1531.Text = newString[0];
-                                    this.label1532.Text = newString[1];
-                                    this.label1533.Text = newString[2];
-                                    this.label1535.Text = newString[3];
-                                    this.label1536.Text = newString[4];
-                                    this.label1537.Text = newString[5];
+                                    this.label1531.Text = faultTexts[0];
+                                    this.label1532.Text = faultTexts[1];
+                                    this.label1533.Text = faultTexts[2];
+                                    this.label1535.Text = faultTexts[3];
+                                    this.label1536.Text = faultTexts[4];
+                                    this.label1537.Text = faultTexts[5];
                                     break;
                                 case 7:
                                     this.label1530.Visible = false;
@@ -985,14 +980,14 @@ namespace cyvenia
                                     this.label1536.Top = this.label1430.Top + 222;
                                     this.label1537.Left = this.label1430.Left - (this.label1537.Width - this.label1430.Width) / 2;
                                     this.label1537.Top = this.label1430.Top + 259;
-                                    this.label1531.Text = newString[0];
-                                    this.label1532.Text = newString[1];
-                                    this.label1533.Text = newString[2];
-                                    this.label1534.Text = newString[3];
+                                    this.label1531.Text = faultTexts[0];
+                                    this.label1532.Text = faultTexts[1];
+                                    this.label1533.Text = faultTexts[2];
+                                    this.label1534.Text = faultTexts[3];
                                     this.label1534.ForeColor = System.Drawing.Color.Red;
-                                    this.label1535.Text = newString[4];
-                                    this.label1536.Text = newString[5];
-                                    this.label1537.Text = newString[6];
+                                    this.label1535.Text = faultTexts[4];
+                                    this.label1536.Text = faultTexts[5];
+                                    this.label1537.Text = faultTexts[6];
                                     break;
                                 // Eight faults fill every slot except label1534, which is hidden.
                                 case 8:
@@ -1023,14 +1018,14 @@ namespace cyvenia
                                     this.label1537.Top = this.label1430.Top + 259;
                                     this.label1538.Left = this.label1430.Left - (this.label1538.Width - this.label1430.Width) / 2;
                                     this.label1538.Top = this.label1430.Top + 296;
-                                    this.label1530.Text = newString[0];
-                                    this.label1531.Text = newString[1];
-                                    this.label1532.Text = newString[2];
-                                    this.label1533.Text = newString[3];
-                                    this.label1535.Text = newString[4];
-                                    this.label1536.Text = newString[5];
-                                    this.label1537.Text = newString[6];
-                                    this.label1538.Text = newString[7];
+                                    this.label1530.Text = faultTexts[0];
+                                    this.label1531.Text = faultTexts[1];
+                                    this.label1532.Text = faultTexts[2];
+                                    this.label1533.Text = faultTexts[3];
+                                    this.label1535.Text = faultTexts[4];
+                                    this.label1536.Text = faultTexts[5];
+                                    this.label1537.Text = faultTexts[6];
+                                    this.label1538.Text = faultTexts[7];
                                     break;
                             }
                             // Only the Chinese path resets ComToken here. The English path leaves
@@ -1178,24 +1173,24 @@ namespace cyvenia
                     switch (ChineseEnglishFlag)
                     {
                         case "english": //显示
-                            Char = 0; //记录
+                            stopFlag = 0; //记录
                             if (AlarmRecord.errCode == 0xffff) //错误               
                             {
                                 label31.Text = ErrorTypeSelectionFun(AlarmRecord.errType);
                                 label31.ForeColor = Color.Red;
-                                Char = 1;
+                                stopFlag = 1;
                             }
                             else
                             {
                                 // Reading stops on error, on a short frame (fewer records than a
                                 // full frame), when every record has been read, or when the user
                                 // requested a stop.
-                                if (AlarmRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
-                                if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) Char = 1;
-                                if (AlarmSerialReadFlag == "stop") Char = 1;
+                                if (AlarmRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
+                                if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) stopFlag = 1;
+                                if (AlarmSerialReadFlag == "stop") stopFlag = 1;
                             }
 
-                            if (Char == 1) //停止查询
+                            if (stopFlag == 1) //停止查询
                             {
                                 // The filled array length becomes the number of records received.
                                 // The grid and chart then use only those records.
@@ -1221,10 +1216,10 @@ namespace cyvenia
                             }
                             else //继续查询
                             {
-                                // p picks how many dots to show, cycling every four frames. From
+                                // framesRead picks how many dots to show, cycling every four frames. From
                                 // the ninth frame on, the default gives an empty status text.
-                                p = AlarmRecord.CurrentPtr / READ_SIGNAL_STATE;
-                                switch (p)
+                                framesRead = AlarmRecord.CurrentPtr / READ_SIGNAL_STATE;
+                                switch (framesRead)
                                 {
                                     case 0:
                                     case 4:
@@ -1248,14 +1243,14 @@ namespace cyvenia
                                 }
                                 label31.Text = s;
                                 label31.ForeColor = Color.Blue;
-                                // Progress is records read divided by the queried total. 30 of 120
-                                // gives 25%. Values below SERIAL_WRITE are raised to it, so the
-                                // bar never falls back below the 10% set after the status step.
-                                x = (double)AlarmRecord.CurrentPtr / (double)AlarmRecord.QueryAlarmTotal;
-                                k = (int)(x * 100);
-                                if (k < SERIAL_WRITE) k = SERIAL_WRITE;
-                                progressBar1.Value = k;
-                                label317.Text = "reading " + k.ToString() + "%";
+                                // Progress is records read divided by the queried total. Values below
+                                // SERIAL_WRITE are raised to it, so the bar never falls back below the
+                                // 10% set after the status step.
+                                x = (double)AlarmRecord.CurrentPtr / AlarmRecord.QueryAlarmTotal;
+                                percent = (int)(x * 100);
+                                if (percent < SERIAL_WRITE) percent = SERIAL_WRITE;
+                                progressBar1.Value = percent;
+                                label317.Text = "reading " + percent.ToString() + "%";
                                 ComToken = "spare";
                                 PrioritySendFlag = "need";
                                 // Step 723 asks for the next frame with priority sending.
@@ -1263,24 +1258,24 @@ namespace cyvenia
                             }
                             break;
                         default: //显示
-                            Char = 0; //记录
+                            stopFlag = 0; //记录
                             if (AlarmRecord.errCode == 0xffff) //错误                 
                             {
                                 label31.Text = ErrorTypeSelectionFun(AlarmRecord.errType);
                                 label31.ForeColor = Color.Red;
-                                Char = 1;
+                                stopFlag = 1;
                             }
                             else
                             {
                                 // The Chinese path checks the frame size against READ_ALARM_STATE,
                                 // the English path against READ_SIGNAL_STATE; both check the total
                                 // against QueryAlarmTotal.
-                                if (AlarmRecord.OneFrameRecordCount < READ_ALARM_STATE) Char = 1;
-                                if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) Char = 1;
-                                if (AlarmSerialReadFlag == "stop") Char = 1;
+                                if (AlarmRecord.OneFrameRecordCount < READ_ALARM_STATE) stopFlag = 1;
+                                if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) stopFlag = 1;
+                                if (AlarmSerialReadFlag == "stop") stopFlag = 1;
                             }
 
-                            if (Char == 1) //停止查询
+                            if (stopFlag == 1) //停止查询
                             {
                                 AlarmRecord.DataArrLength = AlarmRecord.CurrentPtr;
                                 AlarmDataFillwithFilterFun();
@@ -1315,8 +1310,8 @@ namespace cyvenia
                             }
                             else //继续查询
                             {
-                                p = AlarmRecord.CurrentPtr / READ_ALARM_STATE;
-                                switch (p)
+                                framesRead = AlarmRecord.CurrentPtr / READ_ALARM_STATE;
+                                switch (framesRead)
                                 {
                                     case 0:
                                     case 4:
@@ -1340,11 +1335,11 @@ namespace cyvenia
                                 }
                                 label31.Text = s;
                                 label31.ForeColor = Color.Blue;
-                                x = (double)AlarmRecord.CurrentPtr / (double)AlarmRecord.QueryAlarmTotal;
-                                k = (int)(x * 100);
-                                if (k < SERIAL_WRITE) k = SERIAL_WRITE;
-                                progressBar1.Value = k;
-                                label317.Text = "已读取" + k.ToString() + "%";
+                                x = (double)AlarmRecord.CurrentPtr / AlarmRecord.QueryAlarmTotal;
+                                percent = (int)(x * 100);
+                                if (percent < SERIAL_WRITE) percent = SERIAL_WRITE;
+                                progressBar1.Value = percent;
+                                label317.Text = "已读取" + percent.ToString() + "%";
                                 ComToken = "spare";
                                 PrioritySendFlag = "need";
                                 MainStepBuff = 723;//如无异常进入下个流程
@@ -1402,7 +1397,7 @@ namespace cyvenia
                         tabControl1.Enabled = true;
                         DataRefreshFlag = "finished";
                         this.SignalAlreadyReadFlag = "AlreadyRead";
-                        ts = dateTimePicker4.Value - dateTimePicker3.Value;
+                        totalSpan = dateTimePicker4.Value - dateTimePicker3.Value;
                     }
                     else
                     {
@@ -1465,32 +1460,32 @@ namespace cyvenia
                 case "READ_SIGNAL_RECORD_OK":
                     if(ChineseEnglishFlag == "english") //英文
                     {
-                        Char = 0;
+                        stopFlag = 0;
                         if (SignalRecord.errCode == 0xffff)
                         {
                             label31.Text = ErrorTypeSelectionFun(SignalRecord.errType);
                             label31.ForeColor = Color.Red;
-                            Char = 1;
+                            stopFlag = 1;
                         }
                         else
                         {
-                            if ((this.MainStep == 0x033f || this.MainStep == 0x340) || this.MainStep == 0x341)
+                            if ((this.MainStep == 831 || this.MainStep == 832) || this.MainStep == 833)
                             {
                                 // A frame with fewer than 30 records is taken as the last one.
                                 // errType 5 or a user stop also ends the read.
-                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                             }
                             else
                             {
-                                if (SignalRecord.OneFrameRecordCount < 90) Char = 1;
+                                if (SignalRecord.OneFrameRecordCount < 90) stopFlag = 1;
                             }
-                            if (SignalRecord.errType == 5) Char = 1;
-                            if (SignalSerialReadFlag == "stop") Char = 1;
+                            if (SignalRecord.errType == 5) stopFlag = 1;
+                            if (SignalSerialReadFlag == "stop") stopFlag = 1;
                         }                      
-                        if (Char == 1)
+                        if (stopFlag == 1)
                         {
-                            // Pages hold 200 records. 450 records give 3 pages. An exact multiple
-                            // such as 400 also gives 3, the last page being empty.
+                            // Pages hold 200 records. One page is always added, so an exact
+                            // multiple such as 400 ends with an empty page.
                             SignalRecord.pageTotal = SignalRecord.CurrentPtr / 200 + 1;
                             SignalRecord.currnetPage = 1;
                             textBox41.Text = "1";
@@ -1524,8 +1519,7 @@ namespace cyvenia
                         }
                         else
                         {
-                            // Division binds tighter than &, so this is (CurrentPtr/90) & 7. 270
-                            // records gives 3. The dots repeat every four frames.
+                            // The dots repeat every four frames.
                             j = SignalRecord.CurrentPtr / 90 & 0x07;
                             switch (j)
                             {
@@ -1554,43 +1548,42 @@ namespace cyvenia
                             label31.ForeColor = Color.Blue;
                             switch (this.MainStep)
                             {
-                                case 0x033f:
+                                case 831:
                                     break;
-                                case 0x340:
-                                case 0x341:
+                                case 832:
+                                case 833:
                                     //读总共需要的时间
-                                    ts = SignalRecord.stopStampQuery - SignalRecord.startStampQuery;
+                                    totalSpan = SignalRecord.stopStampQuery - SignalRecord.startStampQuery;
 
                                     //读已经过的时间
                                     index = SignalRecord.CurrentPtr - 1;
                                     // The first four bytes of a record form a big-endian
-                                    // timestamp. For example, bytes 0x5F 0x00 0x00 0x10 give
-                                    // 0x5F000010.
-                                    lng = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + (SignalRecord.DataArr[index, 3]));
-                                    ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - SignalRecord.startStampQuery;
+                                    // timestamp.
+                                    lastStamp = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
+                                    elapsed = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lastStamp)) - SignalRecord.startStampQuery;
 
                                     //================
-                                    x = ts1.TotalSeconds / ts.TotalSeconds;
-                                    k = (int)(x * 100);
-                                    if (k < 0) k = 0;
-                                    if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                    progressBar2.Value = k;
-                                    label417.Text = "Reading... " + k.ToString() + "%";
+                                    x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
+                                    percent = (int)(x * 100);
+                                    if (percent < 0) percent = 0;
+                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    progressBar2.Value = percent;
+                                    label417.Text = "Reading... " + percent.ToString() + "%";
                                     break;
-                                case 0x342:
-                                case 0x343:
-                                    // In steps 0x342/0x343, progress is by count: records read
-                                    // over (Total − StartRecord). 50 of 200 gives 25.
+                                case 834:
+                                case 835:
+                                    // In steps 834/835, progress is by count: records read
+                                    // over (Total − StartRecord).
                                     x = SignalRecord.CurrentPtr;
                                     y = SignalRecord.Total - SignalRecord.StartRecord;
                                     // A zero denominator gives an infinite or NaN double, and
                                     // converting that to int has no fixed result before the clamps
                                     // apply.
-                                    k = (int)(100 * (x) / (y));
-                                    if (k < 0) k = 0;
-                                    if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                    progressBar2.Value = k;
-                                    label417.Text = "Reading... " + k.ToString() + "%";
+                                    percent = (int)(100 * x / y);
+                                    if (percent < 0) percent = 0;
+                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    progressBar2.Value = percent;
+                                    label417.Text = "Reading... " + percent.ToString() + "%";
                                     break;
                             }                         
                         }
@@ -1598,27 +1591,27 @@ namespace cyvenia
                     }
                     else
                     {
-                        Char = 0;
+                        stopFlag = 0;
                         if (SignalRecord.errCode == 0xffff)
                         {
                             label31.Text = ErrorTypeSelectionFun(SignalRecord.errType);
                             label31.ForeColor = Color.Red;
-                            Char = 1;
+                            stopFlag = 1;
                         }
                         else
                         {
-                            if ((this.MainStep == 0x033f || this.MainStep == 0x340) || this.MainStep == 0x341)
+                            if ((this.MainStep == 831 || this.MainStep == 832) || this.MainStep == 833)
                             {
-                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                             }
                             else
                             {
-                                if (SignalRecord.OneFrameRecordCount < 90) Char = 1;
+                                if (SignalRecord.OneFrameRecordCount < 90) stopFlag = 1;
                             }
-                            if (SignalRecord.errType == 5) Char = 1;
-                            if (SignalSerialReadFlag == "stop") Char = 1;
+                            if (SignalRecord.errType == 5) stopFlag = 1;
+                            if (SignalSerialReadFlag == "stop") stopFlag = 1;
                         }
-                        if (Char == 1)
+                        if (stopFlag == 1)
                         {
                             SignalRecord.pageTotal = SignalRecord.CurrentPtr / 200 + 1;
                             SignalRecord.currnetPage = 1;
@@ -1710,35 +1703,35 @@ namespace cyvenia
                             label31.ForeColor = Color.Blue;
                             switch (this.MainStep)
                             {
-                                case 0x033f:
+                                case 831:
                                     break;
-                                case 0x340:
-                                case 0x341:
+                                case 832:
+                                case 833:
                                     //读总共需要的时间
-                                    ts = SignalRecord.stopStampQuery - SignalRecord.startStampQuery;
+                                    totalSpan = SignalRecord.stopStampQuery - SignalRecord.startStampQuery;
 
                                     //读已经过的时间
                                     index = SignalRecord.CurrentPtr - 1;
-                                    lng = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + (SignalRecord.DataArr[index, 3]));
-                                    ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - SignalRecord.startStampQuery;
+                                    lastStamp = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
+                                    elapsed = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lastStamp)) - SignalRecord.startStampQuery;
 
                                     //================
-                                    x = ts1.TotalSeconds / ts.TotalSeconds;
-                                    k = (int)(x * 100);
-                                    if (k < 0) k = 0;
-                                    if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                    progressBar2.Value = k;
-                                    label417.Text = "已读取" + k.ToString() + "%";
+                                    x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
+                                    percent = (int)(x * 100);
+                                    if (percent < 0) percent = 0;
+                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    progressBar2.Value = percent;
+                                    label417.Text = "已读取" + percent.ToString() + "%";
                                     break;
-                                case 0x342:
-                                case 0x343:
+                                case 834:
+                                case 835:
                                     x = SignalRecord.CurrentPtr;
                                     y = SignalRecord.Total - SignalRecord.StartRecord;
-                                    k = (int)(100 * (x) / (y));
-                                    if (k < 0) k = 0;
-                                    if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                    progressBar2.Value = k;
-                                    label417.Text = "已读取" + k.ToString() + "%";
+                                    percent = (int)(100 * x / y);
+                                    if (percent < 0) percent = 0;
+                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    progressBar2.Value = percent;
+                                    label417.Text = "已读取" + percent.ToString() + "%";
                                     break;
                             }                          
                         }
@@ -1790,7 +1783,7 @@ namespace cyvenia
                             DataRefreshFlag = "finished";
                             this.TrafficAlreadyReadFlag = "AlreadyRead";
                             // The span is computed but not used afterwards.
-                            ts = dateTimePicker6.Value - dateTimePicker5.Value;                          
+                            totalSpan = dateTimePicker6.Value - dateTimePicker5.Value;                          
                             break;
                         case "chinese":
                             if (TrafficRecord.errCode == 0xffff)
@@ -1841,29 +1834,29 @@ namespace cyvenia
                     switch (ChineseEnglishFlag)
                     {
                         case "english"://英文
-                            Char = 0;
+                            stopFlag = 0;
                             if (TrafficRecord.errCode == 0xffff)
                             {
                                 label31.Text = ErrorTypeSelectionFun(TrafficRecord.errType);
                                 label31.ForeColor = Color.Red;
-                                Char = 1;
+                                stopFlag = 1;
                             }
                             else
                             {
                                 // Both branches apply the same short-frame test with
                                 // READ_SIGNAL_STATE, so the step does not change the stop rule.
-                                if ((this.MainStep == 0x03AD || this.MainStep == 0x03AE) || this.MainStep == 0x03AF)
+                                if ((this.MainStep == 941 || this.MainStep == 942) || this.MainStep == 943)
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                                 }
                                 else
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                                 }
-                                if (TrafficRecord.errType == 5) Char = 1;
-                                if (TrafficSerialReadFlag == "stop") Char = 1;
+                                if (TrafficRecord.errType == 5) stopFlag = 1;
+                                if (TrafficSerialReadFlag == "stop") stopFlag = 1;
                             }
-                            if (Char == 1)
+                            if (stopFlag == 1)
                             {
                                 TrafficRecord.pageTotal = TrafficRecord.CurrentPtr / 200 + 1;
                                 TrafficRecord.currnetPage = 1;
@@ -1925,35 +1918,35 @@ namespace cyvenia
                                 label31.ForeColor = Color.Blue;
                                 switch (this.MainStep)
                                 {
-                                    case 0x03AD:
+                                    case 941:
                                         break;
-                                    case 0x03AE:
-                                    case 0x03AF:
+                                    case 942:
+                                    case 943:
                                         //读总共需要的时间
-                                        ts = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
+                                        totalSpan = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
 
                                         //读已经过的时间
                                         index = TrafficRecord.CurrentPtr - 1;
-                                        lng = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + (TrafficRecord.DataArr[index, 3]));
-                                        ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - TrafficRecord.startStampQuery;
+                                        lastStamp = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
+                                        elapsed = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lastStamp)) - TrafficRecord.startStampQuery;
 
                                         //================
-                                        x = ts1.TotalSeconds / ts.TotalSeconds;
-                                        k = (int)(x * 100);
-                                        if (k < 0) k = 0;
-                                        if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar3.Value = k;
-                                        label517.Text = "Reading... " + k.ToString() + "%";
+                                        x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
+                                        percent = (int)(x * 100);
+                                        if (percent < 0) percent = 0;
+                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        progressBar3.Value = percent;
+                                        label517.Text = "Reading... " + percent.ToString() + "%";
                                         break;
-                                    case 0x03B0:
-                                    case 0x03B1:
+                                    case 944:
+                                    case 945:
                                         x = TrafficRecord.CurrentPtr;
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
-                                        k = (int)(100 * (x) / (y));
-                                        if (k < 0) k = 0;
-                                        if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar3.Value = k;
-                                        label517.Text = "Reading... " + k.ToString() + "%";
+                                        percent = (int)(100 * x / y);
+                                        if (percent < 0) percent = 0;
+                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        progressBar3.Value = percent;
+                                        label517.Text = "Reading... " + percent.ToString() + "%";
                                         break;
                                 }
                                 
@@ -1961,27 +1954,27 @@ namespace cyvenia
                             DataRefreshFlag = "finished";
                             break;
                         case "chinese"://中文
-                            Char = 0;
+                            stopFlag = 0;
                             if (TrafficRecord.errCode == 0xffff)
                             {
                                 label31.Text = ErrorTypeSelectionFun(TrafficRecord.errType);
                                 label31.ForeColor = Color.Red;
-                                Char = 1;
+                                stopFlag = 1;
                             } 
                             else
                             {
-                                if ((this.MainStep == 0x03AD || this.MainStep == 0x03AE) || this.MainStep == 0x03AF)
+                                if ((this.MainStep == 941 || this.MainStep == 942) || this.MainStep == 943)
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                                 }
                                 else
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) Char = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
                                 }
-                                if (TrafficRecord.errType == 5) Char = 1;
-                                if (TrafficSerialReadFlag == "stop") Char = 1;
+                                if (TrafficRecord.errType == 5) stopFlag = 1;
+                                if (TrafficSerialReadFlag == "stop") stopFlag = 1;
                             } 
-                            if (Char == 1)
+                            if (stopFlag == 1)
                             {
                                 TrafficRecord.pageTotal = TrafficRecord.CurrentPtr / 200 + 1;
                                 TrafficRecord.currnetPage = 1;
@@ -2037,35 +2030,35 @@ namespace cyvenia
                                 label31.ForeColor = Color.Blue;
                                 switch (this.MainStep)
                                 {
-                                    case 0x03AD:
+                                    case 941:
                                         break;
-                                    case 0x03AE:
-                                    case 0x03AF:
+                                    case 942:
+                                    case 943:
                                         //读总共需要的时间
-                                        ts = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
+                                        totalSpan = TrafficRecord.stopStampQuery - TrafficRecord.startStampQuery;
 
                                         //读已经过的时间
                                         index = TrafficRecord.CurrentPtr - 1;
-                                        lng = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + (TrafficRecord.DataArr[index, 3]));
-                                        ts1 = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lng)) - TrafficRecord.startStampQuery;
+                                        lastStamp = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
+                                        elapsed = Convert.ToDateTime(ConvertTime.ConvertTimestampToTimeFun(lastStamp)) - TrafficRecord.startStampQuery;
 
                                         //================
-                                        x = ts1.TotalSeconds / ts.TotalSeconds;
-                                        k = (int)(x * 100);
-                                        if (k < 0) k = 0;
-                                        if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar3.Value = k;
-                                        label517.Text = "已读取" + k.ToString() + "%";
+                                        x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
+                                        percent = (int)(x * 100);
+                                        if (percent < 0) percent = 0;
+                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        progressBar3.Value = percent;
+                                        label517.Text = "已读取" + percent.ToString() + "%";
                                         break;
-                                    case 0x03B0:
-                                    case 0x03B1:
+                                    case 944:
+                                    case 945:
                                         x = TrafficRecord.CurrentPtr;
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
-                                        k = (int)(100 * (x) / (y));
-                                        if (k < 0) k = 0;
-                                        if (k > TIMER_MAX_TIME) k = TIMER_MAX_TIME;
-                                        progressBar3.Value = k;
-                                        label517.Text = "已读取" + k.ToString() + "%";
+                                        percent = (int)(100 * x / y);
+                                        if (percent < 0) percent = 0;
+                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        progressBar3.Value = percent;
+                                        label517.Text = "已读取" + percent.ToString() + "%";
                                         break;
                                 }
                             }
@@ -2437,10 +2430,9 @@ namespace cyvenia
                     break;
                 case "WriteBaudData516_ok":
                     baud = baud_buff;
-                    // The range check keeps Items[baud] within the six baud entries.
                     if (baud >= 0 && baud < 6)
                     {
-                        comboBox53.Text = comboBox53.Items[(int)baud].ToString();                        
+                        comboBox53.Text = comboBox53.Items[baud].ToString();                        
                     }
                     // On the serial link the port is closed before the baud is changed and then
                     // reopened, so the link follows the instrument's new rate. The combo text must
@@ -3238,28 +3230,28 @@ namespace cyvenia
                             // Both languages choose the text by MainStep.
                             switch (MainStep)
                             {
-                                case 0x044e:
+                                case 1102:
                                     s = "仪表语言 修改完成"; break;
-                                case 0x044f:
+                                case 1103:
                                     s = "物位显示单位 修改完成"; break;
-                                case 0x0450:
+                                case 1104:
                                     s = "温度显示单位 修改完成"; break;
-                                case 0x0451:
+                                case 1105:
                                     s = "阻尼时间 修改完成"; break;
-                                case 0x0452:
+                                case 1106:
                                     // A confirmed address change updates the address used for
                                     // later frames.
                                     address = (ushort)ocfmcpara.address;
                                     this.textBox1.Text = address.ToString();
                                     s = "仪表通信地址 修改完成"; break;
-                                case 0x0453:
+                                case 1107:
                                     i = (int)ocfmcpara.baud;
                                     // The baud is applied to the open port without closing it,
                                     // unlike the 516 step.
                                     comboBox53.Text = comboBox53.Items[i].ToString();
                                     serialPort1.BaudRate = Int32.Parse(comboBox53.Text);
                                     s = "仪表通信波特率 修改完成"; break;
-                                case 0x0454:
+                                case 1108:
                                     i = (int)ocfmcpara.checkbit;
                                     comboBox54.Text = comboBox54.Items[i].ToString();
                                     switch (i)
@@ -3275,91 +3267,91 @@ namespace cyvenia
                                             break;
                                     }
                                     s = "仪表通信校验位 修改完成"; break;
-                                case 0x0455:
+                                case 1109:
                                     s = "浮点数字节序 修改完成"; break;
-                                case 0x0456:
+                                case 1110:
                                     s = "测量模式 修改完成"; break;
-                                case 0x0457:
+                                case 1111:
                                     s = "报警通道1报警类型 修改完成"; break;
-                                case 0x0458:
+                                case 1112:
                                     s = "报警通道2报警类型 修改完成"; break;
-                                case 0x0459:
+                                case 1113:
                                     s = "报警通道3报警类型 修改完成"; break;
-                                case 0x045a:
+                                case 1114:
                                     s = "报警通道4报警类型 修改完成"; break;
-                                case 0x045b:
+                                case 1115:
                                     s = "传感器频率 修改完成"; break;
-                                case 0x045c:
+                                case 1116:
                                     s = "失效状态变送输出选择 修改完成"; break;
-                                case 0x045d:
+                                case 1117:
                                     s = "传感器近阈值 修改完成"; break;
-                                case 0x045e:
+                                case 1118:
                                     s = "传感器远阈值 修改完成"; break;
-                                case 0x045f:
+                                case 1119:
                                     s = "介质属性 修改完成"; break;
-                                case 0x0460:
+                                case 1120:
                                     s = "罐体形状 修改完成"; break;
-                                case 0x0461:
+                                case 1121:
                                     s = "过程条件 修改完成"; break;
-                                case 0x0462:
+                                case 1122:
                                     s = "记录间隔时间 修改完成"; break;
-                                case 0x0463:
+                                case 1123:
                                     s = "堰槽类型 修改完成"; break;
-                                case 0x0464:
+                                case 1124:
                                     s = "三角堰角度 修改完成"; break;
-                                case 0x0465:
+                                case 1125:
                                     s = "矩形堰堰体类型 修改完成"; break;
-                                case 0x0466:
+                                case 1126:
                                     s = "标准矩形堰堰体宽度 修改完成"; break;
-                                case 0x0469:
+                                case 1129:
                                     s = "仪表时间 修改完成"; break;
-                                case 0x046b:
+                                case 1131:
                                     s = "测量最大范围 修改完成"; break;
-                                case 0x046d:
+                                case 1133:
                                     s = "盲区 修改完成"; break;
-                                case 0x046f:
+                                case 1135:
                                     s = "安装高度 修改完成"; break;
-                                case 0x0471:
+                                case 1137:
                                     s = "电流输出量程下限 修改完成"; break;
-                                case 0x0473:
+                                case 1139:
                                     s = "电流输出量程上限 修改完成"; break;
-                                case 0x0475:
+                                case 1141:
                                     s = "零点4mA电流输出校准值 修改完成"; break;
-                                case 0x0477:
+                                case 1143:
                                     s = "满度20mA电流输出校准值 修改完成"; break;
-                                case 0x0479:
+                                case 1145:
                                     s = "超声波传感器固有系数 修改完成"; break;
-                                case 0x047b:
+                                case 1147:
                                     s = "超声波传感器固有零点 修改完成"; break;
-                                case 0x047d:
+                                case 1149:
                                     s = "测量距离偏移量 修改完成"; break;
-                                case 0x047f:
+                                case 1151:
                                     s = "温度误差值 修改完成"; break;
-                                case 0x0481:
+                                case 1153:
                                     s = "报警通道1闭合值 修改完成"; break;
-                                case 0x0483:
+                                case 1155:
                                     s = "报警通道1断开值 修改完成"; break;
-                                case 0x0485:
+                                case 1157:
                                     s = "报警通道2闭合值 修改完成"; break;
-                                case 0x0487:
+                                case 1159:
                                     s = "报警通道2断开值 修改完成"; break;
-                                case 0x0489:
+                                case 1161:
                                     s = "报警通道3闭合值 修改完成"; break;
-                                case 0x048b:
+                                case 1163:
                                     s = "报警通道3断开值 修改完成"; break;
-                                case 0x048d:
+                                case 1165:
                                     s = "报警通道4闭合值 修改完成"; break;
-                                case 0x048f:
+                                case 1167:
                                     s = "报警通道4断开值 修改完成"; break;
-                                case 0x049c:
+                                case 1180:
                                     s = "极值清零 已完成";
                                     button9001.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
-                                case 0x049d:
+                                case 1181:
                                     s = "距离/物位数据记录清零 已完成";
                                     button9002.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
-                                case 0x049e:
+                                case 1182:
                                     s = "报警日志数据记录清零 已完成";
                                     button9003.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
@@ -3371,30 +3363,30 @@ namespace cyvenia
                         case "english":
                             switch (MainStep)
                             {
-                                case 0x044e:
+                                case 1102:
                                     s = "Instrument language modification completed";
                                     break;
-                                case 0x044f:
+                                case 1103:
                                     s = "Level display unit modification completed";
                                     break;
-                                case 0x0450:
+                                case 1104:
                                     s = "Temperature display unit modification completed";
                                     break;
-                                case 0x0451:
+                                case 1105:
                                     s = "Damping time modification completed";
                                     break;
-                                case 0x0452:
+                                case 1106:
                                     address = (ushort)ocfmcpara.address;
                                     this.textBox1.Text = address.ToString();
                                     s = "Instrument communication address modification completed";
                                     break;
-                                case 0x0453:
+                                case 1107:
                                     i = (int)ocfmcpara.baud;
                                     comboBox53.Text = comboBox53.Items[i].ToString();
                                     serialPort1.BaudRate = Int32.Parse(comboBox53.Text);
                                     s = "Instrument communication baud rate modification completed";
                                     break;
-                                case 0x0454:
+                                case 1108:
                                     i = (int)ocfmcpara.checkbit;
                                     comboBox54.Text = comboBox54.Items[i].ToString();
                                     switch (i)
@@ -3411,129 +3403,129 @@ namespace cyvenia
                                     }
                                     s = "Instrument communication check bit modification completed";
                                     break;
-                                case 0x0455:
+                                case 1109:
                                     s = "Floating-point Number Section Order modification completed";
                                     break;
-                                case 0x0456:
+                                case 1110:
                                     s = "Measurement mode modification completed";
                                     break;
-                                case 0x0457:
+                                case 1111:
                                     s = "Alarm Channel 1 Alarm Type modification completed";
                                     break;
-                                case 0x0458:
+                                case 1112:
                                     s = "Alarm Channel 2 Alarm Type modification completed";
                                     break;
-                                case 0x0459:
+                                case 1113:
                                     s = "Alarm Channel 3 Alarm Type modification completed";
                                     break;
-                                case 0x045a:
+                                case 1114:
                                     s = "Alarm Channel 4 Alarm Type modification completed";
                                     break;
-                                case 0x045b:
+                                case 1115:
                                     s = "Sensor frequency modification completed";
                                     break;
-                                case 0x045c:
+                                case 1116:
                                     s = "Failure state transmission output selection modification completed";
                                     break;
-                                case 0x045d:
+                                case 1117:
                                     s = "Sensor near threshold modification completed";
                                     break;
-                                case 0x045e:
+                                case 1118:
                                     s = "Sensor Far Threshold  modification completed";
                                     break;
-                                case 0x045f:
+                                case 1119:
                                     s = "Media Properties modification completed";
                                     break;
-                                case 0x0460:
+                                case 1120:
                                     s = "Tank shape modification completed";
                                     break;
-                                case 0x0461:
+                                case 1121:
                                     s = "Process conditions modification completed";
                                     break;
-                                case 0x0462:
+                                case 1122:
                                     s = "Record interval time  modification completed";
                                     break;
-                                case 0x0463:
+                                case 1123:
                                     s = "Weir/flume type modification completed";
                                     break;
-                                case 0x0464:
+                                case 1124:
                                     s = "Triangular weir angle modification completed";
                                     break;
-                                case 0x0465:
+                                case 1125:
                                     s = "Rectangular weir body type modification completed";
                                     break;
-                                case 0x0466:
+                                case 1126:
                                     s = "Standard rectangular weir body width modification completed";
                                     break;
-                                case 0x0469:
+                                case 1129:
                                     s = "Instrument time  modification completed";
                                     break;
-                                case 0x046b:
+                                case 1131:
                                     s = "Maximum measurement range  modification completed";
                                     break;
-                                case 0x046d:
+                                case 1133:
                                     s = "Blind area modification completed";
                                     break;
-                                case 0x046f:
+                                case 1135:
                                     s = "Installation height modification completed";
                                     break;
-                                case 0x0471:
+                                case 1137:
                                     s = "Lower limit of current output range modification completed";
                                     break;
-                                case 0x0473:
+                                case 1139:
                                     s = "Upper limit of current output range modification completed";
                                     break;
-                                case 0x0475:
+                                case 1141:
                                     s = "Zero point 4mm current output calibration value modification completed";
                                     break;
-                                case 0x0477:
+                                case 1143:
                                     s = "Full scale 20ma current output calibration value modification completed";
                                     break;
-                                case 0x0479:
+                                case 1145:
                                     s = "Inherent coefficient of ultrasonic sensor modification completed";
                                     break;
-                                case 0x047b:
+                                case 1147:
                                     s = "Inherent zero point of ultrasonic sensor modification completed";
                                     break;
-                                case 0x047d:
+                                case 1149:
                                     s = "Measure distance offset modification completed";
                                     break;
-                                case 0x047f:
+                                case 1151:
                                     s = "Temperature error value modification completed";
                                     break;
-                                case 0x0481:
+                                case 1153:
                                     s = "Alarm channel 1 closed value modification completed";
                                     break;
-                                case 0x0483:
+                                case 1155:
                                     s = "Alarm channel 1 disconnection value modification completed";
                                     break;
-                                case 0x0485:
+                                case 1157:
                                     s = "Alarm channel 2 closed value modification completed";
                                     break;
-                                case 0x0487:
+                                case 1159:
                                     s = "Alarm channel 2 disconnection value modification completed";
                                     break;
-                                case 0x0489:
+                                case 1161:
                                     s = "Alarm channel 3 closed value modification completed";
                                     break;
-                                case 0x048b:
+                                case 1163:
                                     s = "Alarm channel 3 disconnection value modification completed";
                                     break;
-                                case 0x048d:
+                                case 1165:
                                     s = "Alarm channel 4 closed value modification completed";
                                     break;
-                                case 0x048f:
+                                case 1167:
                                     s = "Alarm channel 4 disconnection value modification completed";
                                     break;
-                                case 0x049c:
+                                case 1180:
                                     s = "Extreme value reset modification completed";
                                     button9001.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
-                                case 0x049d:
+                                case 1181:
                                     s = "Clear distance/level data records modification completed";
                                     button9002.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
-                                case 0x049e:
+                                case 1182:
                                     s = "Clear alarm log data records to zero  modification completed";
                                     button9003.Font = new Font("微软雅黑", 18, FontStyle.Regular);
                                     break;
@@ -3562,8 +3554,8 @@ namespace cyvenia
                 case "writeParaData_error":
                     switch (ReadWriteFlag)
                     {
-                        case 0x044f: this.comboBox5002.ForeColor = Color.Red; break;
-                        case 0x0450: this.comboBox5002.ForeColor = Color.Red; break;
+                        case 1103: this.comboBox5002.ForeColor = Color.Red; break;
+                        case 1104: this.comboBox5002.ForeColor = Color.Red; break;
                     }
                     break;
                 #region
@@ -3575,8 +3567,8 @@ namespace cyvenia
                     // Each multi-part write step sets ReadWriteFlag to the next code, clears
                     // ComState and resets the failure count, so the next part starts with fresh
                     // retries.
-                    ReadWriteFlag = 0x19b; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 411; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3590,8 +3582,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1411_ok":
-                    ReadWriteFlag = 0x19c; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 412; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3605,8 +3597,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1412_ok":
-                    ReadWriteFlag = 0x19d; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 413; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3620,8 +3612,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1413_ok":
-                    ReadWriteFlag = 0x19e; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 414; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3635,8 +3627,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1414_ok":
-                    ReadWriteFlag = 0x19f; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 415; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3650,8 +3642,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1415_ok":
-                    ReadWriteFlag = 0x1a0; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 416; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3665,8 +3657,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1416_ok":
-                    ReadWriteFlag = 0x1a1; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 417; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3680,8 +3672,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1417_ok":
-                    ReadWriteFlag = 0x1a2; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 418; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3698,7 +3690,7 @@ namespace cyvenia
                     // ReadWriteFlag 0 ends the chain. The buttons are re-enabled only at this
                     // final step.
                     ReadWriteFlag = 0; //读写完成
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     All_Button_Enable_Fun();
                     button16.Font = new Font("微软雅黑", 18, FontStyle.Regular);
@@ -3714,8 +3706,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1510_ok":
-                    ReadWriteFlag = 0x1ff; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 511; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     // The main address box takes the value written here, so later frames use it.
                     this.textBox1.Text = this.textBox5010.Text;
@@ -3732,7 +3724,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1511_ok":
                     ReadWriteFlag = 0; //读写完成
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     All_Button_Enable_Fun();
                     button9.Font = new Font("微软雅黑", 18, FontStyle.Regular);
@@ -3748,8 +3740,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1610_ok":
-                    ReadWriteFlag = 0x263; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 611; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3763,8 +3755,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1611_ok":
-                    ReadWriteFlag = 0x264; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 612; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3778,8 +3770,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1612_ok":
-                    ReadWriteFlag = 0x265; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 613; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3793,8 +3785,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1613_ok":
-                    ReadWriteFlag = 0x266; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 614; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3809,7 +3801,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1614_ok":
                     ReadWriteFlag = 0; //读写完成
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3825,8 +3817,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1810_ok":
-                    ReadWriteFlag = 0x32b; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 811; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3840,8 +3832,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1811_ok":
-                    ReadWriteFlag = 0x32c; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 812; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3855,8 +3847,8 @@ namespace cyvenia
                     DataRefreshFlag = "";
                     break;
                 case "writeParaData1812_ok":
-                    ReadWriteFlag = 0x32d; //进入下一个数据写入
-                    ComState = 0;
+                    ReadWriteFlag = 813; //进入下一个数据写入
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     if (ChineseEnglishFlag == "english")
                     {
@@ -3871,7 +3863,7 @@ namespace cyvenia
                     break;
                 case "writeParaData1813_ok":
                     ReadWriteFlag = 0; //读写完成
-                    ComState = 0;
+                    ComState = COM_NORMAL;
                     SendRevFailCount = 0;
                     All_Button_Enable_Fun();
                     button27.Font = new Font("微软雅黑", 18, FontStyle.Regular);
