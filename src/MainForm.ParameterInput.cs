@@ -18,7 +18,7 @@ namespace cyvenia
         }
         private void textBox8002_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float blindSpots;
             // An empty box leaves the stored parameter unchanged, so clearing the field does not
             // reset it to zero.
             if (string.IsNullOrEmpty(this.textBox8002.Text))
@@ -34,16 +34,16 @@ namespace cyvenia
                 }
                 // Text that does not parse, such as "1.2.3", is stored as 0 rather than rejected,
                 // so a bad entry silently sets the parameter to zero.
-                if (!float.TryParse(this.textBox8002.Text, out num))
+                if (!float.TryParse(this.textBox8002.Text, out blindSpots))
                 {
-                    num = 0f;
+                    blindSpots = 0f;
                 }
-                this.ocfmcpara.BlindSpots = num;
+                this.ocfmcpara.BlindSpots = blindSpots;
             }
         }
         private void textBox8003_TextChanged(object sender, EventArgs e)
         {
-            uint num;
+            uint sensorFarThreshold;
             if (string.IsNullOrEmpty(this.textBox8003.Text))
             {
             }
@@ -53,29 +53,29 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!uint.TryParse(this.textBox8003.Text, out num))
+                if (!uint.TryParse(this.textBox8003.Text, out sensorFarThreshold))
                 {
-                    num = 0;
+                    sensorFarThreshold = 0;
                 }
                 // Clamp to the byte range 0..255. Writing the clamped text back raises TextChanged
                 // again, and that second pass sees 255, turns the text black, and stores the same
                 // value.
-                if (num > 0xff)
+                if (sensorFarThreshold > 0xff)
                 {
-                    num = 0xff;
-                    this.textBox8003.Text = num.ToString();
+                    sensorFarThreshold = 0xff;
+                    this.textBox8003.Text = sensorFarThreshold.ToString();
                     this.textBox8003.ForeColor = Color.Red;
                 }
                 else
                 {
                     this.textBox8003.ForeColor = Color.Black;
                 }
-                this.ocfmcpara.sensorFarThreshold = num;
+                this.ocfmcpara.sensorFarThreshold = sensorFarThreshold;
             }
         }
         private void textBox8004_TextChanged(object sender, EventArgs e)
         {
-            uint num;
+            uint sensorNearThreshold;
             if (string.IsNullOrEmpty(this.textBox8004.Text))
             {
             }
@@ -85,28 +85,28 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!uint.TryParse(this.textBox8004.Text, out num))
+                if (!uint.TryParse(this.textBox8004.Text, out sensorNearThreshold))
                 {
-                    num = 0;
+                    sensorNearThreshold = 0;
                 }
                 // Clamp to 0..250. The write-back re-enters this handler, which then sees 250 and
                 // resets the colour to black, so the red marking does not persist.
-                if (num > 250)
+                if (sensorNearThreshold > 250)
                 {
-                    num = 250;
-                    this.textBox8004.Text = num.ToString();
+                    sensorNearThreshold = 250;
+                    this.textBox8004.Text = sensorNearThreshold.ToString();
                     this.textBox8004.ForeColor = Color.Red;
                 }
                 else
                 {
                     this.textBox8004.ForeColor = Color.Black;
                 }
-                this.ocfmcpara.sensorNearThreshold = num;
+                this.ocfmcpara.sensorNearThreshold = sensorNearThreshold;
             }
         }
         private void textBox8005_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float measureMaxScope;
             if (string.IsNullOrEmpty(this.textBox8005.Text))
             {
             }
@@ -116,16 +116,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox8005.Text, out num))
+                if (!float.TryParse(this.textBox8005.Text, out measureMaxScope))
                 {
-                    num = 0f;
+                    measureMaxScope = 0f;
                 }
-                this.ocfmcpara.MeasureMaxScope = num;
+                this.ocfmcpara.MeasureMaxScope = measureMaxScope;
             }
         }
         private void textBox8006_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float sensorFixZero;
             if (string.IsNullOrEmpty(this.textBox8006.Text))
             {
             }
@@ -135,16 +135,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox8006.Text, out num))
+                if (!float.TryParse(this.textBox8006.Text, out sensorFixZero))
                 {
-                    num = 0f;
+                    sensorFixZero = 0f;
                 }
-                this.ocfmcpara.sensorFixZero = num;
+                this.ocfmcpara.sensorFixZero = sensorFixZero;
             }
         }
         private void textBox8007_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float sensorFixCoef;
             if (string.IsNullOrEmpty(this.textBox8007.Text))
             {
             }
@@ -154,19 +154,19 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox8007.Text, out num))
+                if (!float.TryParse(this.textBox8007.Text, out sensorFixCoef))
                 {
-                    num = 0f;
+                    sensorFixCoef = 0f;
                 }
                 // Values above 1.5 are clamped and written back; values below 0.5 are kept as
                 // typed and only shown in red, so 0.3 is still stored as the coefficient.
-                if (num > 1.5)
+                if (sensorFixCoef > 1.5)
                 {
-                    num = 1.5f;
-                    this.textBox8007.Text = num.ToString();
+                    sensorFixCoef = 1.5f;
+                    this.textBox8007.Text = sensorFixCoef.ToString();
                 }
                 // After the clamp above, only the lower bound can still be out of range here.
-                if ((num < 0.5) || (num > 1.5))
+                if ((sensorFixCoef < 0.5) || (sensorFixCoef > 1.5))
                 {
                     this.textBox8007.ForeColor = Color.Red;
                 }
@@ -174,34 +174,34 @@ namespace cyvenia
                 {
                     this.textBox8007.ForeColor = Color.Black;
                 }
-                this.ocfmcpara.sensorFixCoef = num;
+                this.ocfmcpara.sensorFixCoef = sensorFixCoef;
             }
         }
         private void textBox7104_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float current4maCalValue;
             // Unlike the other parameter boxes, the two current-calibration boxes ignore
             // ValueChangeFlag, so filling them from code also updates ocfmcpara.
             if (this.textBox7104.Text == "") return;
-            if (!float.TryParse(this.textBox7104.Text, out num))
+            if (!float.TryParse(this.textBox7104.Text, out current4maCalValue))
             {
-                num = 0f;
+                current4maCalValue = 0f;
             }
-            this.ocfmcpara.current4maCalValue = num;
+            this.ocfmcpara.current4maCalValue = current4maCalValue;
         }
         private void textBox7102_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float current20maCalValue;
             if (this.textBox7102.Text == "") return;
-            if (!float.TryParse(this.textBox7102.Text, out num))
+            if (!float.TryParse(this.textBox7102.Text, out current20maCalValue))
             {
-                num = 0f;
+                current20maCalValue = 0f;
             }
-            this.ocfmcpara.current20maCalValue = num;
+            this.ocfmcpara.current20maCalValue = current20maCalValue;
         }
         private void textBox4102_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm1CloseValue;
             if (string.IsNullOrEmpty(this.textBox4102.Text))
             {
             }
@@ -211,16 +211,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4102.Text, out num))
+                if (!float.TryParse(this.textBox4102.Text, out alarm1CloseValue))
                 {
-                    num = 0f;
+                    alarm1CloseValue = 0f;
                 }
-                this.ocfmcpara.alarm1CloseValue = num;
+                this.ocfmcpara.alarm1CloseValue = alarm1CloseValue;
             }
         }
         private void textBox4103_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm1BreakValue;
             if (string.IsNullOrEmpty(this.textBox4103.Text))
             {
             }
@@ -230,16 +230,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4103.Text, out num))
+                if (!float.TryParse(this.textBox4103.Text, out alarm1BreakValue))
                 {
-                    num = 0f;
+                    alarm1BreakValue = 0f;
                 }
-                this.ocfmcpara.alarm1BreakValue = num;
+                this.ocfmcpara.alarm1BreakValue = alarm1BreakValue;
             }
         }
         private void textBox4104_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm1AddOutSetValue;
             if (string.IsNullOrEmpty(this.textBox4104.Text))
             {
             }
@@ -249,16 +249,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4104.Text, out num))
+                if (!float.TryParse(this.textBox4104.Text, out alarm1AddOutSetValue))
                 {
-                    num = 0f;
+                    alarm1AddOutSetValue = 0f;
                 }
-                this.ocfmcpara.alarm1AddOutSetValue = num;
+                this.ocfmcpara.alarm1AddOutSetValue = alarm1AddOutSetValue;
             }
         }
         private void textBox4202_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm2CloseValue;
             if (string.IsNullOrEmpty(this.textBox4202.Text))
             {
             }
@@ -268,16 +268,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4202.Text, out num))
+                if (!float.TryParse(this.textBox4202.Text, out alarm2CloseValue))
                 {
-                    num = 0f;
+                    alarm2CloseValue = 0f;
                 }
-                this.ocfmcpara.alarm2CloseValue = num;
+                this.ocfmcpara.alarm2CloseValue = alarm2CloseValue;
             }
         }
         private void textBox4203_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm2BreakValue;
             if (string.IsNullOrEmpty(this.textBox4203.Text))
             {
             }
@@ -287,16 +287,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4203.Text, out num))
+                if (!float.TryParse(this.textBox4203.Text, out alarm2BreakValue))
                 {
-                    num = 0f;
+                    alarm2BreakValue = 0f;
                 }
-                this.ocfmcpara.alarm2BreakValue = num;
+                this.ocfmcpara.alarm2BreakValue = alarm2BreakValue;
             }
         }
         private void textBox4204_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm2AddOutSetValue;
             if (string.IsNullOrEmpty(this.textBox4204.Text))
             {
             }
@@ -306,16 +306,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4204.Text, out num))
+                if (!float.TryParse(this.textBox4204.Text, out alarm2AddOutSetValue))
                 {
-                    num = 0f;
+                    alarm2AddOutSetValue = 0f;
                 }
-                this.ocfmcpara.alarm2AddOutSetValue = num;
+                this.ocfmcpara.alarm2AddOutSetValue = alarm2AddOutSetValue;
             }
         }
         private void textBox4302_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm3CloseValue;
             if (string.IsNullOrEmpty(this.textBox4302.Text))
             {
             }
@@ -325,16 +325,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4302.Text, out num))
+                if (!float.TryParse(this.textBox4302.Text, out alarm3CloseValue))
                 {
-                    num = 0f;
+                    alarm3CloseValue = 0f;
                 }
-                this.ocfmcpara.alarm3CloseValue = num;
+                this.ocfmcpara.alarm3CloseValue = alarm3CloseValue;
             }
         }
         private void textBox4303_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm3BreakValue;
             if (string.IsNullOrEmpty(this.textBox4303.Text))
             {
             }
@@ -344,16 +344,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4303.Text, out num))
+                if (!float.TryParse(this.textBox4303.Text, out alarm3BreakValue))
                 {
-                    num = 0f;
+                    alarm3BreakValue = 0f;
                 }
-                this.ocfmcpara.alarm3BreakValue = num;
+                this.ocfmcpara.alarm3BreakValue = alarm3BreakValue;
             }
         }
         private void textBox4304_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm3AddOutSetValue;
             if (string.IsNullOrEmpty(this.textBox4304.Text))
             {
             }
@@ -363,16 +363,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4304.Text, out num))
+                if (!float.TryParse(this.textBox4304.Text, out alarm3AddOutSetValue))
                 {
-                    num = 0f;
+                    alarm3AddOutSetValue = 0f;
                 }
-                this.ocfmcpara.alarm3AddOutSetValue = num;
+                this.ocfmcpara.alarm3AddOutSetValue = alarm3AddOutSetValue;
             }
         }
         private void textBox4402_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm4CloseValue;
             if (string.IsNullOrEmpty(this.textBox4402.Text))
             {
             }
@@ -382,16 +382,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4402.Text, out num))
+                if (!float.TryParse(this.textBox4402.Text, out alarm4CloseValue))
                 {
-                    num = 0f;
+                    alarm4CloseValue = 0f;
                 }
-                this.ocfmcpara.alarm4CloseValue = num;
+                this.ocfmcpara.alarm4CloseValue = alarm4CloseValue;
             }
         }
         private void textBox4403_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm4BreakValue;
             if (string.IsNullOrEmpty(this.textBox4403.Text))
             {
             }
@@ -401,16 +401,16 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4403.Text, out num))
+                if (!float.TryParse(this.textBox4403.Text, out alarm4BreakValue))
                 {
-                    num = 0f;
+                    alarm4BreakValue = 0f;
                 }
-                this.ocfmcpara.alarm4BreakValue = num;
+                this.ocfmcpara.alarm4BreakValue = alarm4BreakValue;
             }
         }
         private void textBox4404_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float alarm4AddOutSetValue;
             if (string.IsNullOrEmpty(this.textBox4404.Text))
             {
             }
@@ -420,11 +420,11 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox4404.Text, out num))
+                if (!float.TryParse(this.textBox4404.Text, out alarm4AddOutSetValue))
                 {
-                    num = 0f;
+                    alarm4AddOutSetValue = 0f;
                 }
-                this.ocfmcpara.alarm4AddOutSetValue = num;
+                this.ocfmcpara.alarm4AddOutSetValue = alarm4AddOutSetValue;
             }
         }
         private void textBox8003_KeyUp(object sender, KeyEventArgs e)
@@ -597,24 +597,24 @@ namespace cyvenia
         }
         private void button37_Click(object sender, EventArgs e)
         {
-            string str = "";
-            string str2 = "";
+            string message = "";
+            string caption = "";
             switch (this.ChineseEnglishFlag)
             {
                 case "chinese":
-                    str = "通讯设置 数据恢复出厂设置？";
-                    str2 = "数据写入";
+                    message = "通讯设置 数据恢复出厂设置？";
+                    caption = "数据写入";
                     break;
 
                 case "english":
-                    str = "Restore communication settings data to factory settings";
-                    str2 = "Data writing";
+                    message = "Restore communication settings data to factory settings";
+                    caption = "Data writing";
                     break;
             }
             // The confirmation text is chosen before the port check, but no dialog is shown unless
             // the link check passes.
             if (1 == this.ComPortCheckFun()) return;
-            if (DialogResult.Yes == MessageBox.Show(str, str2, MessageBoxButtons.YesNo, MessageBoxIcon.None))
+            if (DialogResult.Yes == MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.None))
             {
                 this.textBox5010.Text = "1";
                 // Factory communication settings are applied by choosing fixed list positions
@@ -707,12 +707,12 @@ namespace cyvenia
         private void Send_Read_Alarm_Record_State_Fun()
         {
             LcrcCheck check = new LcrcCheck();
-            byte[] array = new byte[2];
+            byte[] crc = new byte[2];
             this.Com1DataSendBufferArr[0] = (byte)this.address;
             this.Com1DataSendBufferArr[1] = 0x20;
-            array = check.CalculateCrc16(this.Com1DataSendBufferArr, 2);
-            this.Com1DataSendBufferArr[2] = array[0];
-            this.Com1DataSendBufferArr[3] = array[1];
+            crc = check.CalculateCrc16(this.Com1DataSendBufferArr, 2);
+            this.Com1DataSendBufferArr[2] = crc[0];
+            this.Com1DataSendBufferArr[3] = crc[1];
             this.SendLength = 4;
             switch (this.NetComSelFlag)
             {
@@ -742,7 +742,7 @@ namespace cyvenia
         private void Send_Read_Alarm_Record_Data_Fun(string type)
         {
             LcrcCheck check = new LcrcCheck();
-            byte[] array = new byte[2];
+            byte[] crc = new byte[2];
             this.Com1DataSendBufferArr[0] = (byte)this.address;
             // An unrecognised type leaves SendLength from the previous send and command byte 1
             // unchanged, so the old frame body is resent with a fresh CRC.
@@ -765,9 +765,9 @@ namespace cyvenia
                     this.SendLength = 2;
                     break;
             }
-            array = check.CalculateCrc16(this.Com1DataSendBufferArr, this.SendLength);
-            this.Com1DataSendBufferArr[this.SendLength] = array[0];
-            this.Com1DataSendBufferArr[this.SendLength + 1] = array[1];
+            crc = check.CalculateCrc16(this.Com1DataSendBufferArr, this.SendLength);
+            this.Com1DataSendBufferArr[this.SendLength] = crc[0];
+            this.Com1DataSendBufferArr[this.SendLength + 1] = crc[1];
             this.SendLength += 2;
             switch (this.NetComSelFlag)
             {
@@ -790,12 +790,12 @@ namespace cyvenia
         private void Send_Read_Signal_Record_State_Fun()
         {
             LcrcCheck check = new LcrcCheck();
-            byte[] array = new byte[2];
+            byte[] crc = new byte[2];
             this.Com1DataSendBufferArr[0] = (byte)this.address;
             this.Com1DataSendBufferArr[1] = 0x30;
-            array = check.CalculateCrc16(this.Com1DataSendBufferArr, 2);
-            this.Com1DataSendBufferArr[2] = array[0];
-            this.Com1DataSendBufferArr[3] = array[1];
+            crc = check.CalculateCrc16(this.Com1DataSendBufferArr, 2);
+            this.Com1DataSendBufferArr[2] = crc[0];
+            this.Com1DataSendBufferArr[3] = crc[1];
             this.SendLength = 4;
             switch (this.NetComSelFlag)
             {
@@ -815,8 +815,8 @@ namespace cyvenia
         }
         private void Send_Read_Signal_Record_Data_Fun(string type)
         {
-            byte[] numArray = new byte[4];
-            byte[] array = new byte[2];
+            byte[] stampBytes = new byte[4];
+            byte[] crc = new byte[2];
             TimeConversion conversion = new TimeConversion();
             LcrcCheck check = new LcrcCheck();
             this.Com1DataSendBufferArr[0] = (byte)this.address;
@@ -826,15 +826,15 @@ namespace cyvenia
                     this.Com1DataSendBufferArr[1] = 0x31;
                     // The start and stop stamps each fill four bytes at offsets 2 and 6, making a
                     // 10-byte body and a 12-byte frame with the CRC.
-                    numArray = conversion.ConverTimeToTimestampbyteArrFun(this.SignalRecord.startStampQuery, 0);
+                    stampBytes = conversion.ConverTimeToTimestampbyteArrFun(this.SignalRecord.startStampQuery, 0);
                     for (int i = 0; i < 4; i++)
                     {
-                        this.Com1DataSendBufferArr[2 + i] = numArray[i];
+                        this.Com1DataSendBufferArr[2 + i] = stampBytes[i];
                     }
-                    numArray = conversion.ConverTimeToTimestampbyteArrFun(this.SignalRecord.stopStampQuery, 0);
+                    stampBytes = conversion.ConverTimeToTimestampbyteArrFun(this.SignalRecord.stopStampQuery, 0);
                     for (int i = 0; i < 4; i++)
                     {
-                        this.Com1DataSendBufferArr[6 + i] = numArray[i];
+                        this.Com1DataSendBufferArr[6 + i] = stampBytes[i];
                     }
                     this.SendLength = 10;
                     break;
@@ -851,9 +851,9 @@ namespace cyvenia
                     this.SendLength = 2;
                     break;
             }
-            array = check.CalculateCrc16(this.Com1DataSendBufferArr, this.SendLength);
-            this.Com1DataSendBufferArr[this.SendLength] = array[0];
-            this.Com1DataSendBufferArr[this.SendLength + 1] = array[1];
+            crc = check.CalculateCrc16(this.Com1DataSendBufferArr, this.SendLength);
+            this.Com1DataSendBufferArr[this.SendLength] = crc[0];
+            this.Com1DataSendBufferArr[this.SendLength + 1] = crc[1];
             this.SendLength += 2;
             switch (this.NetComSelFlag)
             {
@@ -878,12 +878,12 @@ namespace cyvenia
         private void Send_Read_Traffic_Signal_Record_State_Fun()
         {
             LcrcCheck check = new LcrcCheck();
-            byte[] array = new byte[2];
+            byte[] crc = new byte[2];
             this.Com1DataSendBufferArr[0] = (byte)this.address;
             this.Com1DataSendBufferArr[1] = 0x40;
-            array = check.CalculateCrc16(this.Com1DataSendBufferArr, 2);
-            this.Com1DataSendBufferArr[2] = array[0];
-            this.Com1DataSendBufferArr[3] = array[1];
+            crc = check.CalculateCrc16(this.Com1DataSendBufferArr, 2);
+            this.Com1DataSendBufferArr[2] = crc[0];
+            this.Com1DataSendBufferArr[3] = crc[1];
             this.SendLength = 4;
             switch (this.NetComSelFlag)
             {
@@ -903,8 +903,8 @@ namespace cyvenia
         }
         private void Send_Read_Traffic_Signal_Record_Data_Fun(string type)
         {
-            byte[] numArray = new byte[4];
-            byte[] array = new byte[2];
+            byte[] stampBytes = new byte[4];
+            byte[] crc = new byte[2];
             TimeConversion conversion = new TimeConversion();
             LcrcCheck check = new LcrcCheck();
             this.Com1DataSendBufferArr[0] = (byte)this.address;
@@ -912,15 +912,15 @@ namespace cyvenia
             {
                 case "startRead":
                     this.Com1DataSendBufferArr[1] = 0x41;
-                    numArray = conversion.ConverTimeToTimestampbyteArrFun(this.TrafficRecord.startStampQuery, 0);
+                    stampBytes = conversion.ConverTimeToTimestampbyteArrFun(this.TrafficRecord.startStampQuery, 0);
                     for (int i = 0; i < 4; i++)
                     {
-                        this.Com1DataSendBufferArr[2 + i] = numArray[i];
+                        this.Com1DataSendBufferArr[2 + i] = stampBytes[i];
                     }
-                    numArray = conversion.ConverTimeToTimestampbyteArrFun(this.TrafficRecord.stopStampQuery, 0);
+                    stampBytes = conversion.ConverTimeToTimestampbyteArrFun(this.TrafficRecord.stopStampQuery, 0);
                     for (int i = 0; i < 4; i++)
                     {
-                        this.Com1DataSendBufferArr[6 + i] = numArray[i];
+                        this.Com1DataSendBufferArr[6 + i] = stampBytes[i];
                     }
                     this.SendLength = 10;
                     break;
@@ -935,9 +935,9 @@ namespace cyvenia
                     this.SendLength = 2;
                     break;
             }
-            array = check.CalculateCrc16(this.Com1DataSendBufferArr, this.SendLength);
-            this.Com1DataSendBufferArr[this.SendLength] = array[0];
-            this.Com1DataSendBufferArr[this.SendLength + 1] = array[1];
+            crc = check.CalculateCrc16(this.Com1DataSendBufferArr, this.SendLength);
+            this.Com1DataSendBufferArr[this.SendLength] = crc[0];
+            this.Com1DataSendBufferArr[this.SendLength + 1] = crc[1];
             this.SendLength += 2;
             switch (this.NetComSelFlag)
             {
@@ -959,7 +959,7 @@ namespace cyvenia
         {
             // The mouse position is read but never used; only the groupBox1 refresh matters, and
             // it runs only while the form's left edge is on screen past x = 0.
-            Point point = Control.MousePosition;
+            Point mousePosition = Control.MousePosition;
             if (this.Left > 0)
             {
                 this.groupBox1.Refresh();
@@ -967,7 +967,7 @@ namespace cyvenia
         }
         private void textBox5010_TextChanged(object sender, EventArgs e)
         {
-            ushort num;
+            ushort newAddress;
             if (string.IsNullOrEmpty(this.textBox5010.Text))
             {
             }
@@ -979,16 +979,16 @@ namespace cyvenia
                 }
                 // Anything outside 0..65535 or non-numeric stores address 0 in add_buff; no range
                 // beyond ushort is checked here.
-                if (!ushort.TryParse(this.textBox5010.Text, out num))
+                if (!ushort.TryParse(this.textBox5010.Text, out newAddress))
                 {
-                    num = 0;
+                    newAddress = 0;
                 }
-                this.add_buff = num;
+                this.add_buff = newAddress;
             }
         }
         private void textBox5007_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float currentOutputLowEnd;
             if (string.IsNullOrEmpty(this.textBox5007.Text))
             {
             }
@@ -998,18 +998,18 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox5007.Text, out num))
+                if (!float.TryParse(this.textBox5007.Text, out currentOutputLowEnd))
                 {
-                    num = 0f;
+                    currentOutputLowEnd = 0f;
                 }
                 // This has the same parse-or-zero rule as the other boxes, and no check here keeps
                 // the low end below the high end.
-                this.ocfmcpara.currentOutputLowEnd = num;
+                this.ocfmcpara.currentOutputLowEnd = currentOutputLowEnd;
             }
         }
         private void textBox5008_TextChanged(object sender, EventArgs e)
         {
-            float num;
+            float currentOutputHighEnd;
             if (string.IsNullOrEmpty(this.textBox5008.Text))
             {
             }
@@ -1019,11 +1019,11 @@ namespace cyvenia
                 {
                     return;
                 }
-                if (!float.TryParse(this.textBox5008.Text, out num))
+                if (!float.TryParse(this.textBox5008.Text, out currentOutputHighEnd))
                 {
-                    num = 0f;
+                    currentOutputHighEnd = 0f;
                 }
-                this.ocfmcpara.currentOutputHighEnd = num;
+                this.ocfmcpara.currentOutputHighEnd = currentOutputHighEnd;
             }
         }
         private void textBox5010_KeyUp(object sender, KeyEventArgs e)
