@@ -590,9 +590,9 @@ namespace cyvenia
             }
             this.label31.ForeColor = Color.Blue;
             // The clock sync is not sent here; setting PrioritySendFlag and MainStepBuff queues
-            // step 0x1f9 for the send loop to run next.
+            // step 505 for the send loop to run next.
             this.PrioritySendFlag = "need";
-            this.MainStepBuff = 0x1f9;
+            this.MainStepBuff = 505;
             this.ParaBackColorSettingWhiteFun();
         }
         private void button37_Click(object sender, EventArgs e)
@@ -634,9 +634,9 @@ namespace cyvenia
                 {
                     this.ParaPermissionFlag = "writeParaEnable";
                 }
-                // ReadWriteFlag 0x1fe selects the communication-parameter write, and the fail
+                // ReadWriteFlag 510 selects the communication-parameter write, and the fail
                 // counter is reset so retries start from zero for this request.
-                this.ReadWriteFlag = 0x1fe;
+                this.ReadWriteFlag = 510;
                 this.SendRevFailCount = 0;
                 if (this.ChineseEnglishFlag == "english")
                 {
@@ -683,7 +683,7 @@ namespace cyvenia
             // Changing the record-reset option writes it to the instrument at once through step
             // 123, with no confirmation dialog.
             this.ReadWriteFlag = 123;
-            this.ComState = 0;
+            this.ComState = COM_NORMAL;
             this.All_Button_DisEnable_Fun();
             if (this.ParaPermissionFlag != "writeParaEnable_ok")
             {
