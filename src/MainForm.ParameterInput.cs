@@ -9,9 +9,8 @@ namespace cyvenia
     {
         private void textBox8004_KeyUp(object sender, KeyEventArgs e)
         {
-            // The key code is compared against a protocol constant, so pressing whichever key has
-            // that KeyValue acts like a double-click on the box.
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            // Enter acts like a double-click on the box.
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox8004_DoubleClick(null, null);
             }
@@ -429,147 +428,147 @@ namespace cyvenia
         }
         private void textBox8003_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox8003_DoubleClick(null, null);
             }
         }
         private void textBox11_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox11_DoubleClick(null, null);
             }
         }
         private void textBox20_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox20_DoubleClick(null, null);
             }
         }
         private void textBox21_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox21_DoubleClick(null, null);
             }
         }
         private void textBox6002_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox6002_DoubleClick(null, null);
             }
         }
         private void textBox30_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox30_DoubleClick(null, null);
             }
         }
         private void textBox29_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox29_DoubleClick(null, null);
             }
         }
         private void textBox23_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox23_DoubleClick(null, null);
             }
         }
         private void textBox24_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox24_DoubleClick(null, null);
             }
         }
         private void textBox7104_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox7104_DoubleClick(null, null);
             }
         }
         private void textBox7102_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox7102_DoubleClick(null, null);
             }
         }
         private void textBox27_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox27_DoubleClick(null, null);
             }
         }
         private void textBox28_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox28_DoubleClick(null, null);
             }
         }
         private void textBox4102_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox4102_DoubleClick(null, null);
             }
         }
         private void textBox4103_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox4103_DoubleClick(null, null);
             }
         }
         private void textBox4202_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox4202_DoubleClick(null, null);
             }
         }
         private void textBox4203_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox4203_DoubleClick(null, null);
             }
         }
         private void textBox4302_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox4302_DoubleClick(null, null);
             }
         }
         private void textBox4303_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox4303_DoubleClick(null, null);
             }
         }
         private void textBox4402_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox4402_DoubleClick(null, null);
             }
         }
         private void textBox4403_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox4403_DoubleClick(null, null);
             }
@@ -840,14 +839,12 @@ namespace cyvenia
                     break;
 
                 case "againRead":
-                    // The againRead and nextRead codes come from named constants here, while the
-                    // alarm and flow readers use literal 0x22/0x23 and 0x42/0x43.
-                    this.Com1DataSendBufferArr[1] = READ_SIGNAL_STATE_OK;
+                    this.Com1DataSendBufferArr[1] = 0x32;
                     this.SendLength = 2;
                     break;
 
                 case "nextRead":
-                    this.Com1DataSendBufferArr[1] = READ_SIGNAL_RECORD_OK;
+                    this.Com1DataSendBufferArr[1] = 0x33;
                     this.SendLength = 2;
                     break;
             }
@@ -1028,7 +1025,7 @@ namespace cyvenia
         }
         private void textBox5010_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 this.textBox5010_DoubleClick(null, null);
             }
