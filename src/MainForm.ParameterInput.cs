@@ -1048,9 +1048,7 @@ namespace cyvenia
             {
                 int pos = ((TextBox)sender).Text.IndexOf(".");
                 int len = ((TextBox)sender).Text.Length;
-                // Blocks a further character once three or more characters follow the '.',
-                // counting from the point itself; with "12.34" pos is 2 and len is 5, so 5 - 2 = 3
-                // is not over 3 and one more digit is accepted, giving "12.345".
+                // Blocks any further character once three digits follow the '.'.
                 if (!(pos == -1) & (len - pos) > 3) e.KeyChar = '\0';
                 try
                 {
@@ -1083,9 +1081,7 @@ namespace cyvenia
             {
                 int pos = ((TextBox)sender).Text.IndexOf(".");
                 int len = ((TextBox)sender).Text.Length;
-                // Blocks a further character once three or more characters follow the '.',
-                // counting from the point itself; with "12.34" pos is 2 and len is 5, so 5 - 2 = 3
-                // is not over 3 and one more digit is accepted, giving "12.345".
+                // Blocks any further character once three digits follow the '.'.
                 if (!(pos == -1) & (len - pos) > 3) e.KeyChar = '\0';
                 try
                 {
