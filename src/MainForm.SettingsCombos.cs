@@ -258,27 +258,23 @@ namespace cyvenia
 
         private void comboBox6201_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The base of the layout sits at READ_ALARM_STATE_OK plus five rows of 42 pixels,
-            // scaled to the form. For example, with scaleY 1.25 the five rows alone move it down
-            // 262 pixels.
             int shiftX = 480;
             // shiftX and shiftY are unscaled design coordinates, and they are multiplied by the
             // form scale before use.
-            int shiftY = READ_ALARM_STATE_OK;
+            int shiftY = 40;
             int step_high = 42;
 
             if (string.IsNullOrEmpty(comboBox6201.Text)) return;
             InstallSettingposX = (int)(shiftX * scaleX);
             InstallSettingposY = (int)((shiftY + 5 * step_high) * scaleY);
-            // The final argument 2 is passed as the type selector for the layout routine, and the
-            // call passes both current indexes even when only one of them changed.
-            DynamicAdjustmentOfInstallationSettingsFun(InstallSettingposX, InstallSettingposY, comboBox6201.SelectedIndex, comboBox6202.SelectedIndex, 2);
+            // The call passes both current indexes even when only one of them changed.
+            DynamicAdjustmentOfInstallationSettingsFun(InstallSettingposX, InstallSettingposY, comboBox6201.SelectedIndex, comboBox6202.SelectedIndex, (int)Define.DynamicAdjust.Both);
         }
 
         private void comboBox6202_SelectedIndexChanged(object sender, EventArgs e)
         {
             int shiftX = 480;
-            int shiftY = READ_ALARM_STATE_OK;
+            int shiftY = 40;
             int step_high = 42;
 
             if (string.IsNullOrEmpty(comboBox6202.Text)) return;
@@ -286,7 +282,7 @@ namespace cyvenia
             InstallSettingposY = (int)((shiftY + 5 * step_high) * scaleY);
             // Same recalculation as for comboBox6201, so either selector change lays out the full
             // set again.
-            DynamicAdjustmentOfInstallationSettingsFun(InstallSettingposX, InstallSettingposY, comboBox6201.SelectedIndex, comboBox6202.SelectedIndex, 2);
+            DynamicAdjustmentOfInstallationSettingsFun(InstallSettingposX, InstallSettingposY, comboBox6201.SelectedIndex, comboBox6202.SelectedIndex, (int)Define.DynamicAdjust.Both);
         }
 
         private void comboBox5006_SelectedIndexChanged(object sender, EventArgs e)
@@ -327,7 +323,7 @@ namespace cyvenia
 
             // The value goes high byte first, so only the low 16 bits of add_buff reach the meter.
             Com1DataSendBufferArr[4] = (byte)((add_buff & 0xFF00) >> 8);
-            Com1DataSendBufferArr[5] = (byte)(add_buff & COMFAILURE);
+            Com1DataSendBufferArr[5] = (byte)(add_buff & 0xFF);
             SendLength = 6;
 
             // The CRC covers only the first six bytes, so it must be computed after they are all
@@ -340,7 +336,7 @@ namespace cyvenia
             SendLength += 2;
             // The pause runs on the calling thread before every send, so the form stays
             // unresponsive for its length.
-            Thread.Sleep(READ_ALARM_STATE);
+            Thread.Sleep(20);
             // Any NetComSelFlag value other than "com" or "net" sends nothing and starts no timer.
             switch (NetComSelFlag)
             {
@@ -376,7 +372,7 @@ namespace cyvenia
 
             // Only the low 16 bits of baud_buff are sent, high byte first.
             Com1DataSendBufferArr[4] = (byte)((baud_buff & 0xFF00) >> 8);
-            Com1DataSendBufferArr[5] = (byte)(baud_buff & COMFAILURE);
+            Com1DataSendBufferArr[5] = (byte)(baud_buff & 0xFF);
             SendLength = 6;
 
             // The CRC must follow the six header and value bytes; the total frame is eight bytes.
@@ -384,7 +380,7 @@ namespace cyvenia
             Com1DataSendBufferArr[SendLength] = crc_buff[0];
             Com1DataSendBufferArr[SendLength + 1] = crc_buff[1];
             SendLength += 2;
-            Thread.Sleep(READ_ALARM_STATE);
+            Thread.Sleep(20);
             switch (NetComSelFlag)
             {
                 case "com":
@@ -415,7 +411,7 @@ namespace cyvenia
             // checkbit_buff only ever holds 0, 1 or 2 in the shown code, so the high byte sent is
             // always zero.
             Com1DataSendBufferArr[4] = (byte)((checkbit_buff & 0xFF00) >> 8);
-            Com1DataSendBufferArr[5] = (byte)(checkbit_buff & COMFAILURE);
+            Com1DataSendBufferArr[5] = (byte)(checkbit_buff & 0xFF);
             SendLength = 6;
 
             // The CRC again covers the first six bytes only.
@@ -423,7 +419,7 @@ namespace cyvenia
             Com1DataSendBufferArr[SendLength] = crc_buff[0];
             Com1DataSendBufferArr[SendLength + 1] = crc_buff[1];
             SendLength += 2;
-            Thread.Sleep(READ_ALARM_STATE);
+            Thread.Sleep(20);
             switch (NetComSelFlag)
             {
                 case "com":
@@ -447,7 +443,7 @@ namespace cyvenia
         private void DynamicAdjustmentOfInstallationSettingsFun(int shiftX, int shiftY, int Index1, int Index2, int type)
         {
             // step_high is the row pitch. Row n sits at shiftY + n * step_high.
-            int step_high = READ_ALARM_STATE_OK;
+            int step_high = 40;
             #region Index1&Index2  触发
             if (type == (int)Define.DynamicAdjust.Both || type == (int)Define.DynamicAdjust.indexChanged)
             {
@@ -520,7 +516,7 @@ namespace cyvenia
                     button625.Visible = false;
                     // The buttons line up in one column to the right of the type selector. Each
                     // one follows the row of the field it belongs to.
-                    button621.Left = comboBox6201.Left + comboBox6201.Width + READ_SIGNAL_STATE_OK;
+                    button621.Left = comboBox6201.Left + comboBox6201.Width + 50;
                     button621.Top = comboBox6201.Top - 3;
                     button622.Left = button621.Left;
                     button622.Top = comboBox6210.Top - 3;
@@ -591,7 +587,7 @@ namespace cyvenia
                             button623.Visible = true;
                             button624.Visible = false;
                             button625.Visible = false;
-                            button621.Left = comboBox6201.Left + comboBox6201.Width + READ_SIGNAL_STATE_OK;
+                            button621.Left = comboBox6201.Left + comboBox6201.Width + 50;
                             button621.Top = comboBox6201.Top - 3;
                             button622.Left = button621.Left;
                             button622.Top = comboBox6202.Top - 3;
@@ -621,7 +617,7 @@ namespace cyvenia
                                 label6204.Text = "堰口宽:";
                                 label6204.Left = shiftX - label6204.Width;
                                 // The three dimension rows stack under row 2, each one label
-                                // height plus READ_ALARM_STATE below the last. Their unit labels
+                                // height plus 20 pixels below the last. Their unit labels
                                 // sit 10 pixels higher than their label.
                                 label6204.Top = shiftY + 2 * step_high;
                                 textBox6204.Left = label6204.Left + label6204.Width + 5;
@@ -632,7 +628,7 @@ namespace cyvenia
                                 label6304.Top = label6204.Top - 10;
                                 label6205.Text = "渠道宽:";
                                 label6205.Left = shiftX - label6205.Width;
-                                label6205.Top = label6204.Top + label6204.Height + READ_ALARM_STATE;
+                                label6205.Top = label6204.Top + label6204.Height + 20;
                                 textBox6205.Left = label6205.Left + label6205.Width + 5;
                                 textBox6205.Width = textBox6005.Width;
                                 textBox6205.Top = label6205.Top - 3;
@@ -641,7 +637,7 @@ namespace cyvenia
                                 label6305.Top = label6205.Top - 10;
                                 label6206.Text = "堰坎高:";
                                 label6206.Left = shiftX - label6206.Width;
-                                label6206.Top = label6205.Top + label6205.Height + READ_ALARM_STATE;
+                                label6206.Top = label6205.Top + label6205.Height + 20;
                                 textBox6206.Left = label6206.Left + label6206.Width + 5;
                                 textBox6206.Width = textBox6005.Width;
                                 textBox6206.Top = label6206.Top - 3;
@@ -656,7 +652,7 @@ namespace cyvenia
                             button623.Visible = true;
                             button624.Visible = true;
                             button625.Visible = true;
-                            button621.Left = comboBox6201.Left + comboBox6201.Width + READ_SIGNAL_STATE_OK;
+                            button621.Left = comboBox6201.Left + comboBox6201.Width + 50;
                             button621.Top = comboBox6201.Top - 3;
                             button622.Left = button621.Left;
                             button622.Top = comboBox6202.Top - 3;
@@ -721,7 +717,7 @@ namespace cyvenia
                     button623.Visible = false;
                     button624.Visible = false;
                     button625.Visible = false;
-                    button621.Left = comboBox6201.Left + comboBox6201.Width + READ_SIGNAL_STATE_OK;
+                    button621.Left = comboBox6201.Left + comboBox6201.Width + 50;
                     button621.Top = comboBox6201.Top - 3;
                     button622.Left = button621.Left;
                     button622.Top = textBox6207.Top - 3;
@@ -778,7 +774,7 @@ namespace cyvenia
                     button623.Visible = true;
                     button624.Visible = false;
                     button625.Visible = false;
-                    button621.Left = comboBox6201.Left + comboBox6201.Width + READ_SIGNAL_STATE_OK;
+                    button621.Left = comboBox6201.Left + comboBox6201.Width + 50;
                     button621.Top = comboBox6201.Top - 3;
                     button622.Left = button621.Left;
                     button622.Top = textBox6208.Top - 3;
@@ -843,7 +839,7 @@ namespace cyvenia
                         label6304.Top = label6204.Top - 10;
                         label6205.Text = "渠道宽:";
                         label6205.Left = shiftX - label6205.Width;
-                        label6205.Top = label6204.Top + label6204.Height + READ_ALARM_STATE;
+                        label6205.Top = label6204.Top + label6204.Height + 20;
                         textBox6205.Left = label6205.Left + label6205.Width + 5;
                         textBox6205.Width = textBox6005.Width;
                         textBox6205.Top = label6205.Top - 3;
@@ -852,7 +848,7 @@ namespace cyvenia
                         label6305.Top = label6205.Top - 10;
                         label6206.Text = "堰坎高:";
                         label6206.Left = shiftX - label6206.Width;
-                        label6206.Top = label6205.Top + label6205.Height + READ_ALARM_STATE;
+                        label6206.Top = label6205.Top + label6205.Height + 20;
                         textBox6206.Left = label6206.Left + label6206.Width + 5;
                         textBox6206.Width = textBox6005.Width;
                         textBox6206.Top = label6206.Top - 3;
@@ -894,15 +890,15 @@ namespace cyvenia
                         // Here each button is placed beside its own field at the field's top, not
                         // in the shared column used by the other types. Their Visible flags are
                         // not touched, so they keep whatever state the previous type left.
-                        button621.Left = comboBox6201.Left + comboBox6201.Width + READ_SIGNAL_STATE_OK;
+                        button621.Left = comboBox6201.Left + comboBox6201.Width + 50;
                         button621.Top = comboBox6201.Top;
-                        button622.Left = comboBox6202.Left + comboBox6202.Width + READ_SIGNAL_STATE_OK;
+                        button622.Left = comboBox6202.Left + comboBox6202.Width + 50;
                         button622.Top = comboBox6202.Top;
-                        button623.Left = comboBox6203.Left + comboBox6203.Width + READ_SIGNAL_STATE_OK;
+                        button623.Left = comboBox6203.Left + comboBox6203.Width + 50;
                         button623.Top = comboBox6203.Top;
-                        button624.Left = textBox6204.Left + textBox6204.Width + READ_SIGNAL_STATE_OK;
+                        button624.Left = textBox6204.Left + textBox6204.Width + 50;
                         button624.Top = textBox6204.Top;
-                        button625.Left = textBox6205.Left + textBox6205.Width + READ_SIGNAL_STATE_OK;
+                        button625.Left = textBox6205.Left + textBox6205.Width + 50;
                         button625.Top = textBox6205.Top;
                     }
                     #endregion
