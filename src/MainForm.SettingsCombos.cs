@@ -35,7 +35,6 @@ namespace cyvenia
             if (ValueChangeFlag == "ProhibitChanges")
                 return;
             float result;
-            // Unparsable text stores 0.
             if (!float.TryParse(textBox6209.Text, out result))
             {
                 result = 0;
@@ -45,7 +44,6 @@ namespace cyvenia
 
         private void button23_Click(object sender, EventArgs e)
         {
-            // A nonzero result from ComPortCheckFun stops the read before any field is cleared.
             if (ComPortCheckFun() == 1)
                 return;
             // The fields are cleared before the read starts, so the only values on screen come
@@ -99,7 +97,6 @@ namespace cyvenia
                 label31.Text = "正在厂家设置参数...";
             }
             label31.ForeColor = Color.Blue;
-            // MainStepBuff 801 selects the read step for this group.
             PrioritySendFlag = "need";
             MainStepBuff = 801;
             ParaBackColorSettingWhiteFun();
@@ -130,7 +127,6 @@ namespace cyvenia
 
         private void button9_Click(object sender, EventArgs e)
         {
-            // Writing starts only after the link check passes.
             if (ComPortCheckFun() == 1)
                 return;
             All_Button_DisEnable_Fun();
@@ -144,13 +140,11 @@ namespace cyvenia
                 label31.Text = "正在写入仪表参数...";
             }
             label31.ForeColor = Color.Blue;
-            // ParaPermissionFlag is cleared before the write sequence starts at step 511.
             ParaPermissionFlag = "";
             PrioritySendFlag = "need";
             MainStepBuff = 511;
             ParaBackColorSettingWhiteFun();
-            // StopReadTimeFlag is set after the step is armed. It marks that a parameter read is
-            // expected next.
+            // StopReadTimeFlag marks that a parameter read is expected next.
             StopReadTimeFlag = "FirstReadPara";
         }
         private void comboBox5001_SelectedIndexChanged(object sender, EventArgs e)
