@@ -33,8 +33,6 @@ namespace cyvenia
             //Com5.0端口检查
             if (ComPortCheckFun() == 1) return;
 
-            // Nothing changes unless the user answers Yes; the port check above has already
-            // returned when it reported 1.
             if (DialogResult.Yes == MessageBox.Show(tempStr1, tempStr2, MessageBoxButtons.YesNo))
             {
                 // Buttons stay disabled until the code that handles ReadWriteFlag or MainStepBuff
@@ -50,7 +48,6 @@ namespace cyvenia
                 // Unlike the clear buttons, this handler starts its job through ReadWriteFlag and
                 // resets the failure count, not through MainStepBuff.
                 ReadWriteFlag = 810;
-                // Starts the retry count for this write at zero.
                 SendRevFailCount = 0;
 
                 if (ChineseEnglishFlag == "english")
@@ -281,7 +278,6 @@ namespace cyvenia
             label31.ForeColor = Color.Blue;
             //---------------------
             PrioritySendFlag = "need";          //权限请求，优先发送
-            // Step 601 reads the full parameter set.
             MainStepBuff = 601;                 //完整读取仪表参数
 
             ParaBackColorSettingWhiteFun();
@@ -314,8 +310,6 @@ namespace cyvenia
         //按键事件限制
         private void textBox6002_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Runs for every key, including Backspace; a space is replaced by '\0' so it never
-            // reaches the text, and the '\0' then fails the parse check below.
             if (e.KeyChar == ' ')
                 e.KeyChar = '\0';       //空格键 \0为0，空字符的意思.
 
@@ -333,16 +327,13 @@ namespace cyvenia
             {
                 //数字和小数点
                 int i;
-                // IndexOf gives -1 when there is no decimal point yet; the length limit below then
-                // does not apply.
                 i = ((TextBox)sender).Text.IndexOf(".");
 
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                // Limits the fraction to six characters. With "1.234567", i is 1 and j is 8, so j
-                // - i = 7 > 6 and the new key is dropped. Only the text before the key counts, so
-                // the caret position is ignored.
+                // Limits the fraction to six digits. Only the text before the key counts, so the
+                // caret position is ignored.
                 if (((i != -1) & ((j - i) > 6)))
                     e.KeyChar = '\0';
 
@@ -1285,8 +1276,6 @@ namespace cyvenia
             if (ComPortCheckFun() == 1) return;
 
 
-            // This one uses OK/Cancel, not the Yes/No of the factory restore; the check must match
-            // the buttons shown.
             if (DialogResult.OK == MessageBox.Show("确定修改当前通讯地址？", "通讯修改提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
             {
                 All_Button_DisEnable_Fun();         //所有按钮鼠标不可用
