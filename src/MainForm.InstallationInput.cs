@@ -334,7 +334,7 @@ namespace cyvenia
 
                 // Limits the fraction to six digits. Only the text before the key counts, so the
                 // caret position is ignored.
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 // The new key is checked by parsing the current text with the key appended. A key
@@ -374,7 +374,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -410,7 +410,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -449,7 +449,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -488,7 +488,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -528,7 +528,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -566,7 +566,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -608,7 +608,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -647,7 +647,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -687,7 +687,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -723,7 +723,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -759,7 +759,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -793,7 +793,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -828,7 +828,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -864,7 +864,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -899,7 +899,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
