@@ -13,19 +13,19 @@ namespace cyvenia
         {
             // Stay empty when ChineseEnglishFlag is neither "chinese" nor "english", so the
             // confirm box then shows no text and no caption.
-            string tempStr1 = "";
-            string tempStr2 = "";
+            string message = "";
+            string caption = "";
             //---------------------------------
             switch (ChineseEnglishFlag)
             {
                 case "chinese":
-                    tempStr1 = "厂家设置 数据恢复出厂设置？";
-                    tempStr2 = "数据写入";
+                    message = "厂家设置 数据恢复出厂设置？";
+                    caption = "数据写入";
                     break;
                 //------------------------
                 case "english":
-                    tempStr1 = "Restore factory settings data to factory settings";
-                    tempStr2 = "Data writing";
+                    message = "Restore factory settings data to factory settings";
+                    caption = "Data writing";
                     break;
             }
 
@@ -33,7 +33,7 @@ namespace cyvenia
             //Com5.0端口检查
             if (ComPortCheckFun() == 1) return;
 
-            if (DialogResult.Yes == MessageBox.Show(tempStr1, tempStr2, MessageBoxButtons.YesNo))
+            if (DialogResult.Yes == MessageBox.Show(message, caption, MessageBoxButtons.YesNo))
             {
                 // Buttons stay disabled until the code that handles ReadWriteFlag or MainStepBuff
                 // enables them again.
@@ -933,15 +933,15 @@ namespace cyvenia
                 return;
             }
 
-            float temp1;
+            float measureMaxScope;
 
             // Text that does not parse is stored as 0, not ignored. A lone "-", which the key
             // filter allows, gives 0.
-            if (!float.TryParse(textBox8005.Text, out temp1))
+            if (!float.TryParse(textBox8005.Text, out measureMaxScope))
             {
-                temp1 = 0;
+                measureMaxScope = 0;
             }
-            ocfmcpara.MeasureMaxScope = temp1;
+            ocfmcpara.MeasureMaxScope = measureMaxScope;
         }
 
         private void textBox6003_TextChanged(object sender, EventArgs e)
@@ -956,13 +956,13 @@ namespace cyvenia
             {
                 return;
             }
-            float temp1;
+            float installHeight;
 
-            if (!float.TryParse(textBox6003.Text, out temp1))
+            if (!float.TryParse(textBox6003.Text, out installHeight))
             {
-                temp1 = 0;
+                installHeight = 0;
             }
-            ocfmcpara.InstallHeight = temp1;
+            ocfmcpara.InstallHeight = installHeight;
         }
 
         private void textBox6004_TextChanged(object sender, EventArgs e)
@@ -976,15 +976,15 @@ namespace cyvenia
             {
                 return;
             }
-            uint temp1;
+            uint dampingTime;
 
             // uint.TryParse fails on a fraction or a minus sign, such as "1.5" or "-2", so those
             // store 0.
-            if (!uint.TryParse(textBox6004.Text, out temp1))
+            if (!uint.TryParse(textBox6004.Text, out dampingTime))
             {
-                temp1 = 0;
+                dampingTime = 0;
             }
-            ocfmcpara.DampingTime = temp1;
+            ocfmcpara.DampingTime = dampingTime;
         }
 
         private void textBox6005_TextChanged(object sender, EventArgs e)
@@ -998,13 +998,13 @@ namespace cyvenia
             {
                 return;
             }
-            double temp1 = 0;
+            double preSetWaterVolume = 0;
 
-            if (!double.TryParse(textBox6005.Text, out temp1))
+            if (!double.TryParse(textBox6005.Text, out preSetWaterVolume))
             {
-                temp1 = 0;
+                preSetWaterVolume = 0;
             }
-            ocfmcpara.PreSetWaterVolume = temp1;
+            ocfmcpara.PreSetWaterVolume = preSetWaterVolume;
         }
 
         private void textBox6006_TextChanged(object sender, EventArgs e)
@@ -1014,13 +1014,13 @@ namespace cyvenia
                 return;
             }
 
-            float temp1;
+            float currentOutputHighEnd;
 
-            if (!float.TryParse(textBox5008.Text, out temp1))
+            if (!float.TryParse(textBox5008.Text, out currentOutputHighEnd))
             {
-                temp1 = 0;
+                currentOutputHighEnd = 0;
             }
-            ocfmcpara.currentOutputHighEnd = temp1;
+            ocfmcpara.currentOutputHighEnd = currentOutputHighEnd;
         }
 
         //-------------------
@@ -1031,13 +1031,13 @@ namespace cyvenia
                 return;
             }
 
-            float temp1;
+            float sensorFixCoef;
 
-            if (!float.TryParse(textBox8007.Text, out temp1))
+            if (!float.TryParse(textBox8007.Text, out sensorFixCoef))
             {
-                temp1 = 0;
+                sensorFixCoef = 0;
             }
-            ocfmcpara.sensorFixCoef = temp1;
+            ocfmcpara.sensorFixCoef = sensorFixCoef;
         }
 
         private void textBox6008_TextChanged(object sender, EventArgs e)
@@ -1047,13 +1047,13 @@ namespace cyvenia
                 return;
             }
 
-            float temp1;
+            float sensorFixZero;
 
-            if (!float.TryParse(textBox8006.Text, out temp1))
+            if (!float.TryParse(textBox8006.Text, out sensorFixZero))
             {
-                temp1 = 0;
+                sensorFixZero = 0;
             }
-            ocfmcpara.sensorFixZero = temp1;
+            ocfmcpara.sensorFixZero = sensorFixZero;
         }
 
         //-------------------
@@ -1064,13 +1064,13 @@ namespace cyvenia
                 return;
             }
 
-            float temp1;
+            float tempErrorValue;
 
-            if (!float.TryParse(textBox7106.Text, out temp1))
+            if (!float.TryParse(textBox7106.Text, out tempErrorValue))
             {
-                temp1 = 0;
+                tempErrorValue = 0;
             }
-            ocfmcpara.tempErrorValue = temp1;
+            ocfmcpara.tempErrorValue = tempErrorValue;
         }
 
         //-------------------------
@@ -1086,14 +1086,14 @@ namespace cyvenia
                 return;
             }
             //--------------------
-            float temp1;
+            float weirMouthWidth;
 
-            if (!float.TryParse(textBox6204.Text, out temp1))
+            if (!float.TryParse(textBox6204.Text, out weirMouthWidth))
             {
-                temp1 = 0;
+                weirMouthWidth = 0;
             }
 
-            ocfmcpara.NSRWB_WeirMouthWidth = temp1;
+            ocfmcpara.NSRWB_WeirMouthWidth = weirMouthWidth;
         }
 
         private void textBox6205_TextChanged(object sender, EventArgs e)
@@ -1108,14 +1108,14 @@ namespace cyvenia
                 return;
             }
             //--------------------
-            float temp1;
+            float channelWidth;
 
-            if (!float.TryParse(textBox6205.Text, out temp1))
+            if (!float.TryParse(textBox6205.Text, out channelWidth))
             {
-                temp1 = 0;
+                channelWidth = 0;
             }
 
-            ocfmcpara.NSRWB_ChannelWidth = temp1;
+            ocfmcpara.NSRWB_ChannelWidth = channelWidth;
         }
 
         private void textBox6206_TextChanged(object sender, EventArgs e)
@@ -1129,13 +1129,13 @@ namespace cyvenia
             {
                 return;
             }
-            float temp1;
+            float weirHeight;
 
-            if (!float.TryParse(textBox6206.Text, out temp1))
+            if (!float.TryParse(textBox6206.Text, out weirHeight))
             {
-                temp1 = 0;
+                weirHeight = 0;
             }
-            ocfmcpara.NSRWB_WeirHeight = temp1;
+            ocfmcpara.NSRWB_WeirHeight = weirHeight;
         }
 
         //------------------------------
@@ -1370,14 +1370,14 @@ namespace cyvenia
                 return;
             }
             //--------------------
-            float temp1;
+            float sillWidth;
 
-            if (!float.TryParse(textBox6207.Text, out temp1))
+            if (!float.TryParse(textBox6207.Text, out sillWidth))
             {
-                temp1 = 0;
+                sillWidth = 0;
             }
 
-            ocfmcpara.TrapezoidalWeirLadderSillWidth = temp1;
+            ocfmcpara.TrapezoidalWeirLadderSillWidth = sillWidth;
         }
 
     }
