@@ -13,19 +13,19 @@ namespace cyvenia
         {
             // Stay empty when ChineseEnglishFlag is neither "chinese" nor "english", so the
             // confirm box then shows no text and no caption.
-            string tempStr1 = "";
-            string tempStr2 = "";
+            string message = "";
+            string caption = "";
             //---------------------------------
             switch (ChineseEnglishFlag)
             {
                 case "chinese":
-                    tempStr1 = "厂家设置 数据恢复出厂设置？";
-                    tempStr2 = "数据写入";
+                    message = "厂家设置 数据恢复出厂设置？";
+                    caption = "数据写入";
                     break;
                 //------------------------
                 case "english":
-                    tempStr1 = "Restore factory settings data to factory settings";
-                    tempStr2 = "Data writing";
+                    message = "Restore factory settings data to factory settings";
+                    caption = "Data writing";
                     break;
             }
 
@@ -33,9 +33,7 @@ namespace cyvenia
             //Com5.0端口检查
             if (ComPortCheckFun() == 1) return;
 
-            // Nothing changes unless the user answers Yes; the port check above has already
-            // returned when it reported 1.
-            if (DialogResult.Yes == MessageBox.Show(tempStr1, tempStr2, MessageBoxButtons.YesNo))
+            if (DialogResult.Yes == MessageBox.Show(message, caption, MessageBoxButtons.YesNo))
             {
                 // Buttons stay disabled until the code that handles ReadWriteFlag or MainStepBuff
                 // enables them again.
@@ -50,7 +48,6 @@ namespace cyvenia
                 // Unlike the clear buttons, this handler starts its job through ReadWriteFlag and
                 // resets the failure count, not through MainStepBuff.
                 ReadWriteFlag = 810;
-                // Starts the retry count for this write at zero.
                 SendRevFailCount = 0;
 
                 if (ChineseEnglishFlag == "english")
@@ -281,7 +278,6 @@ namespace cyvenia
             label31.ForeColor = Color.Blue;
             //---------------------
             PrioritySendFlag = "need";          //权限请求，优先发送
-            // Step 601 reads the full parameter set.
             MainStepBuff = 601;                 //完整读取仪表参数
 
             ParaBackColorSettingWhiteFun();
@@ -314,8 +310,6 @@ namespace cyvenia
         //按键事件限制
         private void textBox6002_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Runs for every key, including Backspace; a space is replaced by '\0' so it never
-            // reaches the text, and the '\0' then fails the parse check below.
             if (e.KeyChar == ' ')
                 e.KeyChar = '\0';       //空格键 \0为0，空字符的意思.
 
@@ -333,17 +327,14 @@ namespace cyvenia
             {
                 //数字和小数点
                 int i;
-                // IndexOf gives -1 when there is no decimal point yet; the length limit below then
-                // does not apply.
                 i = ((TextBox)sender).Text.IndexOf(".");
 
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                // Limits the fraction to six characters. With "1.234567", i is 1 and j is 8, so j
-                // - i = 7 > 6 and the new key is dropped. Only the text before the key counts, so
-                // the caret position is ignored.
-                if (((i != -1) & ((j - i) > 6)))
+                // Limits the fraction to six digits. Only the text before the key counts, so the
+                // caret position is ignored.
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 // The new key is checked by parsing the current text with the key appended. A key
@@ -383,7 +374,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -419,7 +410,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -458,7 +449,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -497,7 +488,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -537,7 +528,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -575,7 +566,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -617,7 +608,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -656,7 +647,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -696,7 +687,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & ((j - i) > 6)))
+                if ((i != -1) & ((j - i) > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -732,7 +723,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -768,7 +759,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -802,7 +793,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -837,7 +828,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -873,7 +864,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -908,7 +899,7 @@ namespace cyvenia
                 int j;
                 j = ((TextBox)sender).Text.Length;
 
-                if (((i != -1) & (j - i > 6)))
+                if ((i != -1) & (j - i > 6))
                     e.KeyChar = '\0';
 
                 try
@@ -942,15 +933,15 @@ namespace cyvenia
                 return;
             }
 
-            float temp1;
+            float measureMaxScope;
 
             // Text that does not parse is stored as 0, not ignored. A lone "-", which the key
             // filter allows, gives 0.
-            if (!float.TryParse(textBox8005.Text, out temp1))
+            if (!float.TryParse(textBox8005.Text, out measureMaxScope))
             {
-                temp1 = 0;
+                measureMaxScope = 0;
             }
-            ocfmcpara.MeasureMaxScope = temp1;
+            ocfmcpara.MeasureMaxScope = measureMaxScope;
         }
 
         private void textBox6003_TextChanged(object sender, EventArgs e)
@@ -965,13 +956,13 @@ namespace cyvenia
             {
                 return;
             }
-            float temp1;
+            float installHeight;
 
-            if (!float.TryParse(textBox6003.Text, out temp1))
+            if (!float.TryParse(textBox6003.Text, out installHeight))
             {
-                temp1 = 0;
+                installHeight = 0;
             }
-            ocfmcpara.InstallHeight = temp1;
+            ocfmcpara.InstallHeight = installHeight;
         }
 
         private void textBox6004_TextChanged(object sender, EventArgs e)
@@ -985,15 +976,15 @@ namespace cyvenia
             {
                 return;
             }
-            uint temp1;
+            uint dampingTime;
 
             // uint.TryParse fails on a fraction or a minus sign, such as "1.5" or "-2", so those
             // store 0.
-            if (!uint.TryParse(textBox6004.Text, out temp1))
+            if (!uint.TryParse(textBox6004.Text, out dampingTime))
             {
-                temp1 = 0;
+                dampingTime = 0;
             }
-            ocfmcpara.DampingTime = temp1;
+            ocfmcpara.DampingTime = dampingTime;
         }
 
         private void textBox6005_TextChanged(object sender, EventArgs e)
@@ -1007,13 +998,13 @@ namespace cyvenia
             {
                 return;
             }
-            double temp1 = 0;
+            double preSetWaterVolume = 0;
 
-            if (!double.TryParse(textBox6005.Text, out temp1))
+            if (!double.TryParse(textBox6005.Text, out preSetWaterVolume))
             {
-                temp1 = 0;
+                preSetWaterVolume = 0;
             }
-            ocfmcpara.PreSetWaterVolume = temp1;
+            ocfmcpara.PreSetWaterVolume = preSetWaterVolume;
         }
 
         private void textBox6006_TextChanged(object sender, EventArgs e)
@@ -1023,13 +1014,13 @@ namespace cyvenia
                 return;
             }
 
-            float temp1;
+            float currentOutputHighEnd;
 
-            if (!float.TryParse(textBox5008.Text, out temp1))
+            if (!float.TryParse(textBox5008.Text, out currentOutputHighEnd))
             {
-                temp1 = 0;
+                currentOutputHighEnd = 0;
             }
-            ocfmcpara.currentOutputHighEnd = temp1;
+            ocfmcpara.currentOutputHighEnd = currentOutputHighEnd;
         }
 
         //-------------------
@@ -1040,13 +1031,13 @@ namespace cyvenia
                 return;
             }
 
-            float temp1;
+            float sensorFixCoef;
 
-            if (!float.TryParse(textBox8007.Text, out temp1))
+            if (!float.TryParse(textBox8007.Text, out sensorFixCoef))
             {
-                temp1 = 0;
+                sensorFixCoef = 0;
             }
-            ocfmcpara.sensorFixCoef = temp1;
+            ocfmcpara.sensorFixCoef = sensorFixCoef;
         }
 
         private void textBox6008_TextChanged(object sender, EventArgs e)
@@ -1056,13 +1047,13 @@ namespace cyvenia
                 return;
             }
 
-            float temp1;
+            float sensorFixZero;
 
-            if (!float.TryParse(textBox8006.Text, out temp1))
+            if (!float.TryParse(textBox8006.Text, out sensorFixZero))
             {
-                temp1 = 0;
+                sensorFixZero = 0;
             }
-            ocfmcpara.sensorFixZero = temp1;
+            ocfmcpara.sensorFixZero = sensorFixZero;
         }
 
         //-------------------
@@ -1073,13 +1064,13 @@ namespace cyvenia
                 return;
             }
 
-            float temp1;
+            float tempErrorValue;
 
-            if (!float.TryParse(textBox7106.Text, out temp1))
+            if (!float.TryParse(textBox7106.Text, out tempErrorValue))
             {
-                temp1 = 0;
+                tempErrorValue = 0;
             }
-            ocfmcpara.tempErrorValue = temp1;
+            ocfmcpara.tempErrorValue = tempErrorValue;
         }
 
         //-------------------------
@@ -1095,14 +1086,14 @@ namespace cyvenia
                 return;
             }
             //--------------------
-            float temp1;
+            float weirMouthWidth;
 
-            if (!float.TryParse(textBox6204.Text, out temp1))
+            if (!float.TryParse(textBox6204.Text, out weirMouthWidth))
             {
-                temp1 = 0;
+                weirMouthWidth = 0;
             }
 
-            ocfmcpara.NSRWB_WeirMouthWidth = temp1;
+            ocfmcpara.NSRWB_WeirMouthWidth = weirMouthWidth;
         }
 
         private void textBox6205_TextChanged(object sender, EventArgs e)
@@ -1117,14 +1108,14 @@ namespace cyvenia
                 return;
             }
             //--------------------
-            float temp1;
+            float channelWidth;
 
-            if (!float.TryParse(textBox6205.Text, out temp1))
+            if (!float.TryParse(textBox6205.Text, out channelWidth))
             {
-                temp1 = 0;
+                channelWidth = 0;
             }
 
-            ocfmcpara.NSRWB_ChannelWidth = temp1;
+            ocfmcpara.NSRWB_ChannelWidth = channelWidth;
         }
 
         private void textBox6206_TextChanged(object sender, EventArgs e)
@@ -1138,13 +1129,13 @@ namespace cyvenia
             {
                 return;
             }
-            float temp1;
+            float weirHeight;
 
-            if (!float.TryParse(textBox6206.Text, out temp1))
+            if (!float.TryParse(textBox6206.Text, out weirHeight))
             {
-                temp1 = 0;
+                weirHeight = 0;
             }
-            ocfmcpara.NSRWB_WeirHeight = temp1;
+            ocfmcpara.NSRWB_WeirHeight = weirHeight;
         }
 
         //------------------------------
@@ -1285,8 +1276,6 @@ namespace cyvenia
             if (ComPortCheckFun() == 1) return;
 
 
-            // This one uses OK/Cancel, not the Yes/No of the factory restore; the check must match
-            // the buttons shown.
             if (DialogResult.OK == MessageBox.Show("确定修改当前通讯地址？", "通讯修改提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
             {
                 All_Button_DisEnable_Fun();         //所有按钮鼠标不可用
@@ -1381,14 +1370,14 @@ namespace cyvenia
                 return;
             }
             //--------------------
-            float temp1;
+            float sillWidth;
 
-            if (!float.TryParse(textBox6207.Text, out temp1))
+            if (!float.TryParse(textBox6207.Text, out sillWidth))
             {
-                temp1 = 0;
+                sillWidth = 0;
             }
 
-            ocfmcpara.TrapezoidalWeirLadderSillWidth = temp1;
+            ocfmcpara.TrapezoidalWeirLadderSillWidth = sillWidth;
         }
 
     }
