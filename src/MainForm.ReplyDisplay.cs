@@ -1185,7 +1185,7 @@ namespace cyvenia
                                 // Reading stops on error, on a short frame (fewer records than a
                                 // full frame), when every record has been read, or when the user
                                 // requested a stop.
-                                if (AlarmRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
+                                if (AlarmRecord.OneFrameRecordCount < 30) stopFlag = 1;
                                 if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) stopFlag = 1;
                                 if (AlarmSerialReadFlag == "stop") stopFlag = 1;
                             }
@@ -1218,7 +1218,7 @@ namespace cyvenia
                             {
                                 // framesRead picks how many dots to show, cycling every four frames. From
                                 // the ninth frame on, the default gives an empty status text.
-                                framesRead = AlarmRecord.CurrentPtr / READ_SIGNAL_STATE;
+                                framesRead = AlarmRecord.CurrentPtr / 30;
                                 switch (framesRead)
                                 {
                                     case 0:
@@ -1244,11 +1244,11 @@ namespace cyvenia
                                 label31.Text = s;
                                 label31.ForeColor = Color.Blue;
                                 // Progress is records read divided by the queried total. Values below
-                                // SERIAL_WRITE are raised to it, so the bar never falls back below the
+                                // 15 are raised to it, so the bar never falls back below the
                                 // 10% set after the status step.
                                 x = (double)AlarmRecord.CurrentPtr / AlarmRecord.QueryAlarmTotal;
                                 percent = (int)(x * 100);
-                                if (percent < SERIAL_WRITE) percent = SERIAL_WRITE;
+                                if (percent < 15) percent = 15;
                                 progressBar1.Value = percent;
                                 label317.Text = "reading " + percent.ToString() + "%";
                                 ComToken = "spare";
@@ -1267,10 +1267,10 @@ namespace cyvenia
                             }
                             else
                             {
-                                // The Chinese path checks the frame size against READ_ALARM_STATE,
-                                // the English path against READ_SIGNAL_STATE; both check the total
+                                // The Chinese path checks the frame size against 20,
+                                // the English path against 30; both check the total
                                 // against QueryAlarmTotal.
-                                if (AlarmRecord.OneFrameRecordCount < READ_ALARM_STATE) stopFlag = 1;
+                                if (AlarmRecord.OneFrameRecordCount < 20) stopFlag = 1;
                                 if (!(AlarmRecord.QueryAlarmTotal > AlarmRecord.CurrentPtr)) stopFlag = 1;
                                 if (AlarmSerialReadFlag == "stop") stopFlag = 1;
                             }
@@ -1310,7 +1310,7 @@ namespace cyvenia
                             }
                             else //继续查询
                             {
-                                framesRead = AlarmRecord.CurrentPtr / READ_ALARM_STATE;
+                                framesRead = AlarmRecord.CurrentPtr / 20;
                                 switch (framesRead)
                                 {
                                     case 0:
@@ -1337,7 +1337,7 @@ namespace cyvenia
                                 label31.ForeColor = Color.Blue;
                                 x = (double)AlarmRecord.CurrentPtr / AlarmRecord.QueryAlarmTotal;
                                 percent = (int)(x * 100);
-                                if (percent < SERIAL_WRITE) percent = SERIAL_WRITE;
+                                if (percent < 15) percent = 15;
                                 progressBar1.Value = percent;
                                 label317.Text = "已读取" + percent.ToString() + "%";
                                 ComToken = "spare";
@@ -1473,7 +1473,7 @@ namespace cyvenia
                             {
                                 // A frame with fewer than 30 records is taken as the last one.
                                 // errType 5 or a user stop also ends the read.
-                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
+                                if (SignalRecord.OneFrameRecordCount < 30) stopFlag = 1;
                             }
                             else
                             {
@@ -1566,7 +1566,7 @@ namespace cyvenia
                                     x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
                                     percent = (int)(x * 100);
                                     if (percent < 0) percent = 0;
-                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    if (percent > 100) percent = 100;
                                     progressBar2.Value = percent;
                                     label417.Text = "Reading... " + percent.ToString() + "%";
                                     break;
@@ -1581,7 +1581,7 @@ namespace cyvenia
                                     // apply.
                                     percent = (int)(100 * x / y);
                                     if (percent < 0) percent = 0;
-                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    if (percent > 100) percent = 100;
                                     progressBar2.Value = percent;
                                     label417.Text = "Reading... " + percent.ToString() + "%";
                                     break;
@@ -1602,7 +1602,7 @@ namespace cyvenia
                         {
                             if ((this.MainStep == 831 || this.MainStep == 832) || this.MainStep == 833)
                             {
-                                if (SignalRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
+                                if (SignalRecord.OneFrameRecordCount < 30) stopFlag = 1;
                             }
                             else
                             {
@@ -1719,7 +1719,7 @@ namespace cyvenia
                                     x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
                                     percent = (int)(x * 100);
                                     if (percent < 0) percent = 0;
-                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    if (percent > 100) percent = 100;
                                     progressBar2.Value = percent;
                                     label417.Text = "已读取" + percent.ToString() + "%";
                                     break;
@@ -1729,7 +1729,7 @@ namespace cyvenia
                                     y = SignalRecord.Total - SignalRecord.StartRecord;
                                     percent = (int)(100 * x / y);
                                     if (percent < 0) percent = 0;
-                                    if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                    if (percent > 100) percent = 100;
                                     progressBar2.Value = percent;
                                     label417.Text = "已读取" + percent.ToString() + "%";
                                     break;
@@ -1844,14 +1844,14 @@ namespace cyvenia
                             else
                             {
                                 // Both branches apply the same short-frame test with
-                                // READ_SIGNAL_STATE, so the step does not change the stop rule.
+                                // 30, so the step does not change the stop rule.
                                 if ((this.MainStep == 941 || this.MainStep == 942) || this.MainStep == 943)
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < 30) stopFlag = 1;
                                 }
                                 else
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < 30) stopFlag = 1;
                                 }
                                 if (TrafficRecord.errType == 5) stopFlag = 1;
                                 if (TrafficSerialReadFlag == "stop") stopFlag = 1;
@@ -1934,7 +1934,7 @@ namespace cyvenia
                                         x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
                                         percent = (int)(x * 100);
                                         if (percent < 0) percent = 0;
-                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        if (percent > 100) percent = 100;
                                         progressBar3.Value = percent;
                                         label517.Text = "Reading... " + percent.ToString() + "%";
                                         break;
@@ -1944,7 +1944,7 @@ namespace cyvenia
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
                                         percent = (int)(100 * x / y);
                                         if (percent < 0) percent = 0;
-                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        if (percent > 100) percent = 100;
                                         progressBar3.Value = percent;
                                         label517.Text = "Reading... " + percent.ToString() + "%";
                                         break;
@@ -1965,11 +1965,11 @@ namespace cyvenia
                             {
                                 if ((this.MainStep == 941 || this.MainStep == 942) || this.MainStep == 943)
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < 30) stopFlag = 1;
                                 }
                                 else
                                 {
-                                    if (TrafficRecord.OneFrameRecordCount < READ_SIGNAL_STATE) stopFlag = 1;
+                                    if (TrafficRecord.OneFrameRecordCount < 30) stopFlag = 1;
                                 }
                                 if (TrafficRecord.errType == 5) stopFlag = 1;
                                 if (TrafficSerialReadFlag == "stop") stopFlag = 1;
@@ -2001,9 +2001,9 @@ namespace cyvenia
                             }
                             else
                             {
-                                // This is (CurrentPtr / READ_SIGNAL_STATE) & 7, which picks the
+                                // This is (CurrentPtr / 30) & 7, which picks the
                                 // dot count. The other paths divide by 90 instead.
-                                j = TrafficRecord.CurrentPtr / READ_SIGNAL_STATE & 0x07;
+                                j = TrafficRecord.CurrentPtr / 30 & 0x07;
                                 switch (j)
                                 {
                                     case 0:
@@ -2046,7 +2046,7 @@ namespace cyvenia
                                         x = elapsed.TotalSeconds / totalSpan.TotalSeconds;
                                         percent = (int)(x * 100);
                                         if (percent < 0) percent = 0;
-                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        if (percent > 100) percent = 100;
                                         progressBar3.Value = percent;
                                         label517.Text = "已读取" + percent.ToString() + "%";
                                         break;
@@ -2056,7 +2056,7 @@ namespace cyvenia
                                         y = TrafficRecord.Total - TrafficRecord.StartRecord;
                                         percent = (int)(100 * x / y);
                                         if (percent < 0) percent = 0;
-                                        if (percent > TIMER_MAX_TIME) percent = TIMER_MAX_TIME;
+                                        if (percent > 100) percent = 100;
                                         progressBar3.Value = percent;
                                         label517.Text = "已读取" + percent.ToString() + "%";
                                         break;
