@@ -774,7 +774,7 @@ namespace cyvenia
                     ucData[i] = SignalRecord.DataArr[tmp, i + 4];
                 }
 
-                fvalue = (float)(HexData.HextoFloatData(ucData, ocfmcpara.floatOrder));
+                fvalue = HexData.HextoFloatData(ucData, ocfmcpara.floatOrder);
                 SignalRecord.DataStrArr[tmp, 2] = fvalue.ToString(DOT3);
             }
         }
@@ -804,7 +804,7 @@ namespace cyvenia
                     ucData[i] = TrafficRecord.DataArr[tmp, i + 4];
                 }
 
-                fvalue = (float)(HexData.HextoFloatData(ucData, ocfmcpara.floatOrder));
+                fvalue = HexData.HextoFloatData(ucData, ocfmcpara.floatOrder);
                 TrafficRecord.DataStrArr[tmp, 2] = fvalue.ToString(DOT2);
             }
         }
@@ -877,7 +877,7 @@ namespace cyvenia
                     {
                         ucData[i] = SignalRecord.DataArr[index, i + 4];
                     }
-                    fvalue = (float)(HexData.HextoFloatData(ucData, ocfmcpara.floatOrder));
+                    fvalue = HexData.HextoFloatData(ucData, ocfmcpara.floatOrder);
                     // Non-negative values get a leading space so they line up with the minus sign
                     // of negative values.
                     if (fvalue < 0)
@@ -942,7 +942,7 @@ namespace cyvenia
                     {
                         ucData[i] = TrafficRecord.DataArr[index, i + 4];
                     }
-                    fvalue = (float)(HexData.HextoFloatData(ucData, ocfmcpara.floatOrder));
+                    fvalue = HexData.HextoFloatData(ucData, ocfmcpara.floatOrder);
                     if (fvalue < 0)
                     {
                         str2 = "";
@@ -1005,8 +1005,8 @@ namespace cyvenia
                 Form currentForm = (Form)sender;
                 // The scale is relative to the starting form size. A form grown from 1000 to 1200
                 // px wide gives scaleX 1.2.
-                scaleX = (double)currentForm.Width / (double)iFormWidth;
-                scaleY = (double)currentForm.Height / (double)iFormHeight;
+                scaleX = (double)currentForm.Width / iFormWidth;
+                scaleY = (double)currentForm.Height / iFormHeight;
                 ResizeAllControls(currentForm, scaleX, scaleY);
             }
         }
