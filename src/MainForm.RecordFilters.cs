@@ -288,40 +288,40 @@ namespace cyvenia
         /// </summary>
         private string ErrorTypeSelectionFun(int type)
         {
-            string str = "";
+            string errorText = "";
             if (ChineseEnglishFlag == "english")
             {
                 switch (type)
                 {
                     case 1:
-                        str = "Starting address error！";
+                        errorText = "Starting address error！";
                         break;
                     case 2:
-                        str = "Data quantity error！";
+                        errorText = "Data quantity error！";
                         break;
                     case 3:
-                        str = "Byte count error！";
+                        errorText = "Byte count error！";
                         break;
                     case 4:
-                        str = "Data value error！";
+                        errorText = "Data value error！";
                         break;
                     case 5:
-                        str = "Write enable 0, non writable";
+                        errorText = "Write enable 0, non writable";
                         break;
                     case 6:
-                        str = "Other errors！";
+                        errorText = "Other errors！";
                         break;
                     case 7:
-                        str = "No data！";
+                        errorText = "No data！";
                         break;
                     case 8:
-                        str = "No functional error！";
+                        errorText = "No functional error！";
                         break;
                     case 9:
-                        str = "RTC chip error！";
+                        errorText = "RTC chip error！";
                         break;
                     case 10:
-                        str = "FLASH chip error！";
+                        errorText = "FLASH chip error！";
                         break;
                 }
             }
@@ -330,38 +330,38 @@ namespace cyvenia
                 switch (type)
                 {
                     case 1:
-                        str = "起始地址错误！";
+                        errorText = "起始地址错误！";
                         break;
                     case 2:
-                        str = "数据数量错误！";
+                        errorText = "数据数量错误！";
                         break;
                     case 3:
-                        str = "字节数错误！";
+                        errorText = "字节数错误！";
                         break;
                     case 4:
-                        str = "数据值错误！";
+                        errorText = "数据值错误！";
                         break;
                     case 5:
-                        str = "写使能为0,不可写入！";
+                        errorText = "写使能为0,不可写入！";
                         break;
                     case 6:
-                        str = "其他错误！";
+                        errorText = "其他错误！";
                         break;
                     case 7:
-                        str = "无数据！";
+                        errorText = "无数据！";
                         break;
                     case 8:
-                        str = "无此功能！";
+                        errorText = "无此功能！";
                         break;
                     case 9:
-                        str = "RTC芯片错误！";
+                        errorText = "RTC芯片错误！";
                         break;
                     case 10:
-                        str = "FRAM芯片错误！";
+                        errorText = "FRAM芯片错误！";
                         break;
                 }
             }
-            return str;
+            return errorText;
         }
 
         /// <summary>
@@ -375,11 +375,11 @@ namespace cyvenia
             int k, i, j;
             int LineStart;
             int LineStop;
-            int Type;
-            int tmp;
-            int pos1;
-            int pos2;
-            ulong str;
+            int alarmType;
+            int recordIndex;
+            int channelMatch;
+            int kindMatch;
+            ulong timestamp;
             double value;
 
             LconvNumType HexData = new LconvNumType();
@@ -389,7 +389,7 @@ namespace cyvenia
             LineStop = 0;
             j = 0;
 
-            for (tmp = 0; tmp < AlarmRecord.CurrentPtr; tmp++)
+            for (recordIndex = 0; recordIndex < AlarmRecord.CurrentPtr; recordIndex++)
             {
                 // The channel filter narrows the type codes to one block of ten. Channel n covers
                 // 10*(n-1) to 10*n-1, and "all channels" covers 0 to 39. An unmatched combo text
@@ -423,40 +423,40 @@ namespace cyvenia
                         break;
                 }
 
-                Type = AlarmRecord.DataArr[tmp, 1];
-                if (Type >= LineStart && Type <= LineStop)
+                alarmType = AlarmRecord.DataArr[recordIndex, 1];
+                if (alarmType >= LineStart && alarmType <= LineStop)
                 {
-                    pos1 = 0;
-                    pos2 = 0;
+                    channelMatch = 0;
+                    kindMatch = 0;
                     // The channel is the tens digit plus one and is compared with the combo index,
                     // where index 0 means "all". Type 23 gives 1+2=3, which matches index 3.
-                    k = 1 + Type / 10;
+                    k = 1 + alarmType / 10;
                     if (k == (comboBox31.SelectedIndex) || comboBox31.SelectedIndex == 0)
                     {
-                        pos1 = 1;
+                        channelMatch = 1;
                     }
                     // The alarm kind is the units digit plus one, compared with the second combo
                     // in the same way. Type 23 gives 1+3=4.
-                    k = 1 + Type % 10;
+                    k = 1 + alarmType % 10;
                     if (k == (comboBox32.SelectedIndex) || comboBox32.SelectedIndex == 0)
                     {
-                        pos2 = 1;
+                        kindMatch = 1;
                     }
 
-                    if (pos1 + pos2 == 2)
+                    if (channelMatch + kindMatch == 2)
                     {
                         this.dataGridView1.Rows.Insert(j, 1);
 
-                        this.dataGridView1.Rows[j].Cells[0].Value = AlarmRecord.DataArr[tmp, 0].ToString("#000");
-                        this.dataGridView1.Rows[j].Cells[1].Value = AlarmTypeStringSelectionFun(AlarmRecord.DataArr[tmp, 1]);
+                        this.dataGridView1.Rows[j].Cells[0].Value = AlarmRecord.DataArr[recordIndex, 0].ToString("#000");
+                        this.dataGridView1.Rows[j].Cells[1].Value = AlarmTypeStringSelectionFun(AlarmRecord.DataArr[recordIndex, 1]);
                         // Bytes 2 to 5 hold a big-endian timestamp. For example
                         // 0x5F,0x00,0x00,0x10 gives 0x5F000010.
-                        str = (ulong)((AlarmRecord.DataArr[tmp, 2] << 24) + (AlarmRecord.DataArr[tmp, 3] << 16) + (AlarmRecord.DataArr[tmp, 4] << 8) + AlarmRecord.DataArr[tmp, 5]);
-                        this.dataGridView1.Rows[j].Cells[2].Value = cvuint.ConvertTimestampToTimeFun(str);
+                        timestamp = (ulong)((AlarmRecord.DataArr[recordIndex, 2] << 24) + (AlarmRecord.DataArr[recordIndex, 3] << 16) + (AlarmRecord.DataArr[recordIndex, 4] << 8) + AlarmRecord.DataArr[recordIndex, 5]);
+                        this.dataGridView1.Rows[j].Cells[2].Value = cvuint.ConvertTimestampToTimeFun(timestamp);
 
                         for (i = 0; i < 4; i++)
                         {
-                            ucData[i] = AlarmRecord.DataArr[tmp, 6 + i];
+                            ucData[i] = AlarmRecord.DataArr[recordIndex, 6 + i];
                         }
                         // Bytes 6 to 9 hold a float whose byte order comes from the device setting
                         // floatOrder.
@@ -490,130 +490,130 @@ namespace cyvenia
         /// </summary>
         private string AlarmTypeStringSelectionFun(int type)
         {
-            string str = "";
+            string alarmText = "";
             if (ChineseEnglishFlag == "english")
             {
                 switch (type)
                 {
                     case 0:
-                        str = "Channel 1 low water level alarm action";
+                        alarmText = "Channel 1 low water level alarm action";
                         break;
                     case 1:
-                        str = "Channel 1 low water level alarm return";
+                        alarmText = "Channel 1 low water level alarm return";
                         break;
                     case 2:
-                        str = "Channel 1 high water level alarm action";
+                        alarmText = "Channel 1 high water level alarm action";
                         break;
                     case 3:
-                        str = "Channel 1 high water level alarm return";
+                        alarmText = "Channel 1 high water level alarm return";
                         break;
                     case 4:
-                        str = "Channel 1 low traffic alarm action";
+                        alarmText = "Channel 1 low traffic alarm action";
                         break;
                     case 5:
-                        str = "Channel 1 low traffic alarm return";
+                        alarmText = "Channel 1 low traffic alarm return";
                         break;
                     case 6:
-                        str = "Channel 1 high traffic alarm action";
+                        alarmText = "Channel 1 high traffic alarm action";
                         break;
                     case 7:
-                        str = "Channel 1 high traffic alarm return";
+                        alarmText = "Channel 1 high traffic alarm return";
                         break;
                     case 8:
-                        str = "Channel 1 accumulated traffic alarm action";
+                        alarmText = "Channel 1 accumulated traffic alarm action";
                         break;
                     case 9:
-                        str = "Channel 1 accumulated traffic alarm return";
+                        alarmText = "Channel 1 accumulated traffic alarm return";
                         break;
                     case 10:
-                        str = "Channel 2 low water level alarm action";
+                        alarmText = "Channel 2 low water level alarm action";
                         break;
                     case 11:
-                        str = "Channel 2 low water level alarm return";
+                        alarmText = "Channel 2 low water level alarm return";
                         break;
                     case 12:
-                        str = "Channel 2 high water level alarm action";
+                        alarmText = "Channel 2 high water level alarm action";
                         break;
                     case 13:
-                        str = "Channel 2 high water level alarm return";
+                        alarmText = "Channel 2 high water level alarm return";
                         break;
                     case 14:
-                        str = "Channel 2 low traffic alarm action";
+                        alarmText = "Channel 2 low traffic alarm action";
                         break;
                     case 15:
-                        str = "Channel 2 low traffic alarm return";
+                        alarmText = "Channel 2 low traffic alarm return";
                         break;
                     case 16:
-                        str = "Channel 2 high traffic alarm action";
+                        alarmText = "Channel 2 high traffic alarm action";
                         break;
                     case 17:
-                        str = "Channel 2 high traffic alarm return";
+                        alarmText = "Channel 2 high traffic alarm return";
                         break;
                     case 18:
-                        str = "Channel 2 accumulated traffic alarm action";
+                        alarmText = "Channel 2 accumulated traffic alarm action";
                         break;
                     case 19:
-                        str = "Channel 2 accumulated traffic alarm return";
+                        alarmText = "Channel 2 accumulated traffic alarm return";
                         break;
                     case 20:
-                        str = "Channel 3 low water level alarm action";
+                        alarmText = "Channel 3 low water level alarm action";
                         break;
                     case 21:
-                        str = "Channel 3 low water level alarm return";
+                        alarmText = "Channel 3 low water level alarm return";
                         break;
                     case 22:
-                        str = "Channel 3 high water level alarm action";
+                        alarmText = "Channel 3 high water level alarm action";
                         break;
                     case 23:
-                        str = "Channel 3 high water level alarm return";
+                        alarmText = "Channel 3 high water level alarm return";
                         break;
                     case 24:
-                        str = "Channel 3 low traffic alarm action";
+                        alarmText = "Channel 3 low traffic alarm action";
                         break;
                     case 25:
-                        str = "Channel 3 low traffic alarm return";
+                        alarmText = "Channel 3 low traffic alarm return";
                         break;
                     case 26:
-                        str = "Channel 3 high traffic alarm action";
+                        alarmText = "Channel 3 high traffic alarm action";
                         break;
                     case 27:
-                        str = "Channel 3 high traffic alarm return";
+                        alarmText = "Channel 3 high traffic alarm return";
                         break;
                     case 28:
-                        str = "Channel 3 accumulated traffic alarm action";
+                        alarmText = "Channel 3 accumulated traffic alarm action";
                         break;
                     case 29:
-                        str = "Channel 3 accumulated traffic alarm return";
+                        alarmText = "Channel 3 accumulated traffic alarm return";
                         break;
                     case 30:
-                        str = "Channel 4 low water level alarm action";
+                        alarmText = "Channel 4 low water level alarm action";
                         break;
                     case 31:
-                        str = "Channel 4 low water level alarm return";
+                        alarmText = "Channel 4 low water level alarm return";
                         break;
                     case 32:
-                        str = "Channel 4 high water level alarm action";
+                        alarmText = "Channel 4 high water level alarm action";
                         break;
                     case 33:
-                        str = "Channel 4 high water level alarm return";
+                        alarmText = "Channel 4 high water level alarm return";
                         break;
                     case 34:
-                        str = "Channel 4 low traffic alarm action";
+                        alarmText = "Channel 4 low traffic alarm action";
                         break;
                     case 35:
-                        str = "Channel 4 low traffic alarm return";
+                        alarmText = "Channel 4 low traffic alarm return";
                         break;
                     case 36:
-                        str = "Channel 4 high traffic alarm action";
+                        alarmText = "Channel 4 high traffic alarm action";
                         break;
                     case 37:
-                        str = "Channel 4 high traffic alarm return";
+                        alarmText = "Channel 4 high traffic alarm return";
                         break;
                     case 38:
-                        str = "Channel 4 accumulated traffic alarm action";
+                        alarmText = "Channel 4 accumulated traffic alarm action";
                         break;
                     case 39:
-                        str = "Channel 4 accumulated traffic alarm return";
+                        alarmText = "Channel 4 accumulated traffic alarm return";
                         break;
                 }
             }
@@ -622,128 +622,128 @@ namespace cyvenia
                 switch (type)
                 {
                     case 0:
-                        str = "报警通道1水位低报警动作";
+                        alarmText = "报警通道1水位低报警动作";
                         break;
                     case 1:
-                        str = "报警通道1水位低报警返回";
+                        alarmText = "报警通道1水位低报警返回";
                         break;
                     case 2:
-                        str = "报警通道1水位高报警动作";
+                        alarmText = "报警通道1水位高报警动作";
                         break;
                     case 3:
-                        str = "报警通道1水位高报警返回";
+                        alarmText = "报警通道1水位高报警返回";
                         break;
                     case 4:
-                        str = "报警通道1流量低报警动作";
+                        alarmText = "报警通道1流量低报警动作";
                         break;
                     case 5:
-                        str = "报警通道1流量低报警返回";
+                        alarmText = "报警通道1流量低报警返回";
                         break;
                     case 6:
-                        str = "报警通道1流量高报警动作";
+                        alarmText = "报警通道1流量高报警动作";
                         break;
                     case 7:
-                        str = "报警通道1流量高报警返回";
+                        alarmText = "报警通道1流量高报警返回";
                         break;
                     case 8:
-                        str = "报警通道1累积流量报警动作";
+                        alarmText = "报警通道1累积流量报警动作";
                         break;
                     case 9:
-                        str = "报警通道1累积流量报警返回";
+                        alarmText = "报警通道1累积流量报警返回";
                         break;
                     case 10:
-                        str = "报警通道2水位低报警动作";
+                        alarmText = "报警通道2水位低报警动作";
                         break;
                     case 11:
-                        str = "报警通道2水位低报警返回";
+                        alarmText = "报警通道2水位低报警返回";
                         break;
                     case 12:
-                        str = "报警通道2水位高报警动作";
+                        alarmText = "报警通道2水位高报警动作";
                         break;
                     case 13:
-                        str = "报警通道2水位高报警返回";
+                        alarmText = "报警通道2水位高报警返回";
                         break;
                     case 14:
-                        str = "报警通道2流量低报警动作";
+                        alarmText = "报警通道2流量低报警动作";
                         break;
                     case 15:
-                        str = "报警通道2流量低报警返回";
+                        alarmText = "报警通道2流量低报警返回";
                         break;
                     case 16:
-                        str = "报警通道2流量高报警动作";
+                        alarmText = "报警通道2流量高报警动作";
                         break;
                     case 17:
-                        str = "报警通道2流量高报警返回";
+                        alarmText = "报警通道2流量高报警返回";
                         break;
                     case 18:
-                        str = "报警通道2累积流量报警动作";
+                        alarmText = "报警通道2累积流量报警动作";
                         break;
                     case 19:
-                        str = "报警通道2累积流量报警返回";
+                        alarmText = "报警通道2累积流量报警返回";
                         break;
                     case 20:
-                        str = "报警通道3水位低报警动作";
+                        alarmText = "报警通道3水位低报警动作";
                         break;
                     case 21:
-                        str = "报警通道3水位低报警返回";
+                        alarmText = "报警通道3水位低报警返回";
                         break;
                     case 22:
-                        str = "报警通道3水位高报警动作";
+                        alarmText = "报警通道3水位高报警动作";
                         break;
                     case 23:
-                        str = "报警通道3水位高报警返回";
+                        alarmText = "报警通道3水位高报警返回";
                         break;
                     case 24:
-                        str = "报警通道3流量低报警动作";
+                        alarmText = "报警通道3流量低报警动作";
                         break;
                     case 25:
-                        str = "报警通道3流量低报警返回";
+                        alarmText = "报警通道3流量低报警返回";
                         break;
                     case 26:
-                        str = "报警通道3流量高报警动作";
+                        alarmText = "报警通道3流量高报警动作";
                         break;
                     case 27:
-                        str = "报警通道3流量高报警返回";
+                        alarmText = "报警通道3流量高报警返回";
                         break;
                     case 28:
-                        str = "报警通道3累积流量报警动作";
+                        alarmText = "报警通道3累积流量报警动作";
                         break;
                     case 29:
-                        str = "报警通道3累积流量报警返回";
+                        alarmText = "报警通道3累积流量报警返回";
                         break;
                     case 30:
-                        str = "报警通道4水位低报警动作";
+                        alarmText = "报警通道4水位低报警动作";
                         break;
                     case 31:
-                        str = "报警通道4水位低报警返回";
+                        alarmText = "报警通道4水位低报警返回";
                         break;
                     case 32:
-                        str = "报警通道4水位高报警动作";
+                        alarmText = "报警通道4水位高报警动作";
                         break;
                     case 33:
-                        str = "报警通道4水位高报警返回";
+                        alarmText = "报警通道4水位高报警返回";
                         break;
                     case 34:
-                        str = "报警通道4流量低报警动作";
+                        alarmText = "报警通道4流量低报警动作";
                         break;
                     case 35:
-                        str = "报警通道4流量低报警返回";
+                        alarmText = "报警通道4流量低报警返回";
                         break;
                     case 36:
-                        str = "报警通道4流量高报警动作";
+                        alarmText = "报警通道4流量高报警动作";
                         break;
                     case 37:
-                        str = "报警通道4流量高报警返回";
+                        alarmText = "报警通道4流量高报警返回";
                         break;
                     case 38:
-                        str = "报警通道4累积流量报警动作";
+                        alarmText = "报警通道4累积流量报警动作";
                         break;
                     case 39:
-                        str = "报警通道4累积流量报警返回";
+                        alarmText = "报警通道4累积流量报警返回";
                         break;
                 }
             }
-            return str;
+            return alarmText;
         }
 
         /// <summary>
@@ -755,27 +755,27 @@ namespace cyvenia
             byte[] ucData = new byte[4];
             int i;
             float fvalue;
-            ulong str;
+            ulong timestamp;
 
             LconvNumType HexData = new LconvNumType();  //Converting bytes to types of data
             TimeConversion cvuint = new TimeConversion();//Time conversion
 
             SignalRecord.DataArrLength = SignalRecord.CurrentPtr;
-            for (int tmp = 0; tmp < SignalRecord.CurrentPtr; tmp++)
+            for (int recordIndex = 0; recordIndex < SignalRecord.CurrentPtr; recordIndex++)
             {
-                SignalRecord.DataStrArr[tmp, 0] = address.ToString();
+                SignalRecord.DataStrArr[recordIndex, 0] = address.ToString();
 
                 // The first four bytes are the big-endian timestamp and the next four are the
                 // float value.
-                str = (ulong)((SignalRecord.DataArr[tmp, 0] << 24) + (SignalRecord.DataArr[tmp, 1] << 16) + (SignalRecord.DataArr[tmp, 2] << 8) + SignalRecord.DataArr[tmp, 3]);
-                SignalRecord.DataStrArr[tmp, 1] = cvuint.ConvertTimestampToTimeFun(str);
+                timestamp = (ulong)((SignalRecord.DataArr[recordIndex, 0] << 24) + (SignalRecord.DataArr[recordIndex, 1] << 16) + (SignalRecord.DataArr[recordIndex, 2] << 8) + SignalRecord.DataArr[recordIndex, 3]);
+                SignalRecord.DataStrArr[recordIndex, 1] = cvuint.ConvertTimestampToTimeFun(timestamp);
                 for (i = 0; i < 4; i++)
                 {
-                    ucData[i] = SignalRecord.DataArr[tmp, i + 4];
+                    ucData[i] = SignalRecord.DataArr[recordIndex, i + 4];
                 }
 
                 fvalue = HexData.HextoFloatData(ucData, ocfmcpara.floatOrder);
-                SignalRecord.DataStrArr[tmp, 2] = fvalue.ToString(DOT3);
+                SignalRecord.DataStrArr[recordIndex, 2] = fvalue.ToString(DOT3);
             }
         }
 
@@ -787,25 +787,25 @@ namespace cyvenia
             byte[] ucData = new byte[4];
             int i;
             float fvalue;
-            ulong str;
+            ulong timestamp;
 
             LconvNumType HexData = new LconvNumType();  //Converting bytes to types of data
             TimeConversion cvuint = new TimeConversion();//Time conversion
 
             TrafficRecord.DataArrLength = TrafficRecord.CurrentPtr;
-            for (int tmp = 0; tmp < TrafficRecord.CurrentPtr; tmp++)
+            for (int recordIndex = 0; recordIndex < TrafficRecord.CurrentPtr; recordIndex++)
             {
-                TrafficRecord.DataStrArr[tmp, 0] = address.ToString();
+                TrafficRecord.DataStrArr[recordIndex, 0] = address.ToString();
 
-                str = (ulong)((TrafficRecord.DataArr[tmp, 0] << 24) + (TrafficRecord.DataArr[tmp, 1] << 16) + (TrafficRecord.DataArr[tmp, 2] << 8) + TrafficRecord.DataArr[tmp, 3]);
-                TrafficRecord.DataStrArr[tmp, 1] = cvuint.ConvertTimestampToTimeFun(str);
+                timestamp = (ulong)((TrafficRecord.DataArr[recordIndex, 0] << 24) + (TrafficRecord.DataArr[recordIndex, 1] << 16) + (TrafficRecord.DataArr[recordIndex, 2] << 8) + TrafficRecord.DataArr[recordIndex, 3]);
+                TrafficRecord.DataStrArr[recordIndex, 1] = cvuint.ConvertTimestampToTimeFun(timestamp);
                 for (i = 0; i < 4; i++)
                 {
-                    ucData[i] = TrafficRecord.DataArr[tmp, i + 4];
+                    ucData[i] = TrafficRecord.DataArr[recordIndex, i + 4];
                 }
 
                 fvalue = HexData.HextoFloatData(ucData, ocfmcpara.floatOrder);
-                TrafficRecord.DataStrArr[tmp, 2] = fvalue.ToString(DOT2);
+                TrafficRecord.DataStrArr[recordIndex, 2] = fvalue.ToString(DOT2);
             }
         }
 
@@ -836,8 +836,8 @@ namespace cyvenia
             int i, j, k;
             int index;
             float fvalue;
-            string str2;
-            ulong str;
+            string valueText;
+            ulong timestamp;
             LconvNumType HexData = new LconvNumType();
             TimeConversion cvuint = new TimeConversion();
 
@@ -870,8 +870,8 @@ namespace cyvenia
 
                 {
                     this.dataGridView2.Rows[j].Cells[0].Value = address.ToString();
-                    str = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
-                    this.dataGridView2.Rows[j].Cells[1].Value = cvuint.ConvertTimestampToTimeFun(str);
+                    timestamp = (ulong)((SignalRecord.DataArr[index, 0] << 24) + (SignalRecord.DataArr[index, 1] << 16) + (SignalRecord.DataArr[index, 2] << 8) + SignalRecord.DataArr[index, 3]);
+                    this.dataGridView2.Rows[j].Cells[1].Value = cvuint.ConvertTimestampToTimeFun(timestamp);
 
                     for (i = 0; i < 4; i++)
                     {
@@ -882,15 +882,15 @@ namespace cyvenia
                     // of negative values.
                     if (fvalue < 0)
                     {
-                        str2 = "";
+                        valueText = "";
                     }
                     else
                     {
-                        str2 = " ";
+                        valueText = " ";
                     }
                     // Unit code 7 appends "m" to the value.
-                    str2 += fvalue.ToString(DOT3) + SignalSourceUintSelectionFun(7);
-                    this.dataGridView2.Rows[j].Cells[2].Value = str2;
+                    valueText += fvalue.ToString(DOT3) + SignalSourceUintSelectionFun(7);
+                    this.dataGridView2.Rows[j].Cells[2].Value = valueText;
 
                     index++;
                 }
@@ -906,8 +906,8 @@ namespace cyvenia
             int i, j, k;
             int index;
             float fvalue;
-            ulong str;
-            string str2;
+            ulong timestamp;
+            string valueText;
             LconvNumType HexData = new LconvNumType();
             TimeConversion cvuint = new TimeConversion();
 
@@ -934,8 +934,8 @@ namespace cyvenia
                 for (j = 0; j < k; j++)
                 {
                     this.dataGridView3.Rows[j].Cells[0].Value = address.ToString();
-                    str = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
-                    this.dataGridView3.Rows[j].Cells[1].Value = cvuint.ConvertTimestampToTimeFun(str);
+                    timestamp = (ulong)((TrafficRecord.DataArr[index, 0] << 24) + (TrafficRecord.DataArr[index, 1] << 16) + (TrafficRecord.DataArr[index, 2] << 8) + TrafficRecord.DataArr[index, 3]);
+                    this.dataGridView3.Rows[j].Cells[1].Value = cvuint.ConvertTimestampToTimeFun(timestamp);
 
 
                     for (i = 0; i < 4; i++)
@@ -945,14 +945,14 @@ namespace cyvenia
                     fvalue = HexData.HextoFloatData(ucData, ocfmcpara.floatOrder);
                     if (fvalue < 0)
                     {
-                        str2 = "";
+                        valueText = "";
                     }
                     else
                     {
-                        str2 = " ";
+                        valueText = " ";
                     }
-                    str2 += fvalue.ToString(DOT2) + "m³/h";
-                    this.dataGridView3.Rows[j].Cells[2].Value = str2;
+                    valueText += fvalue.ToString(DOT2) + "m³/h";
+                    this.dataGridView3.Rows[j].Cells[2].Value = valueText;
 
                     index++;
                 }
@@ -964,32 +964,32 @@ namespace cyvenia
         /// </summary>
         private string SignalSourceUintSelectionFun(int type)
         {
-            string str = "";
+            string unit = "";
             switch (type)
             {
                 case 1:
-                    str = "℃";
+                    unit = "℃";
                     break;
                 case 2:
-                    str = "%RH";
+                    unit = "%RH";
                     break;
                 case 3:
-                    str = "℃";
+                    unit = "℃";
                     break;
                 case 4:
-                    str = "ppm";
+                    unit = "ppm";
                     break;
                 case 5:
-                    str = "dB";
+                    unit = "dB";
                     break;
                 case 6:
-                    str = "Pa";
+                    unit = "Pa";
                     break;
                 case 7:
-                    str = "m";
+                    unit = "m";
                     break;
             }
-            return str;
+            return unit;
         }
 
         private void 超声波明渠流量计数据采集_Resize(object sender, EventArgs e)
