@@ -429,16 +429,16 @@ namespace cyvenia
                     channelMatch = 0;
                     kindMatch = 0;
                     // The channel is the tens digit plus one and is compared with the combo index,
-                    // where index 0 means "all". Type 23 gives 1+2=3, which matches index 3.
+                    // where index 0 means "all".
                     k = 1 + alarmType / 10;
-                    if (k == (comboBox31.SelectedIndex) || comboBox31.SelectedIndex == 0)
+                    if (k == comboBox31.SelectedIndex || comboBox31.SelectedIndex == 0)
                     {
                         channelMatch = 1;
                     }
                     // The alarm kind is the units digit plus one, compared with the second combo
-                    // in the same way. Type 23 gives 1+3=4.
+                    // in the same way.
                     k = 1 + alarmType % 10;
-                    if (k == (comboBox32.SelectedIndex) || comboBox32.SelectedIndex == 0)
+                    if (k == comboBox32.SelectedIndex || comboBox32.SelectedIndex == 0)
                     {
                         kindMatch = 1;
                     }
@@ -449,8 +449,7 @@ namespace cyvenia
 
                         this.dataGridView1.Rows[j].Cells[0].Value = AlarmRecord.DataArr[recordIndex, 0].ToString("#000");
                         this.dataGridView1.Rows[j].Cells[1].Value = AlarmTypeStringSelectionFun(AlarmRecord.DataArr[recordIndex, 1]);
-                        // Bytes 2 to 5 hold a big-endian timestamp. For example
-                        // 0x5F,0x00,0x00,0x10 gives 0x5F000010.
+                        // Bytes 2 to 5 hold a big-endian timestamp.
                         timestamp = (ulong)((AlarmRecord.DataArr[recordIndex, 2] << 24) + (AlarmRecord.DataArr[recordIndex, 3] << 16) + (AlarmRecord.DataArr[recordIndex, 4] << 8) + AlarmRecord.DataArr[recordIndex, 5]);
                         this.dataGridView1.Rows[j].Cells[2].Value = cvuint.ConvertTimestampToTimeFun(timestamp);
 
@@ -757,8 +756,8 @@ namespace cyvenia
             float fvalue;
             ulong timestamp;
 
-            LconvNumType HexData = new LconvNumType();  //Converting bytes to types of data
-            TimeConversion cvuint = new TimeConversion();//Time conversion
+            LconvNumType HexData = new LconvNumType();
+            TimeConversion cvuint = new TimeConversion();
 
             SignalRecord.DataArrLength = SignalRecord.CurrentPtr;
             for (int recordIndex = 0; recordIndex < SignalRecord.CurrentPtr; recordIndex++)
@@ -789,8 +788,8 @@ namespace cyvenia
             float fvalue;
             ulong timestamp;
 
-            LconvNumType HexData = new LconvNumType();  //Converting bytes to types of data
-            TimeConversion cvuint = new TimeConversion();//Time conversion
+            LconvNumType HexData = new LconvNumType();
+            TimeConversion cvuint = new TimeConversion();
 
             TrafficRecord.DataArrLength = TrafficRecord.CurrentPtr;
             for (int recordIndex = 0; recordIndex < TrafficRecord.CurrentPtr; recordIndex++)
@@ -844,8 +843,7 @@ namespace cyvenia
             if (page == SignalRecord.pageTotal)
 
             {
-                // The last page holds whatever is left over. With 450 records and 3 pages it shows
-                // 450-400=50 rows.
+                // The last page holds whatever is left over.
                 k = SignalRecord.CurrentPtr - (SignalRecord.pageTotal - 1) * 200;
             }
             else
@@ -862,9 +860,7 @@ namespace cyvenia
             {
                 //清空dataGridView2
                 this.dataGridView2.Rows.Clear();
-                // All k rows are inserted in one call and then filled in place.
                 this.dataGridView2.Rows.Insert(0, k);
-                // Page 3 starts at record (3-1)*200=400.
                 index = (page - 1) * 200;
                 for (j = 0; j < k; j++)
 
@@ -996,15 +992,14 @@ namespace cyvenia
         {
             // A minimized window reports a tiny size. Scaling against it would shrink every
             // control, so resizing is skipped.
-            if (this.WindowState == FormWindowState.Minimized) //FormWindowState.Minimized = 1
+            if (this.WindowState == FormWindowState.Minimized)
             {
 
             }
             else
             {
                 Form currentForm = (Form)sender;
-                // The scale is relative to the starting form size. A form grown from 1000 to 1200
-                // px wide gives scaleX 1.2.
+                // The scale is relative to the starting form size.
                 scaleX = (double)currentForm.Width / iFormWidth;
                 scaleY = (double)currentForm.Height / iFormHeight;
                 ResizeAllControls(currentForm, scaleX, scaleY);
@@ -1188,7 +1183,7 @@ namespace cyvenia
             All_Button_DisEnable_Fun();
             button8.Font = new System.Drawing.Font("微软雅黑", 14f, FontStyle.Regular);
             // The combo index is used as the device code for the channel type.
-            ocfmcpara.WeirType = (uint)(comboBox6201.SelectedIndex);
+            ocfmcpara.WeirType = (uint)comboBox6201.SelectedIndex;
 
             if (ChineseEnglishFlag == "english")
             {
