@@ -289,7 +289,7 @@ namespace cyvenia
 
             // Byte 0 is always the device address and byte 1 the function code. The payload starts
             // at byte 2.
-            Com1DataSendBufferArr[0] = (byte)(address);
+            Com1DataSendBufferArr[0] = (byte)address;
 
             switch (type)
             {
@@ -304,7 +304,7 @@ namespace cyvenia
                     // 0x00012345 gives 00 01 23 45 in bytes 2 to 5.
                     Com1DataSendBufferArr[3] = (byte)((SignalRecord.StartRecord & 0x00FF0000) >> 16);
                     Com1DataSendBufferArr[4] = (byte)((SignalRecord.StartRecord & 0x0000FF00) >> 8);
-                    Com1DataSendBufferArr[5] = (byte)((SignalRecord.StartRecord & 0x000000FF));
+                    Com1DataSendBufferArr[5] = (byte)(SignalRecord.StartRecord & 0x000000FF);
 
                     this.SendLength = 6;
                     break;
@@ -948,7 +948,7 @@ namespace cyvenia
                     int OriginalHeight = Convert.ToInt32(Parameters[1]);//Parameters[1]为控件的原始高度
                     int OriginalLeft = Convert.ToInt32(Parameters[2]);//Parameters[2]为控件的原始左边线距离窗口左边的距离
                     int OriginalTop = Convert.ToInt32(Parameters[3]);//Parameters[3]为控件的原始顶边线距离窗口上边的距离
-                    double OriginalFontSize = Convert.ToDouble((Parameters[4]));//控件文本框里的字体大小
+                    double OriginalFontSize = Convert.ToDouble(Parameters[4]);//控件文本框里的字体大小
                     // Sizes are always computed from the values stored at tagging time, never from
                     // the current ones, so repeated resizes do not add up rounding errors.
                     // Example: stored width 120 with DX 1.5 gives 180; a later DX of 1.0 gives 120
