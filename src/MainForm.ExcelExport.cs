@@ -319,8 +319,7 @@ namespace cyvenia
 
             // The CRC covers the address, the function code and any payload, which are the first
             // SendLength bytes. Its two bytes are appended in the order CalculateCrc16 returns
-            // them. A "startRead" frame is 6 + 2 = 8 bytes and a "nextRead" frame is 2 + 2 = 4
-            // bytes.
+            // them. A "startRead" frame is 8 bytes and a "nextRead" frame is 4 bytes.
             LcrcVerify = lc.CalculateCrc16(this.Com1DataSendBufferArr, this.SendLength);
             this.Com1DataSendBufferArr[this.SendLength] = LcrcVerify[0];
             this.Com1DataSendBufferArr[this.SendLength + 1] = LcrcVerify[1];
@@ -483,8 +482,7 @@ namespace cyvenia
                             strBuff = this.SignalRecord.DataStrArr[iLen, jLen];
                             if (jLen == 2)
                             {
-                                // Only column 2 gets a unit. Example: "0.532" is written as
-                                // "0.532m".
+                                // Only column 2 gets a unit.
                                 strBuff += "m";//v1.61
                             }
 
@@ -493,15 +491,12 @@ namespace cyvenia
                         }
                     }
 
-                    // The message box follows Write inside try. After an exception it is never
-                    // shown, and the exception text is shown instead.
                     workbook.Write(fs);
 
                     if (System.Windows.Forms.MessageBox.Show("EXCEL文件已生成，打开此文件的文件夹？", "文件导出提示:", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)//如果点击“确定”按钮
                     {
                         filedir = System.IO.Path.GetDirectoryName(filePath);
-                        // Process.Start on a folder path opens it through the shell. The folder
-                        // comes from filePath, not from fileName.
+                        // The folder comes from filePath, not from fileName.
                         System.Diagnostics.Process.Start(filedir);
                     }
                 }
@@ -511,9 +506,6 @@ namespace cyvenia
                 }
                 finally
                 {
-                    // finally also runs on the early return above. Closing here and disposing
-                    // again through using does no harm, because repeated Dispose on a FileStream
-                    // is allowed.
                     fs.Close();
                     fs.Dispose();
                 }
@@ -705,8 +697,7 @@ namespace cyvenia
                                 strBuff = this.SignalRecord.DataStrArr[iLen, jLen];
                                 switch (jLen)
                                 {
-                                    // Units are chosen by data index. Example: "25.3" at index 1
-                                    // becomes "25.3℃", and index 2 gets "%RH".
+                                    // Units are chosen by data index.
                                     case 1:
                                     case 3:
                                         strBuff += "℃";
@@ -881,8 +872,6 @@ namespace cyvenia
                             strBuff = this.TrafficRecord.DataStrArr[iLen, jLen];
                             if (jLen == 2)
                             {
-                                // Flow values get "m3/h". Example: "12.5" is written as
-                                // "12.5m3/h".
                                 strBuff += "m3/h";//v1.61
                             }
 
@@ -951,15 +940,12 @@ namespace cyvenia
                     double OriginalFontSize = Convert.ToDouble(Parameters[4]);//控件文本框里的字体大小
                     // Sizes are always computed from the values stored at tagging time, never from
                     // the current ones, so repeated resizes do not add up rounding errors.
-                    // Example: stored width 120 with DX 1.5 gives 180; a later DX of 1.0 gives 120
-                    // again.
                     c.Width = Convert.ToInt32(OriginalWidth * DX);//根据比例调整控件的大小，Width是系统属性，DX为比例
                     c.Height = Convert.ToInt32(OriginalHeight * DY);
                     c.Left = Convert.ToInt32(OriginalLeft * DX);
                     c.Top = Convert.ToInt32(OriginalTop * DY);
-                    // Font scaling uses DX only, and Convert.ToInt32 rounds half to even. Example:
-                    // 9 × 0.8 = 7.2 gives 7; 7.5 gives 8 and 6.5 gives 6. A result of 0 is not a
-                    // valid size for new Font.
+                    // Font scaling uses DX only, and Convert.ToInt32 rounds half to even. A result
+                    // of 0 is not a valid size for new Font.
                     int FontSize = Convert.ToInt32(OriginalFontSize * DX);//原字体大小乘以缩放比例
                     // The test reads the scaleX and scaleY fields, not the DX and DY arguments.
                     // The new font takes its style from the form's Font, not from the control's
