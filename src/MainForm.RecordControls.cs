@@ -587,11 +587,11 @@ namespace cyvenia
  
 
         /// <summary>
-        /// Jumps to a typed signal page when the key value equals SERIAL_READ_ALARM.
+        /// Jumps to a typed signal page when Enter (key code 13) is pressed.
         /// </summary>
         private void textBox41_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == 13)
             {
                 if (string.IsNullOrEmpty(textBox41.Text))
                 {
@@ -651,7 +651,7 @@ namespace cyvenia
         /// </summary>
         private void textBox51_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == 13)
             {
                 if (string.IsNullOrEmpty(textBox51.Text))
                 {
@@ -707,7 +707,7 @@ namespace cyvenia
         /// </summary>
         private void textBox31_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == 13)
             {
                 // AlarmPageCount below 1 is taken as no data loaded.
                 if (AlarmPageCount < 1) return; //没数据时禁用
@@ -904,12 +904,12 @@ namespace cyvenia
 
 
         /// <summary>
-        /// The key equal to SERIAL_READ_ALARM in a date picker starts the alarm read. The sender
-        /// and args passed are null, so button31_Click must not use them.
+        /// Enter (key code 13) in a date picker starts the alarm read. The sender and args passed
+        /// are null, so button31_Click must not use them.
         /// </summary>
         private void dateTimePicker1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == 13)
             {
                 button31.Focus();
                 button31_Click(null, null);
@@ -919,7 +919,7 @@ namespace cyvenia
 
         private void dateTimePicker2_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == 13)
             {
                 button31.Focus();
                 button31_Click(null, null);
@@ -932,7 +932,7 @@ namespace cyvenia
         /// </summary>
         private void dateTimePicker3_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == 13)
             {
                 button41.Focus();
                 button41_Click(null, null);
@@ -942,7 +942,7 @@ namespace cyvenia
 
         private void dateTimePicker4_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == 13)
             {
                 button41.Focus();
                 button41_Click(null, null);
