@@ -500,7 +500,7 @@ namespace cyvenia
         /// </summary>
         private void textBox41_TextChanged(object sender, EventArgs e)
         {
-            int c = 0;
+            int page = 0;
             if (FocusFlag != 1) return;
             if (TextChangeFlag == "ProhibitChanges")
             {
@@ -509,11 +509,11 @@ namespace cyvenia
             {
                 if ((textBox41.Text != "") & (textBox41.Text != "-"))
                 {
-                    // The text is parsed as a float and truncated. Empty text and "-" leave c at
+                    // The text is parsed as a float and truncated. Empty text and "-" leave page at
                     // 0, which is out of range.
-                    c = (int)float.Parse(textBox41.Text);
+                    page = (int)float.Parse(textBox41.Text);
                 }
-                if ((c <= 0) || (c > SignalRecord.pageTotal))
+                if ((page <= 0) || (page > SignalRecord.pageTotal))
                 {
                     textBox41.Text = "";
                 }
@@ -526,7 +526,7 @@ namespace cyvenia
         /// </summary>
         private void textBox51_TextChanged(object sender, EventArgs e)
         {
-            int c = 0;
+            int page = 0;
             if (FocusFlag != 1) return;
             if (TextChangeFlag == "ProhibitChanges")
             {
@@ -535,9 +535,9 @@ namespace cyvenia
             {
                 if ((textBox51.Text != "") & (textBox51.Text != "-"))
                 {
-                    c = (int)float.Parse(textBox51.Text);
+                    page = (int)float.Parse(textBox51.Text);
                 }
-                if ((c <= 0) || (c > TrafficRecord.pageTotal))
+                if ((page <= 0) || (page > TrafficRecord.pageTotal))
                 {
                     textBox51.Text = "";
                 }
@@ -775,13 +775,13 @@ namespace cyvenia
         /// </summary>
         private void textBox31_TextChanged(object sender, EventArgs e)
         {
-            int c = 0;
+            int page = 0;
             if (FocusFlag != 1) return;
             if ((textBox31.Text != "") & (textBox31.Text != "-"))
             {
-                c = (int)float.Parse(textBox31.Text);
+                page = (int)float.Parse(textBox31.Text);
             }
-            if ((c < 0) || (c > AlarmPageTotal))
+            if ((page < 0) || (page > AlarmPageTotal))
             {
                 textBox31.Text = "";
             }
@@ -1032,7 +1032,7 @@ namespace cyvenia
         private void chart2_GetToolTipText(object sender, ToolTipEventArgs e)
         {
             string m_distance;
-            String str;
+            String valueLabel;
             DateTime dateTime;
             HitTestResult result = chart2.HitTest(e.X, e.Y, ChartElementType.DataPoint);
             if (result.ChartElementType == ChartElementType.DataPoint)  //判断鼠标所在位置是否为端点标记，并做相应操作
@@ -1051,16 +1051,16 @@ namespace cyvenia
                     // as distance.
                     if (ocfmcpara.measureMode == 0)
                     {
-                            str = "水位:";
+                            valueLabel = "水位:";
                     }
                     else
                     {
-                            str = "距离:";
+                            valueLabel = "距离:";
                     }
                         if (dp.Color == Color.Blue)
                         {
                             m_distance = dp.YValues[0].ToString(DOT2) + "m";
-                            e.Text = "时间:" + dateTime.ToString() + "\r\n" + str + m_distance;
+                            e.Text = "时间:" + dateTime.ToString() + "\r\n" + valueLabel + m_distance;
                         }
 
                         break;
