@@ -37,7 +37,6 @@ namespace cyvenia
             if (e.Delta > 0)
             {
                 // The size is halved only while it is at least 0.5, so it never goes below 0.25.
-                // For example, 40 becomes 20.
                 if (chart.ChartAreas[0].AxisX.ScaleView.Size >= 0.5)
                     chart.ChartAreas[0].AxisX.ScaleView.Size = chart.ChartAreas[0].AxisX.ScaleView.Size * 0.5;
                 // Once the halved span is still 20 or more, the interval index steps down one
@@ -140,8 +139,8 @@ namespace cyvenia
             if (radioButton32.Checked) //坐标放大
             {
                
-                // Each click halves the stored span before applying it. For example, 8 becomes 4
-                // and then 2. There is no lower bound here.
+                // Each click halves the stored span before applying it. There is no lower bound
+                // here.
                 chart1ScaleViewSize *=  0.5;
                 chart1.ChartAreas[0].AxisX.ScaleView.Size = chart1ScaleViewSize;
          
@@ -340,8 +339,8 @@ namespace cyvenia
         private void dataGridView1_Data_Fill_Fun()
         {
             int i, j;
-            // The page is 1-based. Page 3 gives an offset of 400.
-            int currentPageOffset = (200 * (AlarmPageCount - 1));
+            // The page is 1-based.
+            int currentPageOffset = 200 * (AlarmPageCount - 1);
             // This is the number of records left from the offset onward. With AlarmTotal 450 on
             // page 3 it is 50, so rows 0..49 are filled from records 400..449 and rows 50..199 are
             // blanked.
@@ -988,7 +987,6 @@ namespace cyvenia
                         {
                             e.Text = e.Text + "报警通道4:";
                         }
-                        // The value is formatted with DOT2 and shown with a metre unit.
                         e.Text = e.Text + dp.YValues[0].ToString(DOT2) + "m";
                         break;
 
