@@ -586,11 +586,11 @@ namespace cyvenia
  
 
         /// <summary>
-        /// Jumps to a typed signal page when Enter (key code 13) is pressed.
+        /// Jumps to a typed signal page when Enter is pressed.
         /// </summary>
         private void textBox41_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (string.IsNullOrEmpty(textBox41.Text))
                 {
@@ -650,7 +650,7 @@ namespace cyvenia
         /// </summary>
         private void textBox51_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (string.IsNullOrEmpty(textBox51.Text))
                 {
@@ -706,7 +706,7 @@ namespace cyvenia
         /// </summary>
         private void textBox31_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 // AlarmPageCount below 1 is taken as no data loaded.
                 if (AlarmPageCount < 1) return; //没数据时禁用
@@ -903,12 +903,12 @@ namespace cyvenia
 
 
         /// <summary>
-        /// Enter (key code 13) in a date picker starts the alarm read. The sender and args passed
-        /// are null, so button31_Click must not use them.
+        /// Enter in a date picker starts the alarm read. The sender and args passed are null, so
+        /// button31_Click must not use them.
         /// </summary>
         private void dateTimePicker1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 button31.Focus();
                 button31_Click(null, null);
@@ -918,7 +918,7 @@ namespace cyvenia
 
         private void dateTimePicker2_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 button31.Focus();
                 button31_Click(null, null);
@@ -931,7 +931,7 @@ namespace cyvenia
         /// </summary>
         private void dateTimePicker3_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 button41.Focus();
                 button41_Click(null, null);
@@ -941,7 +941,7 @@ namespace cyvenia
 
         private void dateTimePicker4_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 button41.Focus();
                 button41_Click(null, null);

@@ -810,9 +810,8 @@ namespace cyvenia
 
         private void dateTimePicker5_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key code 13 is Enter. Pressing Enter in the date picker runs the same query as
-            // clicking button51.
-            if (e.KeyValue == 13)
+            // Pressing Enter in the date picker runs the same query as clicking button51.
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 button51.Focus();
                 button51_Click(null, null);
@@ -821,7 +820,7 @@ namespace cyvenia
 
         private void dateTimePicker6_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 button51.Focus();
                 button51_Click(null, null);
