@@ -37,7 +37,6 @@ namespace cyvenia
             if (e.Delta > 0)
             {
                 // The size is halved only while it is at least 0.5, so it never goes below 0.25.
-                // For example, 40 becomes 20.
                 if (chart.ChartAreas[0].AxisX.ScaleView.Size >= 0.5)
                     chart.ChartAreas[0].AxisX.ScaleView.Size = chart.ChartAreas[0].AxisX.ScaleView.Size * 0.5;
                 // Once the halved span is still 20 or more, the interval index steps down one
@@ -140,8 +139,8 @@ namespace cyvenia
             if (radioButton32.Checked) //坐标放大
             {
                
-                // Each click halves the stored span before applying it. For example, 8 becomes 4
-                // and then 2. There is no lower bound here.
+                // Each click halves the stored span before applying it. There is no lower bound
+                // here.
                 chart1ScaleViewSize *=  0.5;
                 chart1.ChartAreas[0].AxisX.ScaleView.Size = chart1ScaleViewSize;
          
@@ -340,8 +339,8 @@ namespace cyvenia
         private void dataGridView1_Data_Fill_Fun()
         {
             int i, j;
-            // The page is 1-based. Page 3 gives an offset of 400.
-            int currentPageOffset = (200 * (AlarmPageCount - 1));
+            // The page is 1-based.
+            int currentPageOffset = 200 * (AlarmPageCount - 1);
             // This is the number of records left from the offset onward. With AlarmTotal 450 on
             // page 3 it is 50, so rows 0..49 are filled from records 400..449 and rows 50..199 are
             // blanked.
@@ -500,7 +499,7 @@ namespace cyvenia
         /// </summary>
         private void textBox41_TextChanged(object sender, EventArgs e)
         {
-            int c = 0;
+            int page = 0;
             if (FocusFlag != 1) return;
             if (TextChangeFlag == "ProhibitChanges")
             {
@@ -509,11 +508,11 @@ namespace cyvenia
             {
                 if ((textBox41.Text != "") & (textBox41.Text != "-"))
                 {
-                    // The text is parsed as a float and truncated. Empty text and "-" leave c at
+                    // The text is parsed as a float and truncated. Empty text and "-" leave page at
                     // 0, which is out of range.
-                    c = (int)float.Parse(textBox41.Text);
+                    page = (int)float.Parse(textBox41.Text);
                 }
-                if ((c <= 0) || (c > SignalRecord.pageTotal))
+                if ((page <= 0) || (page > SignalRecord.pageTotal))
                 {
                     textBox41.Text = "";
                 }
@@ -526,7 +525,7 @@ namespace cyvenia
         /// </summary>
         private void textBox51_TextChanged(object sender, EventArgs e)
         {
-            int c = 0;
+            int page = 0;
             if (FocusFlag != 1) return;
             if (TextChangeFlag == "ProhibitChanges")
             {
@@ -535,9 +534,9 @@ namespace cyvenia
             {
                 if ((textBox51.Text != "") & (textBox51.Text != "-"))
                 {
-                    c = (int)float.Parse(textBox51.Text);
+                    page = (int)float.Parse(textBox51.Text);
                 }
-                if ((c <= 0) || (c > TrafficRecord.pageTotal))
+                if ((page <= 0) || (page > TrafficRecord.pageTotal))
                 {
                     textBox51.Text = "";
                 }
@@ -587,11 +586,11 @@ namespace cyvenia
  
 
         /// <summary>
-        /// Jumps to a typed signal page when the key value equals SERIAL_READ_ALARM.
+        /// Jumps to a typed signal page when Enter is pressed.
         /// </summary>
         private void textBox41_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (string.IsNullOrEmpty(textBox41.Text))
                 {
@@ -651,7 +650,7 @@ namespace cyvenia
         /// </summary>
         private void textBox51_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (string.IsNullOrEmpty(textBox51.Text))
                 {
@@ -707,7 +706,7 @@ namespace cyvenia
         /// </summary>
         private void textBox31_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 // AlarmPageCount below 1 is taken as no data loaded.
                 if (AlarmPageCount < 1) return; //没数据时禁用
@@ -775,13 +774,13 @@ namespace cyvenia
         /// </summary>
         private void textBox31_TextChanged(object sender, EventArgs e)
         {
-            int c = 0;
+            int page = 0;
             if (FocusFlag != 1) return;
             if ((textBox31.Text != "") & (textBox31.Text != "-"))
             {
-                c = (int)float.Parse(textBox31.Text);
+                page = (int)float.Parse(textBox31.Text);
             }
-            if ((c < 0) || (c > AlarmPageTotal))
+            if ((page < 0) || (page > AlarmPageTotal))
             {
                 textBox31.Text = "";
             }
@@ -904,12 +903,12 @@ namespace cyvenia
 
 
         /// <summary>
-        /// The key equal to SERIAL_READ_ALARM in a date picker starts the alarm read. The sender
-        /// and args passed are null, so button31_Click must not use them.
+        /// Enter in a date picker starts the alarm read. The sender and args passed are null, so
+        /// button31_Click must not use them.
         /// </summary>
         private void dateTimePicker1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 button31.Focus();
                 button31_Click(null, null);
@@ -919,7 +918,7 @@ namespace cyvenia
 
         private void dateTimePicker2_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 button31.Focus();
                 button31_Click(null, null);
@@ -932,7 +931,7 @@ namespace cyvenia
         /// </summary>
         private void dateTimePicker3_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 button41.Focus();
                 button41_Click(null, null);
@@ -942,7 +941,7 @@ namespace cyvenia
 
         private void dateTimePicker4_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == SERIAL_READ_ALARM)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 button41.Focus();
                 button41_Click(null, null);
@@ -988,7 +987,6 @@ namespace cyvenia
                         {
                             e.Text = e.Text + "报警通道4:";
                         }
-                        // The value is formatted with DOT2 and shown with a metre unit.
                         e.Text = e.Text + dp.YValues[0].ToString(DOT2) + "m";
                         break;
 
@@ -1032,7 +1030,7 @@ namespace cyvenia
         private void chart2_GetToolTipText(object sender, ToolTipEventArgs e)
         {
             string m_distance;
-            String str;
+            String valueLabel;
             DateTime dateTime;
             HitTestResult result = chart2.HitTest(e.X, e.Y, ChartElementType.DataPoint);
             if (result.ChartElementType == ChartElementType.DataPoint)  //判断鼠标所在位置是否为端点标记，并做相应操作
@@ -1051,16 +1049,16 @@ namespace cyvenia
                     // as distance.
                     if (ocfmcpara.measureMode == 0)
                     {
-                            str = "水位:";
+                            valueLabel = "水位:";
                     }
                     else
                     {
-                            str = "距离:";
+                            valueLabel = "距离:";
                     }
                         if (dp.Color == Color.Blue)
                         {
                             m_distance = dp.YValues[0].ToString(DOT2) + "m";
-                            e.Text = "时间:" + dateTime.ToString() + "\r\n" + str + m_distance;
+                            e.Text = "时间:" + dateTime.ToString() + "\r\n" + valueLabel + m_distance;
                         }
 
                         break;
