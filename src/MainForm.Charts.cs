@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using System.Resources;
-using NPOI.HSSF.UserModel;
-using NPOI.XSSF.UserModel;
 
 
 namespace cyvenia

@@ -1,20 +1,6 @@
 using System;
 using System.Drawing;
-using System.IO.Ports;
-using System.Linq;
 using System.Windows.Forms;
-using System.Data.OleDb;
-using System.Management;
-
-using NPOI;
-using NPOI.HPSF;
-using NPOI.HSSF;
-using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
-using NPOI.POIFS;
-using NPOI.Util;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.Windows.Input;
 
 
 

@@ -1,16 +1,10 @@
 namespace cyvenia
 {
-    using NPOI.SS.UserModel;
     using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
-    using NPOI.SS.Util;
-    using NPOI.XSSF.UserModel;
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.IO.Ports;
-    using System.Net.Sockets;
     using System.Windows.Forms;
-    using System.Windows.Forms.DataVisualization.Charting;
 
     public partial class 超声波明渠流量计数据采集 : Form
     {

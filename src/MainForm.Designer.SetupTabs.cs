@@ -1,13 +1,4 @@
-using System;
-using System.Drawing;
-using System.IO.Ports;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
-using System.Collections.Generic;
 
 
 namespace cyvenia

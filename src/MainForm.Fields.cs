@@ -1,10 +1,3 @@
-using System.Windows.Forms;
-using System.Threading;
-using NPOI.HSSF.UserModel;
-using NPOI.XSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.HSSF.Util;
-using System.Net;
 using System.Net.Sockets;
 
 namespace cyvenia

@@ -3,9 +3,6 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using System.Runtime.CompilerServices;
 using System.Net;
 using System.Net.Sockets;
 

@@ -1,11 +1,5 @@
-using System.ComponentModel;
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.Windows;
-using System.Windows.Forms.DataVisualization.Charting;
-using NPOI.HSSF.UserModel;
-using NPOI.XSSF.UserModel;
-        
+
 namespace cyvenia
 {
     public partial class 超声波明渠流量计数据采集 : Form

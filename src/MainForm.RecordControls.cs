@@ -1,17 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.IO.Ports;
-
-using NPOI.HSSF.Util;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.SS.Util;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
-using System.Data.SqlClient;
-using System.Net.Mail;
 using System.Windows.Forms.DataVisualization.Charting;
 
 

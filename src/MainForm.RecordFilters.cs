@@ -1,17 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.DirectoryServices;
-using NPOI.HPSF;
-using NPOI.HSSF.UserModel;
-using NPOI.POIFS.FileSystem;
-using NPOI.SS.Formula.Functions;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
-using NPOI.XSSF;
-using NPOI.XSSF.Util;
-using System.Windows.Forms.DataVisualization.Charting;
 
 
 namespace cyvenia

@@ -1,12 +1,7 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.IO.Ports;
 using System.Windows.Forms.DataVisualization.Charting;
-using NPOI.HPSF;
-using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
 
 namespace cyvenia
 {

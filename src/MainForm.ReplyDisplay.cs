@@ -1,10 +1,7 @@
 using System;
 using System.IO.Ports;
-using System.Net.Sockets;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.Diagnostics;
 namespace cyvenia
 {
     public unsafe partial class 超声波明渠流量计数据采集 : Form

@@ -1,12 +1,5 @@
-using System;
 using System.Windows.Forms;
-using System.Timers;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.IO.Ports;
 using System.Net.Sockets;
-using NPOI.XSSF.UserModel; //生成Excel2007格式文件
-using NPOI.SS.UserModel;
-using NPOI.HSSF.UserModel; //生成Excel2003格式文件
 
 
 

@@ -1,10 +1,5 @@
 using System;
-using System.Media;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 
 namespace cyvenia
 {

@@ -6,7 +6,6 @@
 // itself as an image. Settings the program writes but that this drawing does not need (scroll
 // bar, intervals, 3D, legends and so on) are just stored.
 
-using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
